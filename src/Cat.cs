@@ -1,0 +1,9 @@
+using UnityEngine;
+using DeadfallSaloon;
+
+/// <summary>
+/// Adds no members, so a cat behaves exactly as a Pet.
+/// </summary>
+public class Cat : Pet {
+    
+}

@@ -1,0 +1,22 @@
+using UnityEngine;
+using UnityEngine.UI;
+using UnityEngine.AI;
+using DeadfallSaloon;
+
+/// <summary>
+/// Component whose Start and Update have empty bodies, so it adds no behaviour.
+/// </summary>
+public class Chicken : MonoBehaviour
+{
+    // Start is called before the first frame update
+    void Start()
+    {
+        
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        
+    }
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+using UnityEngine.UI;
+using UnityEngine.AI;
+using DeadfallSaloon;
+
+/// <summary>
+/// Component with no members, so attaching it adds no behaviour.
+/// </summary>
+public class Cow : MonoBehaviour
+{
+}

@@ -1,0 +1,10 @@
+using UnityEngine;
+using ChobiAssets.KTP;
+using TMPro;
+
+/// <summary>
+/// Adds nothing to Pet.
+/// </summary>
+public class Dog : Pet
+{
+}

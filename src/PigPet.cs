@@ -1,0 +1,9 @@
+using UnityEngine;
+
+/// <summary>
+/// Adds nothing to Pet.
+/// </summary>
+public class PigPet : Pet
+{
+
+}
