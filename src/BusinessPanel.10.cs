@@ -9,7 +9,7 @@ using UnityEngine.UI;
 /// 0 and up by index, so ActionBoxes needs at least as many entries as the busiest building uses
 /// (four here).
 /// </summary>
-public class BusinessPanel : MonoBehaviour
+public partial class BusinessPanel : MonoBehaviour
 {
     /// <summary>
     /// A literal double-quote character kept for building quoted text.
@@ -22,12 +22,6 @@ public class BusinessPanel : MonoBehaviour
     private string inventory = "Amount <color=#79b0cf>Available</color> For Purchase";
     private string noSupply = "\n•No Supply Available Due To <color=#FF6464>Obstructed Road</color>.\n•The Road Can Be Cleared From The <color=#79b0cf>Town Screen</color>";
 
-    [Header("Business Information")]
-    public Business SelectedBusiness;
-    public Image Portrait;
- 
-    [Header("Action Buttons")]
-    public ActionBox[] ActionBoxes;
 
     #region TOWNHALL
 

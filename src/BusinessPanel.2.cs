@@ -2,7 +2,7 @@ using SavegameProScripts;
 using System;
 using UnityEngine;
 using UnityEngine.UI;
-using DeadfallSaloon;
+using static DeadfallSaloon;
 using ModelShark;
 using TMPro;
 

@@ -1,4 +1,4 @@
-using DeadfallSaloon;
+using static DeadfallSaloon;
 using ModelShark;
 using System.Linq;
 using TMPro;

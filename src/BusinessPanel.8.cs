@@ -1,6 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
-using DeadfallSaloon;
+using static DeadfallSaloon;
 using TMPro;
 
 public partial class BusinessPanel : MonoBehaviour

@@ -1,4 +1,4 @@
-using DeadfallSaloon;
+using static DeadfallSaloon;
 using TMPro;
 using UnityEngine;
 using UnityEngine.UI;

@@ -1,5 +1,5 @@
 using UnityEngine;
-using DeadfallSaloon;
+using static DeadfallSaloon;
 
 /// <summary>
 /// Adds no members, so a cat behaves exactly as a Pet.

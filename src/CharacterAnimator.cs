@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.Audio;
 using System.Collections.Generic;
-using DeadfallSaloon;
+using static DeadfallSaloon;
 
 public class CharacterAnimator : MonoBehaviour {
 

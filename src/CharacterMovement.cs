@@ -2135,7 +2135,7 @@ public class CharacterMovement : MonoBehaviour
     {
     }
 
-    public void SpeechBlurb(BlurbType _input, NonPlayerCharacter _npcSpeakingTo)
+    public void SpeechBlurb(BlurbType _input, NonPlayerCharacter _npcSpeakingTo = null)
     {
         if (NPC.isPlayerCharacter)
         {

@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.AI;
-using DeadfallSaloon;
+using static DeadfallSaloon;
 
 /// <summary>
 /// Component whose Start and Update have empty bodies, so it adds no behaviour.

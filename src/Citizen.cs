@@ -1,7 +1,7 @@
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
-using DeadfallSaloon;
+using static DeadfallSaloon;
 
 [System.Serializable]
 public class Citizen : MonoBehaviour {

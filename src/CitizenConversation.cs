@@ -1,7 +1,7 @@
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using DeadfallSaloon;
+using static DeadfallSaloon;
 
 public class CitizenConversation : MonoBehaviour
 {

@@ -1,6 +1,6 @@
 using System.Linq;
 using UnityEngine;
-using DeadfallSaloon;
+using static DeadfallSaloon;
 
 [System.Serializable]
 public class CopingMechanism

@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.AI;
-using DeadfallSaloon;
+using static DeadfallSaloon;
 
 /// <summary>
 /// Component with no members, so attaching it adds no behaviour.

@@ -15,6 +15,12 @@ public class DeadfallSaloon : MonoBehaviour
 
     public static DeadfallSaloon instance;
 
+    /// <summary>
+    /// The attribute of an event choice that only acknowledges: it rolls against no attribute and
+    /// shows no roll.
+    /// </summary>
+    public const int IGNORE = -1;
+
     //global objects to access. the reason we can do this is because they are static so they would all point to the same thing
     public static PlayerCharacter PlayerOwner;
     public static Saloon PlayerSaloon;

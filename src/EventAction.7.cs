@@ -66,7 +66,7 @@ public partial class EventAction
                 EventConsequences.IncreaseFame(5);
             break;
 
-            case "(E:2)(C:3)(False)":
+            case "(E:2)(C:2)(False)":
                 EventScreen.instance.DescriptionLabel.text = fail + "You advance on both Madam Clara and DeRoy, but you fail to grab their attention. Madam Clara and DeRoy enjoy some beverages, eating a meal, before carrying on. You see the wagon of ladies following the carriage, the poor prostitutes sitting in the back, broken and forlorn.";
                 DeadfallSaloon.SeductionChain.EndChain(false);
             break;

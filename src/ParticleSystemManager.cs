@@ -1,5 +1,5 @@
 using UnityEngine;
-using DeadfallSaloon;
+using static DeadfallSaloon;
 
 /// <summary>
 /// Makes the ParticleSystem on the same object follow the game's pause state.

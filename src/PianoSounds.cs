@@ -1,6 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
-using DeadfallSaloon;
+using static DeadfallSaloon;
 using UnityEngine;
 
 /// <summary>

@@ -1,4 +1,4 @@
-using DeadfallSaloon;
+using static DeadfallSaloon;
 using UnityEngine;
 using System.Collections.Generic;
 using UnityEngine.EventSystems;

@@ -1,4 +1,4 @@
-using DeadfallSaloon;
+using static DeadfallSaloon;
 
 [System.Serializable]
 public class QuestChain

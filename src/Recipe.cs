@@ -1,4 +1,4 @@
-using DeadfallSaloon;
+using static DeadfallSaloon;
 
 public class Recipe
 {

@@ -61,7 +61,7 @@ public class ScreenController : MonoBehaviour
         }
 
         SaveLoad.instance.CheckSaveFiles();
-        SaveLoad.instance.GenerateSaveBoxes(false, LoadingScreen.Grid);
+        SaveLoad.instance.GenerateSaveBoxes(false, LoadingScreen.Grid, null);
         LoadingScreen.gameObject.SetActive(true);
     }
 

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using DeadfallSaloon;
+using static DeadfallSaloon;
 using UnityEngine;
 
 /// <summary>

@@ -137,7 +137,7 @@ public class TownInfoScreen : MonoBehaviour {
 
     // Event 3001 is the clearing event and 3000 the repair event; the two methods differ only in
     // this id.
-    ScreenControllerGame.instance.EventWindow.Open(3001);
+    ScreenControllerGame.instance.EventWindow.Open(3001, null, false);
   }
 
   public void RepairRoad() {
@@ -145,6 +145,6 @@ public class TownInfoScreen : MonoBehaviour {
     DeadfallSaloon.PlayerOwner.DecreaseActionPoints();
     DeadfallSaloon.GameRoad.roadCooldown = GameData.roadCooldown;
 
-    ScreenControllerGame.instance.EventWindow.Open(3000);
+    ScreenControllerGame.instance.EventWindow.Open(3000, null, false);
   }
 }

@@ -1,0 +1,7 @@
+/// <summary>
+/// The kind of interaction an EventAction was built for.
+/// </summary>
+public enum CitizenAction
+{
+    Befriend
+}

@@ -1,0 +1,13 @@
+/// <summary>
+/// The saloon ratings a saloon event can be about.
+/// </summary>
+public enum SaloonRating
+{
+    Food,
+    Drink,
+    Refinement,
+    Entertainment,
+    Service,
+    Muscle,
+    Fame
+}

@@ -1,0 +1,43 @@
+// Stand-in for UnityEngine.Events (Unity is not available here): events that call their listeners in order.
+using System;
+using System.Collections.Generic;
+
+namespace UnityEngine.Events
+{
+    public delegate void UnityAction();
+    public delegate void UnityAction<T0>(T0 arg0);
+
+    /// <summary>Holds the listeners; invoking walks a copy, so listeners may change the list.</summary>
+    public abstract class UnityEventBase
+    {
+        protected readonly List<Delegate> calls = new List<Delegate>();
+
+        public void RemoveAllListeners() { calls.Clear(); }
+
+        protected void Add(Delegate call) { calls.Add(call); }
+
+        protected void Remove(Delegate call) { calls.RemoveAll(c => c.Equals(call)); }
+    }
+
+    public class UnityEvent : UnityEventBase
+    {
+        public void AddListener(UnityAction call) { Add(call); }
+        public void RemoveListener(UnityAction call) { Remove(call); }
+
+        public void Invoke()
+        {
+            foreach (UnityAction call in calls.ToArray()) call();
+        }
+    }
+
+    public class UnityEvent<T0> : UnityEventBase
+    {
+        public void AddListener(UnityAction<T0> call) { Add(call); }
+        public void RemoveListener(UnityAction<T0> call) { Remove(call); }
+
+        public void Invoke(T0 arg0)
+        {
+            foreach (UnityAction<T0> call in calls.ToArray()) call(arg0);
+        }
+    }
+}

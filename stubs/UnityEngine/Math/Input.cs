@@ -1,0 +1,60 @@
+// Stand-in for UnityEngine's Input (Unity is not available here): keyboard and mouse state that a test or player sets.
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public static class Input
+    {
+        static readonly HashSet<KeyCode> held = new HashSet<KeyCode>(), down = new HashSet<KeyCode>(), up = new HashSet<KeyCode>();
+        static readonly bool[] mouseHeld = new bool[3], mouseDown = new bool[3], mouseUp = new bool[3];
+        static readonly Dictionary<string, float> axes = new Dictionary<string, float>();
+
+        public static Vector3 mousePosition { get; private set; }
+        public static Vector2 mouseScrollDelta { get; set; }
+        public static bool anyKey => held.Count > 0 || mouseHeld[0] || mouseHeld[1] || mouseHeld[2];
+        public static bool anyKeyDown => down.Count > 0 || mouseDown[0] || mouseDown[1] || mouseDown[2];
+
+        public static bool GetKey(KeyCode key) => held.Contains(key);
+        public static bool GetKeyDown(KeyCode key) => down.Contains(key);
+        public static bool GetKeyUp(KeyCode key) => up.Contains(key);
+        public static bool GetMouseButton(int button) => mouseHeld[button];
+        public static bool GetMouseButtonDown(int button) => mouseDown[button];
+        public static bool GetMouseButtonUp(int button) => mouseUp[button];
+        public static float GetAxis(string axisName) => axes.TryGetValue(axisName, out float v) ? v : 0f;
+
+        /// <summary>Presses a key: down this frame, then held until released.</summary>
+        public static void PressKey(KeyCode key) { if (held.Add(key)) down.Add(key); }
+        public static void ReleaseKey(KeyCode key) { if (held.Remove(key)) up.Add(key); }
+
+        public static void SetMouseButton(int button, bool isDown)
+        {
+            if (isDown && !mouseHeld[button]) mouseDown[button] = true;
+            if (!isDown && mouseHeld[button]) mouseUp[button] = true;
+            mouseHeld[button] = isDown;
+        }
+
+        public static void SetMousePosition(Vector3 position) { mousePosition = position; }
+        public static void SetAxis(string axisName, float value) { axes[axisName] = value; }
+
+        /// <summary>Ends a frame: clears the pressed/released-this-frame flags and the scroll.</summary>
+        public static void NextFrame()
+        {
+            down.Clear();
+            up.Clear();
+            for (int i = 0; i < 3; i++) mouseDown[i] = mouseUp[i] = false;
+            mouseScrollDelta = Vector2.zero;
+        }
+    }
+
+    public enum KeyCode
+    {
+        None,
+        Backspace, Tab, Return, Escape, Space, Delete,
+        Alpha0, Alpha1, Alpha2, Alpha3, Alpha4, Alpha5, Alpha6, Alpha7, Alpha8, Alpha9,
+        A, B, C, D, E, F, G, H, I, J, K, L, M, N, O, P, Q, R, S, T, U, V, W, X, Y, Z,
+        UpArrow, DownArrow, RightArrow, LeftArrow,
+        F1, F2, F3, F4, F5, F6, F7, F8, F9, F10, F11, F12,
+        RightShift, LeftShift, RightControl, LeftControl, RightAlt, LeftAlt,
+        Mouse0, Mouse1, Mouse2
+    }
+}
