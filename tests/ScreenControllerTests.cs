@@ -1,0 +1,199 @@
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using SavegamePro;
+using Steamworks;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+public class ScreenControllerTests : EngineTest
+{
+    static DeadfallSaloon NewGame()
+    {
+        DeadfallSaloon game = new GameObject("Game").AddComponent<DeadfallSaloon>();
+        game.ResetReferences();
+        Lists.ClearLists();
+        new GameObject("UISounds").AddComponent<UISounds>().Audio = new GameObject("Audio").AddComponent<AudioSource>();
+        return game;
+    }
+
+    /// <summary>
+    /// Gives each unset component or GameObject field an object of its own, as the scene would.
+    /// </summary>
+    static T Filled<T>(T _target, int _depth = 0) where T : Component
+    {
+        foreach (FieldInfo field in _target.GetType().GetFields().Where(field => field.GetValue(_target) == null))
+        {
+            if (field.FieldType == typeof(GameObject))
+            {
+                field.SetValue(_target, new GameObject(field.Name));
+            }
+            else if (typeof(Component).IsAssignableFrom(field.FieldType) && !field.FieldType.IsAbstract)
+            {
+                Component part = new GameObject(field.Name).AddComponent(field.FieldType);
+                field.SetValue(_target, _depth > 0 ? Filled(part, _depth - 1) : part);
+            }
+        }
+        return _target;
+    }
+
+    static NonPlayerCharacter Staff(int _occupation, bool _hired)
+    {
+        NonPlayerCharacter npc = new GameObject("Staff").AddComponent<NonPlayerCharacter>();
+        npc.isStaff = true;
+        npc.staffOccupation = _occupation;
+        npc.isHired = _hired;
+        return npc;
+    }
+
+    static SaloonItem ItemWithStaffNodes(params int[] _types)
+    {
+        SaloonItem item = new GameObject("Item").AddComponent<SaloonItem>();
+        foreach (int type in _types)
+        {
+            GameObject node = new GameObject("StaffNode");
+            node.transform.SetParent(item.transform, false);
+            node.AddComponent<StaffNode>().staffType = type;
+        }
+        return item;
+    }
+
+    [Fact]
+    public void OpenShowsOneScreenAndPausesUntilClose()
+    {
+        NewGame();
+        DeadfallSaloon.hideTutorials = true;
+        DeadfallSaloon.GameTimer.SetGameSpeed(2, true);
+        ScreenControllerGame screens = Filled(new GameObject("Screens").AddComponent<ScreenControllerGame>());
+        Filled(screens.SaloonUI);
+
+        screens.Open((int)GameOverlay.Journal);
+        screens.Open((int)GameOverlay.Houses);
+
+        Assert.False(screens.JournalWindow.activeSelf);
+        Assert.True(screens.HousesWindow.activeSelf && screens.screenOpen);
+        Assert.Equal(0, DeadfallSaloon.GameTimer.gameSpeed);
+        Assert.False(screens.SaloonUI.BuildButton.interactable);
+
+        screens.Close((int)GameOverlay.Houses);
+
+        Assert.False(screens.HousesWindow.activeSelf || screens.screenOpen);
+        Assert.Equal(2, DeadfallSaloon.GameTimer.gameSpeed);
+        Assert.True(screens.SaloonUI.BuildButton.interactable);
+    }
+
+    [Theory]
+    [InlineData(1, 100f, 1, true)]
+    [InlineData(0, 100f, 1, false)]
+    [InlineData(1, 99f, 1, false)]
+    [InlineData(1, 100f, 2, false)]
+    public void HiringNeedsAnActionPointTheImportCostAndAFreeSlot(int _actionPoints, float _cash, int _hired, bool _canHire)
+    {
+        NewGame();
+        StaffScreen screen = new GameObject("Staff").AddComponent<StaffScreen>();
+        new GameObject("Saloon").AddComponent<SaloonMap>().SwingingDoor = ItemWithStaffNodes(0, 1);
+        Lists.SaloonItemsBuilt.Add(ItemWithStaffNodes(0));
+        for (int i = 0; i < _hired; i++) Lists.Citizens.Add(Staff(0, true));
+        NonPlayerCharacter import = Staff(0, false);
+        import.isImport = true;
+        import.staffImportCost = 100f;
+        DeadfallSaloon.PlayerOwner.actionPoints = _actionPoints;
+        DeadfallSaloon.PlayerSaloon.saloonTotalCash = _cash;
+
+        Assert.Equal(_canHire, screen.CheckActionPoints() && screen.CheckCanAfford(import) && screen.CheckEnoughStaffSlots(import));
+    }
+
+    [Fact]
+    public void GunPanelTakesAnOwnedGunFromItsHolderToArmTheStaffMember()
+    {
+        NewGame();
+        new GameObject("Sprites").AddComponent<GameSprites>().GunPortraits = new Sprite[6];
+        GameObject box = new GameObject("UI-Weapon-Box", typeof(TMPro.TextMeshProUGUI), typeof(Image), typeof(Button));
+        Resources.Register("UI-Weapon-Box", box);
+        Weapon colt = new Weapon(2);
+        Weapon winchester = new Weapon(4);
+        Lists.WeaponsPurchased.AddRange(new[] { colt, winchester });
+        DeadfallSaloon.PlayerOwner.EquipWeapon(colt);
+        NonPlayerCharacter bouncer = Staff(6, true);
+        Lists.Citizens.Add(bouncer);
+
+        Assert.False(DeadfallSaloon.GameTown.CheckGunAvailable(colt.GetWeaponName()));
+        Assert.True(DeadfallSaloon.GameTown.CheckGunAvailable(winchester.GetWeaponName()));
+
+        GunScreen panel = Filled(new GameObject("Guns").AddComponent<GunScreen>(), 1);
+        panel.Open(bouncer);
+        panel.Grid.GetComponentsInChildren<Button>()[0].onClick.Invoke();
+
+        Assert.Same(colt, bouncer.WeaponEquipped);
+        Assert.Null(DeadfallSaloon.PlayerOwner.WeaponEquipped);
+        Assert.True(colt.weaponAssigned);
+        Assert.Same(bouncer, colt.GetWeaponAssignedTo());
+    }
+
+    [Fact]
+    public void OptionsAreKeptThroughPlayerPrefsForTheNextRun()
+    {
+        for (int run = 0; run < 2; run++)
+        {
+            NewGame();
+            OptionsBoxController options = Filled(new GameObject("Options").AddComponent<OptionsBoxController>());
+            Engine.Step(1);
+            options.OpenOptions(false);
+            if (run == 0)
+            {
+                Assert.Equal((1f, true), (options.SoundSlider.value, DeadfallSaloon.instance.edgeScroll));
+                options.SoundSlider.value = 0.3f;
+                options.EdgeScrollToggle.isOn = false;
+                options.CloseOptions();
+                Engine.Reset();
+            }
+            else
+            {
+                Assert.Equal((0.3f, false), (options.SoundSlider.value, DeadfallSaloon.instance.edgeScroll));
+            }
+        }
+    }
+
+    [Fact]
+    public void ASaveFileInTheSaveFolderIsWhatMakesLoadingPossible()
+    {
+        StartScreen start = new GameObject("Start").AddComponent<StartScreen>();
+        string folder = Application.persistentDataPath + "/SavedGames";
+
+        Assert.False(start.CheckIfSaveDirectoryEmpty());
+        Directory.CreateDirectory(folder);
+        Assert.False(start.CheckIfSaveDirectoryEmpty());
+
+        new Savegame(new SavegameSettings("SaveGame-1", folder)).WriteToDisk();
+
+        Assert.True(start.CheckIfSaveDirectoryEmpty());
+    }
+
+    [Fact]
+    public void AnAchievementIsSetUnderItsOwnNameOnly()
+    {
+        SteamUserStats.ClearAchievement("NEW_ACHIEVEMENT_2_22");
+        SteamAchievements steam = new GameObject("Steam").AddComponent<SteamAchievements>();
+
+        steam.ActivateAchievement("NEW_ACHIEVEMENT_2_22");
+        steam.ActivateAchievement("NEW_ACHIEVEMENT_2_22");
+
+        SteamUserStats.GetAchievement("NEW_ACHIEVEMENT_2_22", out bool set);
+        SteamUserStats.GetAchievement("NEW_ACHIEVEMENT_2_23", out bool other);
+        Assert.True(set);
+        Assert.False(other);
+        SteamUserStats.ClearAchievement("NEW_ACHIEVEMENT_2_22");
+    }
+
+    [Fact]
+    public void EveryBusinessHasItsOwnPortrait()
+    {
+        int[] businesses = Enumerable.Range(0, 6).Concat(Enumerable.Range(10, 13)).Concat(Enumerable.Range(30, 7)).Concat(Enumerable.Range(40, 3)).Concat(new[] { 100, 200, 1000 }).ToArray();
+        GameSprites sprites = new GameObject("Sprites").AddComponent<GameSprites>();
+
+        int[] portraits = businesses.Select(sprites.GetBusinessPortrait).ToArray();
+
+        Assert.Equal(Enumerable.Range(0, businesses.Length), portraits.OrderBy(index => index));
+    }
+}

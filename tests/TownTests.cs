@@ -1,0 +1,129 @@
+using System.Collections.Generic;
+using System.Linq;
+using SavegamePro;
+using UnityEngine;
+using Xunit;
+
+public class TownTests : EngineTest
+{
+    static DeadfallSaloon NewGame()
+    {
+        DeadfallSaloon game = new GameObject("Game").AddComponent<DeadfallSaloon>();
+        game.ResetReferences();
+        Lists.ClearLists();
+        return game;
+    }
+
+    static NonPlayerCharacter AddCitizen(int _opinion, bool _traveller = false)
+    {
+        NonPlayerCharacter npc = new GameObject("Citizen").AddComponent<NonPlayerCharacter>();
+        npc.opinonOfPlayer = _opinion;
+        npc.isTraveller = _traveller;
+        Lists.Citizens.Add(npc);
+        return npc;
+    }
+
+    [Fact]
+    public void TownRoundTripsThroughTheSaveFileInPlace()
+    {
+        DeadfallSaloon game = NewGame();
+        Town town = DeadfallSaloon.GameTown;
+        town.townName = "Coldwater";
+        town.showAvatar = false;
+        town.randomEventCountdown = 12;
+        town.whiskeyForPurchase = 7;
+        town.cookingMax = true;
+        SavegameSettings settings = new SavegameSettings("SaveGame-1", Application.persistentDataPath + "/SavedGames");
+        Savegame save = new Savegame(settings);
+        save.Save("Town", town);
+        save.WriteToDisk();
+
+        game.ResetReferences();
+        Town fresh = DeadfallSaloon.GameTown;
+        new Savegame(settings).Load<Town>("Town", ref DeadfallSaloon.GameTown);
+
+        Assert.Same(fresh, DeadfallSaloon.GameTown);
+        Assert.Equal(("Coldwater", false, 12, 7, true), (fresh.townName, fresh.showAvatar, fresh.randomEventCountdown, fresh.whiskeyForPurchase, fresh.cookingMax));
+    }
+
+    [Theory]
+    [InlineData(4, 1)]
+    [InlineData(5, 2)]
+    [InlineData(20, 2)]
+    [InlineData(21, 3)]
+    [InlineData(31, 4)]
+    public void TownLevelRisesWithTheHousesBuilt(int _houses, int _level)
+    {
+        NewGame();
+        for (int i = 0; i < _houses; i++)
+        {
+            Lists.HousesBuilt.Add(new GameObject("House").AddComponent<House>());
+        }
+
+        Assert.Equal(_level, DeadfallSaloon.GameTown.GetTownLevel());
+    }
+
+    [Fact]
+    public void PopulationAndOpinionCountTownspeopleOnly()
+    {
+        NewGame();
+        Assert.Equal(0, DeadfallSaloon.GameTown.GetTownOpinion());
+
+        AddCitizen(40);
+        AddCitizen(-20);
+        AddCitizen(-100, true);
+
+        Assert.Equal(2, DeadfallSaloon.GameTown.GetPopulation());
+        Assert.Equal(10, DeadfallSaloon.GameTown.GetTownOpinion());
+    }
+
+    [Theory]
+    [InlineData(0, false, true)]
+    [InlineData(3, false, false)]
+    [InlineData(0, true, false)]
+    public void AnEventOpensOnlyAfterTheCooldownAndOverNoScreen(int _countdown, bool _screenOpen, bool _opens)
+    {
+        NewGame();
+        new GameObject("Screens").AddComponent<ScreenControllerGame>().screenOpen = _screenOpen;
+        DeadfallSaloon.GameTown.randomEventCountdown = _countdown;
+
+        Assert.Equal(_opens, DeadfallSaloon.GameTown.EventCheck(5000));
+    }
+
+    [Fact]
+    public void HousesTakeTheNextLotWithAFamilyWhileImportsStayOutOfTown()
+    {
+        NewGame();
+        TownMap map = new GameObject("Town").AddComponent<TownMap>();
+        map.CitizensGroup = new GameObject("Citizens");
+        map.TravellersGroup = new GameObject("Travellers");
+        map.TravellersNode = new List<GameObject> { new GameObject("Arrival") };
+        map.HouseNodes = new BuildingNode[2];
+        for (int i = 0; i < 2; i++)
+        {
+            map.HouseNodes[i] = new GameObject("Lot").AddComponent<BuildingNode>();
+            map.HouseNodes[i].EntryNode = new GameObject("Entry");
+        }
+        new GameObject("Buildings").AddComponent<BuildingsArray>().Houses = new[] { new GameObject("HouseModel", typeof(Building), typeof(House)) };
+        GenerateAssets assets = new GameObject("Assets").AddComponent<GenerateAssets>();
+        GameObject citizen = new GameObject("CitizenPrefab", typeof(CharacterMovement));
+        assets.CitizenPrefab = citizen.AddComponent<NonPlayerCharacter>();
+        assets.MaleModels = assets.FemaleModels = new[] { new GameObject("Model") };
+
+        DeadfallSaloon.GameTown.BuildHouse();
+        DeadfallSaloon.GameTown.BuildHouse();
+
+        Assert.Equal(new[] { 0, 1 }, Lists.HousesBuilt.Select(house => house.houseNumber));
+        Assert.True(map.HouseNodes[1].containsBuilding);
+        NonPlayerCharacter[] family = Lists.Citizens.Where(npc => npc.houseNumber == 0).ToArray();
+        Assert.InRange(family.Length, 1, 4);
+        Assert.Single(family.Select(npc => npc.citizenSurname).Distinct());
+        int population = DeadfallSaloon.GameTown.GetPopulation();
+        Assert.Equal(Lists.Citizens.Count, population);
+
+        DeadfallSaloon.GameTown.GenerateImportedStaff();
+
+        Assert.Equal(7, Lists.StaffAvailable.Count(npc => npc.isImport && npc.isStaff));
+        Assert.Equal(population, DeadfallSaloon.GameTown.GetPopulation());
+    }
+}
