@@ -278,6 +278,7 @@ public class GameTime : MonoBehaviour
     {
         PlayerOwner.ResetActionPoints();
         PlayerOwner.CheckDailyStressAndHealth();
+        PlayerSaloon.PayDailyCosts();
 
         foreach (NonPlayerCharacter npc in Lists.Citizens.ToList())
         {

@@ -128,6 +128,21 @@ public class Saloon
         return revenue - GetStaffCost() - saloonInventoryCost - GetUpkeepCost(false) - saloonTheftCost - saloonOtherCost;
     }
 
+    /// <summary>
+    /// Closes the day's books at midnight: wages, upkeep and loan interest are paid, and the day's
+    /// ledger starts again.
+    /// </summary>
+    public void PayDailyCosts()
+    {
+        float wages = GetStaffCost();
+        saloonTotalCash -= wages;
+        saloonStaffCostLifetime += wages;
+        GetUpkeepCost(true);
+        DecreaseCashOther(GetDailyLoanPayments());
+        saloonDrinkRevenue = saloonFoodRevenue = saloonCoffeeRevenue = saloonCigarsRevenue = saloonOpiumRevenue = saloonBrothelRevenue = saloonGamblingRevenue = saloonOtherRevenue = 0;
+        saloonInventoryCost = saloonTheftCost = saloonOtherCost = 0;
+    }
+
     public float GetLifetimeProfit()
     {
         float revenue = saloonDrinkRevenueLifetime + saloonFoodRevenueLifetime + saloonCoffeeRevenueLifetime + saloonCigarsRevenueLifetime + saloonOpiumRevenueLifetime + saloonBrothelRevenueLifetime + saloonGamblingRevenueLifetime + saloonOtherRevenueLifetime;

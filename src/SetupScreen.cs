@@ -944,6 +944,7 @@ public class SetupScreen : MonoBehaviour
             DeadfallSaloon.PlayerSaloon.saloonTotalCash = GameData.startingCash / 2f;
         }
 
+        DeadfallSaloon.OutlawChain.questActive = true;
         DeadfallSaloon.OutlawChain.timeCountdown = 240;
         DeadfallSaloon.FirebrandChain.timeCountdown = 240;
         DeadfallSaloon.BusinessChain.timeCountdown = 240;
