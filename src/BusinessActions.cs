@@ -1212,7 +1212,7 @@ public static class BusinessActions
         DeadfallSaloon.PlayerSaloon.DecreaseCashOther(ScreenControllerGame.instance.BusinessPanel.SelectedBusiness.GetItemSellModifier(0, GameData.appealJudgeCost));
         DeadfallSaloon.PlayerOwner.DecreaseActionPoints();
         DeadfallSaloon.GameTown.appealCountdown = GameData.buildingExtraBonusRecharge;
-        DeadfallSaloon.PlayerOwner.AdjustSuspicion(GameData.suspicionAppealReduction);
+        DeadfallSaloon.PlayerOwner.AdjustSuspicion(-GameData.suspicionAppealReduction);
         Journal.AddToJournalPurchase("Judge Appeal",ScreenControllerGame.instance.BusinessPanel.SelectedBusiness.GetItemSellModifier(0,GameData.appealJudgeCost));
         ScreenControllerGame.instance.BusinessPanel.PopulateBusinessActions();
     }

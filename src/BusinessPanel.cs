@@ -107,6 +107,7 @@ public partial class BusinessPanel : MonoBehaviour {
 			}
 		}
 
+		PurchaseButton.gameObject.SetActive(true);
 		if (!SelectedBusiness.playerOwned) {
 			PurchaseButton.GetComponentInChildren<TextMeshProUGUI>().text = GameText.purchase;
 			PurchaseButton.onClick.RemoveAllListeners();
@@ -460,7 +461,7 @@ public partial class BusinessPanel : MonoBehaviour {
 		ActionBoxes[boxNumber].CountdownLabel.gameObject.SetActive(false);
 		ActionBoxes[boxNumber].ActionButton.GetComponentInChildren<TextMeshProUGUI>().text = GameText.purchase;
 		ActionBoxes[boxNumber].ActionButton.onClick.RemoveAllListeners();
-		ActionBoxes[boxNumber].ActionButton.onClick.AddListener(() => DeadfallSaloon.PlayerSaloon.PurchaseUnit(0, ref DeadfallSaloon.PlayerSaloon.gameStock, ref DeadfallSaloon.GameTown.gameForPurchase, SelectedBusiness.GetItemSellModifier(1, GameData.gameCostRaw), SupplyFamily.Game));
+		ActionBoxes[boxNumber].ActionButton.onClick.AddListener(() => DeadfallSaloon.PlayerSaloon.PurchaseUnit(1, ref DeadfallSaloon.PlayerSaloon.gameStock, ref DeadfallSaloon.GameTown.gameForPurchase, SelectedBusiness.GetItemSellModifier(1, GameData.gameCostRaw), SupplyFamily.Game));
 		if (!BusinessActions.CheckCanPurchaseSupply(ActionBoxes[boxNumber].ActionButton, SelectedBusiness.GetItemSellModifier(1, GameData.gameCostRaw) * GameData.supplyUnitmount, DeadfallSaloon.GameTown.gameForPurchase)) {
 			ActionBoxes[boxNumber].ActionButton.interactable = false;
 		} else {

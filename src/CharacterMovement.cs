@@ -273,6 +273,7 @@ public class CharacterMovement : MonoBehaviour
                 BartenderSpeak();
             }
 
+            DeadfallSaloon.PlayerSaloon.ServeOrder(NPC);
             NPC.beenServed = true;
 
             // With a one in thirty chance per frame the customer leaves the bar node, releases it
@@ -1546,6 +1547,7 @@ public class CharacterMovement : MonoBehaviour
             if (ServingCustomer != null && TableSelected != null && !ServingCustomer.beenServed)
             {
                 TableSelected.TableBottlesAttached.ActivateSurface(ServingCustomer);
+                DeadfallSaloon.PlayerSaloon.ServeOrder(ServingCustomer);
                 ServingCustomer.beenServed = true;
 
                 if (Random.Range(0, 4) == 0)

@@ -9,11 +9,12 @@ public class CostLabelActivator : MonoBehaviour
     public ActionText CostLabelPrefab;
 
     /// <summary>
-    /// The item's cost, spent when _spent is true and refunded otherwise.
+    /// The item's cost, spent when _spent is true and refunded otherwise, shown over this object
+    /// (the item may be a build menu entry, which stands nowhere).
     /// </summary>
     public void ActivateCostLabel(SaloonItem _item, bool _spent)
     {
-        ActivateCostLabel(_item.GetCost(), _spent, _item.transform.position);
+        ActivateCostLabel(_item.GetCost(), _spent, transform.position);
     }
 
     public void ActivateCostLabel(float _amount, bool _spent, Vector3 _position)

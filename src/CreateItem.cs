@@ -2197,12 +2197,14 @@ public class CreateItem : MonoBehaviour
         {
             BuildSounds.instance.PlayRotate();
             SelectedItem.transform.Rotate(0, 15f, 0, Space.Self);
+            LastRotation = SelectedItem.transform.rotation;
         }
 
         if (Input.GetKeyDown(KeyCode.Z) && SelectedItem != null)
         {
             BuildSounds.instance.PlayRotate();
             SelectedItem.transform.Rotate(0, -15f, 0, Space.Self);
+            LastRotation = SelectedItem.transform.rotation;
         }
     }
 

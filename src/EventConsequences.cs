@@ -459,9 +459,7 @@ public static class EventConsequences
     }
     public static void DecreaseFame(int _amount)
     {
-        // This calls IncreaseFame with a positive amount, while the summary line shows a minus
-        // sign.
-        DeadfallSaloon.PlayerOwner.IncreaseFame(_amount);
+        DeadfallSaloon.PlayerOwner.IncreaseFame(-_amount);
         ScreenControllerGame.instance.EventWindow.DescriptionLabel.text += "\n<color=#D0C294>" + DeadfallSaloon.PlayerOwner.GetFullName() + " Fame </color>(<color=#79b0cf>-" + _amount.ToString() + "</color>)";
     }
 

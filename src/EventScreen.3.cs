@@ -279,6 +279,8 @@ public partial class EventScreen : MonoBehaviour
         QuestChain[] _chains = { BusinessChain, PinkertonChain, AbstractionChain, CookingChain, DramaChain, GamblingChain, FinancesChain, LeadershipChain, LitigiousnessChain, MedicineChain, MixologyChain, MuscleChain, SavoirFaireChain, SeductionChain, SneakinessChain, TheologyChain };
         System.Action<string>[] _results = { _Action.DetermineBusinessResult, _Action.DeterminePinkertonResult, _Action.DetermineAbstractionResult, _Action.DetermineCookingResult, _Action.DetermineDramaResult, _Action.DetermineGamblingResult, _Action.DetermineFinancesResult, _Action.DetermineLeadershipResult, _Action.DetermineLitigiousnessResult, _Action.DetermineMedicineResult, _Action.DetermineMixologyResult, _Action.DetermineMuscleResult, _Action.DetermineSavoirFaireResult, _Action.DetermineSeductionResult, _Action.DetermineSneakinessResult, _Action.DetermineTheologyResult };
         int _index = _event - 9000;
+        // PopulateAttributeChain set it for the screen; the result sets it again only where the next step follows at once.
+        openImmediately = false;
         _results[_index](ButtonString(_chains[_index].eventNumber, _buttonPress, Roll(_Action.eventAttribute, -1)));
         ShowResult();
     }

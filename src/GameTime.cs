@@ -117,15 +117,18 @@ public class GameTime : MonoBehaviour
         foreach (NonPlayerCharacter npc in Lists.Citizens.ToList())
         {
             npc.CountdownCustomerHours();
+            PlayerSaloon.TakeOrder(npc);
             npc.CountdownInteractionHours();
             if (npc.isHired && npc.inSaloon)
             {
                 npc.CountdownHoursToNextLevel();
             }
+            npc.CharacterMove.WalkInTown();
         }
         foreach (NonPlayerCharacter npc in Lists.Travellers.ToList())
         {
             npc.CountdownCustomerHours();
+            PlayerSaloon.TakeOrder(npc);
             npc.CountdownInteractionHours();
         }
 
@@ -142,6 +145,8 @@ public class GameTime : MonoBehaviour
 
         GameRoad.CountdownHoursToRepair();
         CountdownServices();
+        GameTown.RestockSupplies();
+        PlayerSaloon.AutoPurchase();
 
         foreach (Business business in Lists.BusinessesBuilt)
         {
@@ -174,8 +179,8 @@ public class GameTime : MonoBehaviour
     }
 
     /// <summary>
-    /// A new business's announcement or a story chain whose wait is over opens alone; otherwise the
-    /// road and a random business roll for an event (RollBusinessEvent asks Town.EventCheck).
+    /// A new business's announcement, a chain whose wait is over or an attribute reward opens alone;
+    /// otherwise the road and a random business roll for an event (RollBusinessEvent asks Town.EventCheck).
     /// </summary>
     void OpenHourlyEvents()
     {
@@ -198,6 +203,33 @@ public class GameTime : MonoBehaviour
                 ScreenControllerGame.instance.EventWindow.Open(4000 + i, null, true);
                 return;
             }
+        }
+
+        // An attribute that reaches attributeChainTrigger starts its chain once (events 9002 to 9015,
+        // Abstraction to Theology); one that reaches attributeRewardTrigger earns its reward (850 to 863).
+        QuestChain[] attributeChains = { AbstractionChain, CookingChain, DramaChain, GamblingChain, FinancesChain, LeadershipChain, LitigiousnessChain, MedicineChain, MixologyChain, MuscleChain, SavoirFaireChain, SeductionChain, SneakinessChain, TheologyChain };
+        for (int i = 0; i < attributeChains.Length; i++)
+        {
+            int amount = PlayerOwner.GetAttributeAmount(i);
+            if (amount >= GameData.attributeChainTrigger && !Lists.EventsShown.Contains(9002 + i))
+            {
+                attributeChains[i].questActive = true;
+            }
+            int next = attributeChains[i].questActive && attributeChains[i].timeCountdown == 0 && GameTown.showEventChains ? 9002 + i
+                : amount >= GameData.attributeRewardTrigger && !Lists.EventsShown.Contains(850 + i) ? 850 + i : 0;
+            if (next != 0 && GameTown.EventCheck(next))
+            {
+                ScreenControllerGame.instance.EventWindow.Open(next, null, false);
+                return;
+            }
+        }
+
+        // A mob may run a townsperson under suspicion out of town (event 840).
+        NonPlayerCharacter suspect = Lists.Citizens.FirstOrDefault(npc => npc.suspicion > 0 && npc.RollKickingTownspersonBanish());
+        if (suspect != null && GameTown.EventCheck(840))
+        {
+            ScreenControllerGame.instance.EventWindow.Open(840, suspect, false);
+            return;
         }
 
         GameRoad.RollForRoadEvent();
@@ -279,12 +311,20 @@ public class GameTime : MonoBehaviour
         PlayerOwner.ResetActionPoints();
         PlayerOwner.CheckDailyStressAndHealth();
         PlayerSaloon.PayDailyCosts();
+        GameTown.noDrink = GameTown.noFood = GameTown.noGambling = GameTown.noProstitute = GameTown.noRoom = GameTown.noStaff = GameTown.noSafety = GameTown.noFurniture = 0;
+
+        // A townsperson takes an interest in buying each business the player owns.
+        foreach (Business business in Lists.BusinessesBuilt.Where(business => business.playerOwned && Lists.Citizens.Count != 0))
+        {
+            business.GenerateInterestedTownsperson();
+        }
 
         foreach (NonPlayerCharacter npc in Lists.Citizens.ToList())
         {
             npc.CheckBirthday();
             npc.hasSeekedBusinessForDay = false;
-            if (!npc.isHired && !npc.inSaloon && !npc.isWalkingToSaloon && !npc.isLeavingSaloon)
+            // Those turned away at the door are still flagged as leaving; SetCustomerTime clears it.
+            if (!npc.isHired && !npc.inSaloon && !npc.isWalkingToSaloon)
             {
                 npc.SetCustomerType();
             }

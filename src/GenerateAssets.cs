@@ -78,6 +78,8 @@ public class GenerateAssets : MonoBehaviour
         {
             case 800:
             case 810:
+                // Permanent walls go back under the generated groups, so GenerateWalls does not build them again.
+                if (_item.permanent) return _item.isSecondStory ? SaloonMap.instance.WallsGeneratedUpper : SaloonMap.instance.WallsGeneratedLower;
                 return _item.isSecondStory ? SaloonMap.instance.WallsSecond : SaloonMap.instance.Walls;
             case 900:
                 return SaloonMap.instance.Floor;
@@ -139,6 +141,7 @@ public class GenerateAssets : MonoBehaviour
         for (int i = Random.Range(1, 5); i > 0; i--)
         {
             NonPlayerCharacter npc = CreateNPC(home, TownMap.instance.CitizensGroup, false);
+            npc.SetCustomerType();
             npc.citizenSurname = surname;
             npc.houseNumber = _houseNumber;
             npc.RollStaff(false);
@@ -147,7 +150,7 @@ public class GenerateAssets : MonoBehaviour
     }
 
     /// <summary>
-    /// One staff member for hire from outside town, waiting where travellers arrive.
+    /// One staff member for hire from outside town, waiting where travellers arrive (not a customer).
     /// </summary>
     public void GenerateImportedStaff()
     {
@@ -217,7 +220,6 @@ public class GenerateAssets : MonoBehaviour
         npc.InitializeNPC(_traveller);
         npc.modelNumber = Random.Range(0, (npc.sex == 0 ? MaleModels : FemaleModels).Length);
         AttachModel(npc);
-        npc.SetCustomerType();
         return npc;
     }
 

@@ -1700,7 +1700,7 @@ public class NonPlayerCharacter : Citizen
 
         if (isImport == true)
         {
-            DeadfallSaloon.PlayerSaloon.DecreaseCashOther(GameData.staffImportCost);
+            DeadfallSaloon.PlayerSaloon.DecreaseCashOther(staffImportCost);
 
             Lists.Citizens.Add(this);
         }

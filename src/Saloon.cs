@@ -157,20 +157,70 @@ public class Saloon
     /// </summary>
     public void PurchaseUnit(int _category, ref int _stock, ref int _townStock, float _unitCost, SupplyFamily _family)
     {
+        UISounds.instance.PlayPurchase();
+        BuyLot(_category, ref _stock, ref _townStock, _unitCost, _family);
+        DeadfallSaloon.PlayerOwner.DecreaseActionPoints();
+        ScreenControllerGame.instance.BusinessPanel.PopulateBusinessActions();
+    }
+
+    /// <summary>
+    /// Moves the lot from the town's stock to the saloon's and books its cost.
+    /// </summary>
+    private void BuyLot(int _category, ref int _stock, ref int _townStock, float _unitCost, SupplyFamily _family)
+    {
         int amount = Mathf.Min(GameData.supplyUnitmount, _townStock);
         float cost = _unitCost * amount;
 
-        UISounds.instance.PlayPurchase();
         _stock += amount;
         _townStock -= amount;
         saloonTotalCash -= cost;
         saloonInventoryCost += cost;
         saloonInventoryCostLifetime += cost;
-        DeadfallSaloon.PlayerOwner.DecreaseActionPoints();
 
         string[] categories = { GameText.alcohol, GameText.food, GameText.other };
         Journal.AddToJournalPurchase(categories[_category] + " (" + GetSupplyName(_family) + ")", cost);
-        ScreenControllerGame.instance.BusinessPanel.PopulateBusinessActions();
+    }
+
+    /// <summary>
+    /// Restock When Low, run each hour: a marked good under one lot is bought again, a full lot from
+    /// the business that sells it at its price (no action point), while that business is open to the
+    /// player, has a lot in town, and the cash and storage allow.
+    /// </summary>
+    public void AutoPurchase()
+    {
+        Town town = DeadfallSaloon.GameTown;
+        AutoPurchase(alcoholAuto, 200, 0, ref alcoholStock, ref town.alcoholForPurchase, GameData.alcoholCostRaw, SupplyFamily.Crude);
+        AutoPurchase(whiskeyAuto, 2, 0, ref whiskeyStock, ref town.whiskeyForPurchase, GameData.whiskeyCostRaw, SupplyFamily.Whiskey);
+        AutoPurchase(bourbonAuto, 22, 0, ref bourbonStock, ref town.bourbonForPurchase, GameData.bourbonCostRaw, SupplyFamily.Bourbon);
+        AutoPurchase(ginAuto, 22, 0, ref ginStock, ref town.ginForPurchase, GameData.ginCostRaw, SupplyFamily.Gin);
+        AutoPurchase(beerAuto, 13, 0, ref beerStock, ref town.beerForPurchase, GameData.beerCostRaw, SupplyFamily.Beer);
+        AutoPurchase(wineAuto, 35, 0, ref wineStock, ref town.wineForPurchase, GameData.wineCostRaw, SupplyFamily.Wine);
+        AutoPurchase(rumAuto, 42, 0, ref rumStock, ref town.rumForPurchase, GameData.rumCostRaw, SupplyFamily.Rum);
+        AutoPurchase(tequilaAuto, 42, 0, ref tequilaStock, ref town.tequilaForPurchase, GameData.tequilaCostRaw, SupplyFamily.Tequila);
+        AutoPurchase(gameAuto, 200, 1, ref gameStock, ref town.gameForPurchase, GameData.gameCostRaw, SupplyFamily.Game);
+        AutoPurchase(grainAuto, 4, 1, ref grainStock, ref town.grainForPurchase, GameData.grainCostRaw, SupplyFamily.Grain);
+        AutoPurchase(lightMeatAuto, 0, 1, ref lightMeatStock, ref town.lightMeatForPurchase, GameData.lightMeatCostRaw, SupplyFamily.LightMeat);
+        AutoPurchase(heavyMeatAuto, 0, 1, ref heavyMeatStock, ref town.heavyMeatForPurchase, GameData.heavyMeatCostRaw, SupplyFamily.HeavyMeat);
+        AutoPurchase(dessertAuto, 4, 1, ref dessertStock, ref town.dessertForPurchase, GameData.dessertsCostRaw, SupplyFamily.Dessert);
+        AutoPurchase(opiumAuto, 1, 2, ref opiumStock, ref town.opiumForPurchase, GameData.opiumCostRaw, SupplyFamily.Opium);
+        AutoPurchase(coffeeAuto, 2, 2, ref coffeeStock, ref town.coffeeForPurchase, GameData.coffeeCostRaw, SupplyFamily.Coffee);
+        AutoPurchase(cigarsAuto, 2, 2, ref cigarsStock, ref town.cigarsForPurchase, GameData.cigarCostRaw, SupplyFamily.Cigars);
+    }
+
+    private void AutoPurchase(bool _auto, int _business, int _category, ref int _stock, ref int _townStock, float _rawCost, SupplyFamily _family)
+    {
+        Business business = Lists.BusinessesBuilt.Find(built => built.businessNumber == _business);
+        if (!_auto || _stock >= GameData.supplyUnitmount || _townStock < GameData.supplyUnitmount || business == null
+            || business.outOfCommissionCountdown > 0 || (!business.playerOwned && business.GetBusinessOwner() == null))
+        {
+            return;
+        }
+
+        float unitCost = business.GetItemSellModifier(SupplyCommodityMultiplierType.SupplyUnitCost, _rawCost);
+        if (saloonTotalCash >= unitCost * GameData.supplyUnitmount && GetSaloonStorageAvailable(GameData.supplyUnitmount))
+        {
+            BuyLot(_category, ref _stock, ref _townStock, unitCost, _family);
+        }
     }
 
     private string GetSupplyName(SupplyFamily _family)
@@ -261,27 +311,27 @@ public class Saloon
     }
 
     /// <summary>
-    /// Stock of a recipe family: drinks 0 to 7, food 10 to 14.
+    /// Stock of a recipe family: drinks 0 to 7, food 10 to 13, and dessert (14) for any other.
+    /// Returned by reference, so a sale takes from it.
     /// </summary>
-    public int GetStock(int _recipeFamily)
+    public ref int GetStock(int _recipeFamily)
     {
         switch (_recipeFamily)
         {
-            case 0: return alcoholStock;
-            case 1: return whiskeyStock;
-            case 2: return bourbonStock;
-            case 3: return ginStock;
-            case 4: return beerStock;
-            case 5: return wineStock;
-            case 6: return rumStock;
-            case 7: return tequilaStock;
-            case 10: return gameStock;
-            case 11: return grainStock;
-            case 12: return lightMeatStock;
-            case 13: return heavyMeatStock;
-            case 14: return dessertStock;
+            case 0: return ref alcoholStock;
+            case 1: return ref whiskeyStock;
+            case 2: return ref bourbonStock;
+            case 3: return ref ginStock;
+            case 4: return ref beerStock;
+            case 5: return ref wineStock;
+            case 6: return ref rumStock;
+            case 7: return ref tequilaStock;
+            case 10: return ref gameStock;
+            case 11: return ref grainStock;
+            case 12: return ref lightMeatStock;
+            case 13: return ref heavyMeatStock;
         }
-        return 0;
+        return ref dessertStock;
     }
 
     /// <summary>
@@ -669,6 +719,146 @@ public class Saloon
         if (Lists.DrinksUnlocked.Count == 0) text += "\n• No Booze <color=#79b0cf>Researched</color>";
         else if (!CheckStockedRecipe(Lists.DrinksUnlocked)) text += "\n• No Researched Booze In <color=#79b0cf>Stock</color>";
         return text;
+    }
+
+    /// <summary>
+    /// Each hour a customer who came to eat and drink takes one other good, and, with no order
+    /// still waiting, orders what is on the menu for them and can be served (food also calls the
+    /// cook). When nothing can be, they say why and leave, counted among the day's customers lost.
+    /// </summary>
+    public void TakeOrder(NonPlayerCharacter _npc)
+    {
+        if (!_npc.inSaloon || _npc.isHired || _npc.isPlayerCharacter || _npc.isSpouse || _npc.isLeavingSaloon || _npc.DesiredActivity != SaloonTargetActivity.Consuming)
+        {
+            return;
+        }
+
+        SellOther(_npc);
+        if ((_npc.orderedDrink || _npc.orderedFood) && !_npc.beenServed)
+        {
+            return;
+        }
+
+        // Sends the customer away when nothing on the menu is for them.
+        _npc.CheckIfMenuAvailable();
+        if (_npc.isLeavingSaloon)
+        {
+            return;
+        }
+
+        BlurbType? drinkProblem = _npc.drinkAvailable ? CheckCanServe(_npc.DrinkSelected) : null;
+        BlurbType? foodProblem = _npc.foodAvailable ? CheckCanServe(_npc.FoodSelected) : null;
+        _npc.orderedDrink = _npc.drinkAvailable && drinkProblem == null;
+        _npc.orderedFood = _npc.foodAvailable && foodProblem == null;
+
+        if (!_npc.orderedDrink && !_npc.orderedFood)
+        {
+            BlurbType problem = (drinkProblem ?? foodProblem).Value;
+            Town town = DeadfallSaloon.GameTown;
+            if (problem == BlurbType.NoCounter || problem == BlurbType.NoStove) town.noFurniture++;
+            else if (problem == BlurbType.NoBartender || problem == BlurbType.NoCook) town.noStaff++;
+            else if (problem == BlurbType.OutDrink) town.noDrink++;
+            else town.noFood++;
+
+            _npc.CharacterMove.SpeechBlurb(problem);
+            _npc.LeaveSaloon(LeaveReason.NoFood);
+            return;
+        }
+
+        _npc.beenServed = false;
+        foodOrdered |= _npc.orderedFood;
+        if (Random.Range(0, 4) == 0)
+        {
+            _npc.CharacterMove.SpeechBlurb(_npc.orderedDrink ? BlurbType.DrinkOrder : BlurbType.FoodOrder);
+        }
+    }
+
+    /// <summary>
+    /// Why the recipe cannot be served, or null: a bar counter or stove, its worker (barkeep or
+    /// cook) in the saloon, then the stock.
+    /// </summary>
+    private BlurbType? CheckCanServe(Recipe _recipe)
+    {
+        bool drink = _recipe is Drink;
+        if (drink ? !CheckItemBuilt(600, 602) : !CheckItemBuilt(640, 649)) return drink ? BlurbType.NoCounter : BlurbType.NoStove;
+        if (!CheckSaloonStaffMemberAndInSaloon(drink ? 0 : 1)) return drink ? BlurbType.NoBartender : BlurbType.NoCook;
+        if (GetStock(_recipe.recipeFamily) <= 0) return drink ? BlurbType.OutDrink : BlurbType.OutFood;
+        return null;
+    }
+
+    /// <summary>
+    /// The staff hand over the customer's order (once per order): the customer pays for what is
+    /// still on their menu and in stock, at the recipe's price, and drinks or eats it (isDrinking
+    /// covers both). Drinks are on the house during an open bar.
+    /// </summary>
+    public void ServeOrder(NonPlayerCharacter _npc)
+    {
+        if (_npc.beenServed)
+        {
+            return;
+        }
+        if (_npc.orderedDrink && _npc.drinkAvailable)
+        {
+            bool free = openBarCountdown > 0;
+            _npc.isDrinking |= Sell(_npc, ref GetStock(_npc.DrinkSelected.recipeFamily), free ? 0 : _npc.DrinkSelected.GetPrice(), free ? 1 : drinkPriceIncrease, ref saloonDrinkRevenue, ref saloonDrinkRevenueLifetime, GameText.activityDrinking);
+        }
+        if (_npc.orderedFood && _npc.foodAvailable)
+        {
+            _npc.isDrinking |= Sell(_npc, ref GetStock(_npc.FoodSelected.recipeFamily), _npc.FoodSelected.GetPrice(), foodPriceIncrease, ref saloonFoodRevenue, ref saloonFoodRevenueLifetime, GameText.activityEating);
+        }
+    }
+
+    /// <summary>
+    /// The customer's other good for the hour, taken from stock: opium for an opium addict (Drama
+    /// raises its price), otherwise coffee or a cigar.
+    /// </summary>
+    private void SellOther(NonPlayerCharacter _npc)
+    {
+        if (_npc.hasConsumedOther)
+        {
+            return;
+        }
+        _npc.hasConsumedOther = true;
+
+        if (_npc.isOpiumAddict)
+        {
+            float price = AdjustedPrice(GameData.opiumPrice, opiumPriceIncrease);
+            price += DeadfallSaloon.PlayerOwner.GetAttributeBonus(Attributes.Drama, price);
+            if (!Sell(_npc, ref opiumStock, price, opiumPriceIncrease, ref saloonOpiumRevenue, ref saloonOpiumRevenueLifetime, GameText.activityOpium))
+            {
+                _npc.CharacterMove.SpeechBlurb(BlurbType.OutOpium);
+            }
+        }
+        else if (Random.Range(0, 2) == 0)
+        {
+            Sell(_npc, ref coffeeStock, AdjustedPrice(GameData.coffeePrice, coffeePriceIncrease), coffeePriceIncrease, ref saloonCoffeeRevenue, ref saloonCoffeeRevenueLifetime, GameText.activityCoffee);
+        }
+        else
+        {
+            Sell(_npc, ref cigarsStock, AdjustedPrice(GameData.cigarPrice, cigarPriceIncrease), cigarPriceIncrease, ref saloonCigarsRevenue, ref saloonCigarsRevenueLifetime, GameText.activityCigar);
+        }
+    }
+
+    /// <summary>
+    /// One unit out of stock, paid for at _price; false when the stock is empty. A raised price
+    /// (_priceIncrease above 1) costs a point of the buyer's opinion one time in GameData.priceChange.
+    /// </summary>
+    private bool Sell(NonPlayerCharacter _npc, ref int _stock, float _price, float _priceIncrease, ref float _revenue, ref float _revenueLifetime, string _activity)
+    {
+        if (_stock <= 0)
+        {
+            return false;
+        }
+        _stock--;
+        saloonTotalCash += _price;
+        _revenue += _price;
+        _revenueLifetime += _price;
+        _npc.currentActivity = _activity;
+        if (_priceIncrease > 1 && Random.Range(0, GameData.priceChange) == 0)
+        {
+            _npc.LowerOpinion(1);
+        }
+        return true;
     }
     #endregion
 

@@ -14,6 +14,10 @@ public class SaloonMap : MonoBehaviour
     public bool showExterior = true;
     public bool secondStory;
     /// <summary>
+    /// Walls cut down to their bottoms, so the rooms behind them can be seen.
+    /// </summary>
+    public bool wallsHidden;
+    /// <summary>
     /// Set once the owner is in place (or there is no avatar) after a scene load.
     /// </summary>
     public bool showOpenBlurb;
@@ -65,7 +69,7 @@ public class SaloonMap : MonoBehaviour
     }
 
     /// <summary>
-    /// View toggle button: switches between the outside of the saloon and its cut-away inside.
+    /// View toggle button: switches between the outside of the saloon and its inside.
     /// </summary>
     public void ToggleExterior()
     {
@@ -89,14 +93,25 @@ public class SaloonMap : MonoBehaviour
     }
 
     /// <summary>
-    /// Shows the walls whole from outside, or cut down inside; upper-storey walls and items are
+    /// Hide-walls button: cuts the walls down, or stands them up again.
+    /// </summary>
+    public void ToggleHideWalls()
+    {
+        UISounds.instance.PlaySmallButton();
+        wallsHidden = !wallsHidden;
+        HideWalls();
+        CheckRaycasts();
+    }
+
+    /// <summary>
+    /// Shows the walls whole, or cut down while they are hidden; upper-storey walls and items are
     /// only drawn while the upper storey or the outside is shown.
     /// </summary>
     public void HideWalls()
     {
         foreach (Wall wall in GetWalls())
         {
-            wall.ToggleWall(showExterior, wall.GetComponentInParent<SaloonItem>().isSecondStory);
+            wall.ToggleWall(!wallsHidden, wall.GetComponentInParent<SaloonItem>().isSecondStory);
         }
 
         bool showUpper = showExterior || secondStory;
@@ -130,7 +145,9 @@ public class SaloonMap : MonoBehaviour
 
     /// <summary>
     /// Shows the tiles of the shown storey while a build mode is on (CreateItem.showGrid), and
-    /// hides every tile otherwise. Only the sprites are hidden; the tiles keep working.
+    /// hides every tile otherwise. Only the sprites are hidden; the tiles keep working, but the
+    /// upper storey's tiles take raycasts, on the tile layer the build tools cast at, only while
+    /// that storey is shown.
     /// </summary>
     public void ToggleGrid()
     {
@@ -149,6 +166,8 @@ public class SaloonMap : MonoBehaviour
             if (tile != null)
             {
                 tile.Renderer.enabled = show && secondStory;
+                tile.GetComponent<Collider>().enabled = secondStory;
+                tile.gameObject.layer = secondStory ? 6 : LayerMask.NameToLayer("TileSecondFloor");
                 tile.UpdateTile();
             }
         }

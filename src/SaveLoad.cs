@@ -900,6 +900,7 @@ public class SaveLoad : MonoBehaviour
         {
             DeadfallSaloon.GameTown.GenerateImportedStaff();
         }
+        DeadfallSaloon.GameTown.SettleTrapper();
 
         DeadfallSaloon.instance.gameStarted = true;
         

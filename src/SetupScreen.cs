@@ -318,7 +318,7 @@ public class SetupScreen : MonoBehaviour
         switch (TraitDropdown.value)
         {
             case 0:
-                OriginAttribute.Icon.sprite = AttributeSprites.instance.Attributes[0];
+                OriginAttribute.Icon.sprite = AttributeSprites.instance.Attributes[10];
                 OriginAttributeTwo.Icon.sprite = AttributeSprites.instance.Attributes[11];
                 OriginAttribute.Label.text = GameText.savoirFaire;
                 OriginAttributeTwo.Label.text = GameText.seduction;

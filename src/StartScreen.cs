@@ -15,6 +15,8 @@ public class StartScreen : MonoBehaviour
 
     [TextArea]
     public string creditsText;
+    [TextArea]
+    public string announcementText;
 
     void Awake()
     {
@@ -41,6 +43,18 @@ public class StartScreen : MonoBehaviour
         {
             SaveLoad.instance.CheckSaveFiles();
         }
+
+        // The announcement opens by itself the first time the title shows in a run.
+        if (!DeadfallSaloon.announcementServed)
+        {
+            ScreenController.instance.AnnounceWindow.Open(announcementText, false);
+        }
+    }
+
+    public void OpenAnnouncement()
+    {
+        UISounds.instance.PlayButton();
+        ScreenController.instance.AnnounceWindow.Open(announcementText, false);
     }
 
     /// <summary>

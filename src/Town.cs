@@ -289,6 +289,66 @@ public class Town : MonoBehaviour
     }
 
     /// <summary>
+    /// Business _businessNumber on the next free lot, owned by a townsperson who owns none yet and is
+    /// not hired (none while nobody is free).
+    /// </summary>
+    public void BuildBusiness(int _businessNumber)
+    {
+        int slot = Lists.BusinessesBuilt.Count;
+        int modelNumber = Random.Range(0, BuildingsArray.instance.Businesses.Length);
+        GenerateAssets.instance.LoadBusiness(slot, modelNumber, "0|" + slot + "|" + modelNumber, _businessNumber, "0|0|False|0|0");
+
+        NonPlayerCharacter owner = Lists.Citizens.Where(npc => !npc.isBusinessOwner && !npc.isHired).OrderBy(npc => Random.value).FirstOrDefault();
+        if (owner != null)
+        {
+            owner.isBusinessOwner = true;
+            owner.businessOwned = _businessNumber;
+        }
+        businessBuilt = true;
+    }
+
+    /// <summary>
+    /// A town with no business yet (a new game): the trapper moves in beside the saloon with a
+    /// household; the first hour announces the shanty.
+    /// </summary>
+    public void SettleTrapper()
+    {
+        if (Lists.BusinessesBuilt.Count == 0)
+        {
+            BuildHouse();
+            BuildBusiness(200);
+        }
+    }
+
+    /// <summary>
+    /// Each hour the road brings as many units of every good as its health, up to one lot in town,
+    /// and one gun of each kind the town has none of; nothing comes while it is obstructed or the
+    /// town is out of supplies.
+    /// </summary>
+    public void RestockSupplies()
+    {
+        int amount = DeadfallSaloon.GameRoad.GetRoadHealth();
+        if (DeadfallSaloon.GameRoad.roadObstructed || outOfSuppliesCountdown > 0 || amount <= 0)
+        {
+            return;
+        }
+
+        void Arrive(ref int _townStock) { _townStock = Mathf.Max(_townStock, Mathf.Min(_townStock + amount, GameData.supplyUnitmount)); }
+        Arrive(ref alcoholForPurchase); Arrive(ref beerForPurchase); Arrive(ref whiskeyForPurchase); Arrive(ref ginForPurchase);
+        Arrive(ref bourbonForPurchase); Arrive(ref wineForPurchase); Arrive(ref rumForPurchase); Arrive(ref tequilaForPurchase);
+        Arrive(ref gameForPurchase); Arrive(ref grainForPurchase); Arrive(ref lightMeatForPurchase); Arrive(ref heavyMeatForPurchase);
+        Arrive(ref dessertForPurchase); Arrive(ref cigarsForPurchase); Arrive(ref opiumForPurchase); Arrive(ref coffeeForPurchase);
+
+        for (int i = 1; i <= 6; i++)
+        {
+            if (!Lists.WeaponsForSale.Any(gun => gun.weaponNumber == i))
+            {
+                Lists.WeaponsForSale.Add(new Weapon(i));
+            }
+        }
+    }
+
+    /// <summary>
     /// Fills Lists.StaffAvailable with a fresh set of staff to import, one roll per kind of staff.
     /// </summary>
     public void GenerateImportedStaff()

@@ -52,4 +52,12 @@ public class TutorialGuided : MonoBehaviour
         index++;
         GuidedBox.Populate();
     }
+
+    /// <summary>
+    /// The Next button: moves on from the step showing.
+    /// </summary>
+    public void Next()
+    {
+        AdvanceNext(index);
+    }
 }

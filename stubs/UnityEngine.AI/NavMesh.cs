@@ -1,4 +1,5 @@
 // Stand-in for UnityEngine.AI's navigation agent (Unity is not available here): no navmesh, so paths are straight lines that agents walk each frame.
+using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 
 namespace UnityEngine.AI
@@ -26,13 +27,20 @@ namespace UnityEngine.AI
         public NavMeshPath path { get; private set; } = new NavMeshPath();
         Vector3 target;
 
+        static readonly List<NavMeshAgent> live = new List<NavMeshAgent>();
+
+#pragma warning disable CA2255 // the stand-ins hook into the frame loop when they load
         [ModuleInitializer]
         internal static void Hook() => Engine.frameHooks.Add(MoveAll);
+
+        void OnEnable() => live.Add(this);
+        void OnDisable() => live.Remove(this);
 
         /// <summary>Each active agent with a path walks straight toward its destination at its speed; at the stopping distance it stops and drops the path.</summary>
         static void MoveAll()
         {
-            foreach (NavMeshAgent a in Object.FindObjectsOfType<NavMeshAgent>())
+            live.RemoveAll(a => !a);
+            foreach (NavMeshAgent a in live.ToArray())
             {
                 if (!a.isActiveAndEnabled || !a.hasPath) continue;
                 if (a.isStopped) { a.velocity = Vector3.zero; continue; }

@@ -57,7 +57,9 @@ namespace UnityEngine
         public const int DefaultRaycastLayers = -5;
         static HashSet<(Collider, Collider)> touching = new HashSet<(Collider, Collider)>();
         static Collider hovered;
+        static Vector3 lastMouse;
 
+#pragma warning disable CA2255 // the stand-ins hook into the frame loop when they load
         [ModuleInitializer]
         internal static void Hook() => Engine.frameHooks.Add(Step);
 
@@ -82,8 +84,11 @@ namespace UnityEngine
             foreach ((Collider x, Collider y) p in touching) if (!now.Contains(p) && p.x && p.y) Both(p, "OnTriggerExit");
             touching = now;
 
-            Camera cam = Camera.main;
-            Collider hit = cam != null && Raycast(cam.ScreenPointToRay(Input.mousePosition), out RaycastHit h) ? h.collider : null;
+            // The ray is cast again only when the mouse moves or a button changes (a still cursor keeps its object).
+            bool changed = Input.mousePosition != lastMouse || Input.GetMouseButtonDown(0) || Input.GetMouseButtonUp(0);
+            lastMouse = Input.mousePosition;
+            Camera cam = changed ? Camera.main : null;
+            Collider hit = !changed ? (hovered ? hovered : null) : cam != null && Raycast(cam.ScreenPointToRay(Input.mousePosition), out RaycastHit h) ? h.collider : null;
             if (hovered && hovered != hit) Message(hovered, "OnMouseExit", null);
             if (hit != null && hit != hovered) Message(hit, "OnMouseEnter", null);
             hovered = hit;

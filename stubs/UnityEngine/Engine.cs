@@ -73,6 +73,7 @@ namespace UnityEngine
             SceneManager.Reset();
             PlayerPrefs.store = null;
             Application.quitRequested = false;
+            Input.Reset();
             Time.now = Time.realNow = 0;
             Time.deltaTime = Time.unscaledDeltaTime = 0f;
             Time.timeScale = 1f;

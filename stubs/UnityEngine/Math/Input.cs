@@ -44,6 +44,14 @@ namespace UnityEngine
             for (int i = 0; i < 3; i++) mouseDown[i] = mouseUp[i] = false;
             mouseScrollDelta = Vector2.zero;
         }
+
+        /// <summary>Lets go of every key and button (a new run of the engine).</summary>
+        internal static void Reset()
+        {
+            NextFrame();
+            held.Clear();
+            for (int i = 0; i < 3; i++) mouseHeld[i] = false;
+        }
     }
 
     public enum KeyCode

@@ -1,0 +1,176 @@
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using Xunit;
+
+/// <summary>
+/// The title scene's jobs, run through the player's scene builders and typed lines as a user would.
+/// </summary>
+[Collection("Player")]
+public class PlayerTests : EngineTest
+{
+    string Saves => Path.Combine(dataDir, "SavedGames");
+
+    public PlayerTests() { Player.Start(dataDir); }
+
+    static string Do(params string[] lines)
+    {
+        string output = string.Join("\n", lines.Select(Player.Run));
+        Assert.DoesNotContain("error:", output);
+        return output;
+    }
+
+    /// <summary>Opens the setup screen, runs the choices, spends the points left and starts; the game runs once the blurb and tutorial are closed.</summary>
+    static void NewGame(params string[] choices)
+    {
+        Do("call StartScreen.NewGame");
+        Do(choices);
+        for (int i = 0; DeadfallSaloon.PlayerOwner.attributePoints > 0; i = (i + 1) % 14) Player.Run("click CharacterAttributes" + i + "/ButtonTwo");
+        Assert.StartsWith("refused", Player.Run("click CharacterAttributes0/ButtonTwo"));
+        Do("click StartGameButton", "frames 200", "call AnnouncementManager.CloseGameStartBlurb", "call TutorialGuidedBox.Close", "frames 10");
+        Assert.Equal("Game", SceneManager.GetActiveScene().name);
+        Assert.True(DeadfallSaloon.instance.gameStarted);
+    }
+
+    [Fact]
+    public void SetupChoicesCarryIntoTheStartedGame()
+    {
+        NewGame("click FemaleButton", "call SetupScreen.NextPortrait", "type GivenNameField Ada", "type SurnameField Quill",
+            "call SetupScreen.RandomizeTownNameDice", "type SaloonNameField Last Chance", "slider AgeSlider 40", "pick TraitDropdown 2", "pick EconomyDropdown/Dropdown 0",
+            "toggle PlayerToggle off", "toggle ChainToggle off");
+        PlayerCharacter owner = DeadfallSaloon.PlayerOwner;
+        Assert.Equal("Ada Quill", owner.GetFullName());
+        Assert.Equal(1, owner.sex);
+        Assert.Equal(40, owner.age);
+        Assert.Equal(0, owner.attributePoints);
+        Assert.Equal("Last Chance", DeadfallSaloon.PlayerSaloon.saloonName);
+        Assert.NotEqual("", DeadfallSaloon.GameTown.townName);
+        Assert.False(DeadfallSaloon.GameTown.showAvatar);
+        Assert.False(DeadfallSaloon.GameTown.showEventChains);
+        Assert.Equal(GameData.startingCash * 2f, DeadfallSaloon.PlayerSaloon.saloonTotalCash);
+        int hour = DeadfallSaloon.GameTimer.largeCounter;
+        Do("hours 1");
+        Assert.Equal(hour + 1, DeadfallSaloon.GameTimer.largeCounter);
+        Assert.Empty(Player.Errors);
+    }
+
+    [Fact]
+    public void PrebuiltSaloonIsPlacedAtStart()
+    {
+        NewGame("pick prebuiltSaloonDropdown 1");
+        Assert.Contains(Lists.SaloonItemsBuilt, item => item.itemNumber == 682);
+        Assert.Equal(4, Lists.SaloonItemsBuilt.Count(item => item.itemNumber == 530));
+        Assert.Empty(Player.Errors);
+    }
+
+    [Fact]
+    public void SavesToANewSlotAndOverAnOldOne()
+    {
+        NewGame();
+        Do("call ScreenControllerGame.Open 0", "call MenuScreen.OpenSaveScreen", "click UI-Save-Box-New(Clone)/SaveButton", "frames 90");
+        Assert.True(File.Exists(Path.Combine(Saves, "SaveGame-1.sav")));
+        DeadfallSaloon.PlayerSaloon.saloonTotalCash = 1234f;
+        Do("call ScreenControllerGame.Open 0", "call MenuScreen.OpenSaveScreen", "click Grid/UI-Save-Box(Clone)", "click ProceedPopup/YesButton", "frames 90");
+        Assert.False(File.Exists(Path.Combine(Saves, "SaveGame-2.sav")));
+        Assert.Contains("1234", File.ReadAllText(Path.Combine(Saves, "SaveGame-1.sav")));
+    }
+
+    [Fact]
+    public void QuickSaveAndQuickLoadKeepTheState()
+    {
+        NewGame();
+        Do("hours 1", "key F5", "frames 90");
+        int hour = DeadfallSaloon.GameTimer.hour;
+        float cash = DeadfallSaloon.PlayerSaloon.saloonTotalCash;
+        DeadfallSaloon.PlayerSaloon.saloonTotalCash = 1f;
+        Do("hours 1", "key F9", "frames 400");
+        Assert.Equal(hour, DeadfallSaloon.GameTimer.hour);
+        Assert.Equal(cash, DeadfallSaloon.PlayerSaloon.saloonTotalCash);
+        Assert.True(DeadfallSaloon.instance.gameStarted);
+    }
+
+    [Fact]
+    public void AutoSavesRotateThroughThreeFiles()
+    {
+        NewGame();
+        for (int i = 1; i <= 4; i++)
+        {
+            DeadfallSaloon.PlayerSaloon.saloonTotalCash = 1000f + i;
+            Do("call SaveLoad.QuickSave auto true", "frames 90");
+        }
+        Assert.Equal(new[] { "SaveGame-auto-1.sav", "SaveGame-auto-2.sav", "SaveGame-auto-3.sav" }, Directory.GetFiles(Saves).Select(Path.GetFileName).OrderBy(f => f));
+        Assert.Contains("1004", File.ReadAllText(Path.Combine(Saves, "SaveGame-auto-1.sav")));
+        Assert.Contains("1002", File.ReadAllText(Path.Combine(Saves, "SaveGame-auto-3.sav")));
+    }
+
+    [Fact]
+    public void LoadsFromTheTitleAndFromTheMenu()
+    {
+        NewGame("type GivenNameField Silas");
+        Do("hours 1", "call ScreenControllerGame.Open 0", "call MenuScreen.OpenSaveScreen", "click UI-Save-Box-New(Clone)/SaveButton", "frames 90");
+        int hour = DeadfallSaloon.GameTimer.hour, items = Lists.SaloonItemsBuilt.Count;
+        Do("call ScreenControllerGame.Open 0", "call MenuScreen.BackToMenu", "frames 90");
+        Assert.Equal("Title", SceneManager.GetActiveScene().name);
+        Do("call StartScreen.LoadGame", "click LoadingScreen/Grid/UI-Save-Box(Clone)", "frames 400");
+        Assert.Equal("Game", SceneManager.GetActiveScene().name);
+        Assert.Equal("Silas", DeadfallSaloon.PlayerOwner.citizenGivenName);
+        Assert.Equal(hour, DeadfallSaloon.GameTimer.hour);
+        Assert.Equal(items, Lists.SaloonItemsBuilt.Count);
+        DeadfallSaloon.GameTimer.hour = 20;
+        Do("call ScreenControllerGame.Open 0", "call MenuScreen.OpenLoadScreen", "click LoadingScreen/Grid/UI-Save-Box(Clone)", "frames 400");
+        Assert.Equal(hour, DeadfallSaloon.GameTimer.hour);
+        DeadfallSaloon.GameTimer.hour = 20;
+        Do("call ScreenControllerGame.Open 0", "call MenuScreen.LoadLatest", "frames 400");
+        Assert.Equal(hour, DeadfallSaloon.GameTimer.hour);
+        Assert.Empty(Player.Errors);
+    }
+
+    [Fact]
+    public void ContinuesTheNewestSaveFromTheTitle()
+    {
+        NewGame("type GivenNameField Clem");
+        Do("key F5", "frames 90", "call ScreenControllerGame.Open 0", "call MenuScreen.ProceedBackToMenu", "frames 5");
+        Player.Start(dataDir);
+        Assert.True(Player.Find<UnityEngine.UI.Button>("ContinueButton").interactable);
+        Do("click ContinueButton", "frames 400");
+        Assert.Equal("Clem", DeadfallSaloon.PlayerOwner.citizenGivenName);
+    }
+
+    [Fact]
+    public void DeletesASaveFromTheLoadScreen()
+    {
+        NewGame();
+        Do("call ScreenControllerGame.Open 0", "call MenuScreen.OpenSaveScreen", "click UI-Save-Box-New(Clone)/SaveButton", "frames 90");
+        Do("call ScreenControllerGame.Open 0", "call MenuScreen.ProceedBackToMenu", "frames 5", "call StartScreen.LoadGame", "click UI-Save-Box(Clone)/DeleteButton", "click ProceedPopup/YesButton");
+        Assert.False(File.Exists(Path.Combine(Saves, "SaveGame-1.sav")));
+        Assert.DoesNotContain("UI-Save-Box", Do("buttons"));
+    }
+
+    [Fact]
+    public void MenuOpensOptionsAndCreditsAndQuits()
+    {
+        NewGame();
+        Do("call ScreenControllerGame.Open 0", "call MenuScreen.OpenOptionsScreen", "slider SoundSlider 0.5", "toggle EdgeScrollToggle off", "call OptionsBoxController.CloseOptions");
+        Assert.Equal(0.5f, PlayerPrefs.GetFloat("gameSoundVolume"));
+        Assert.False(DeadfallSaloon.instance.edgeScroll);
+        Assert.Contains("open: MenuWindow", Do("show"));
+        Assert.Contains("CreditsScreen", Do("call MenuScreen.OpenCreditsScreen", "show"));
+        Do("call MenuScreen.QuitGame");
+        Assert.True(Application.quitRequested);
+    }
+
+    [Fact]
+    public void TitleShowsTheAnnouncementOnceAndTheCredits()
+    {
+        DeadfallSaloon.announcementServed = false;
+        Player.Start(dataDir);
+        Assert.Contains("AnnounceWindow", Do("show"));
+        Do("click CloseButton");
+        Assert.DoesNotContain("AnnounceWindow", Do("show"));
+        Assert.Contains("Thanks for playing", Do("call StartScreen.OpenCredits", "show"));
+        Do("click CreditsWindow/CloseButton");
+        Player.Start(dataDir);
+        Assert.DoesNotContain("AnnounceWindow", Do("show"));
+    }
+}
