@@ -33,7 +33,7 @@ public static class Filler
         ["BusinessOpener.FoodButtons"] = 5, ["BusinessOpener.DrinkButtons"] = 8, ["StaffScreen.StaffContainers"] = 8,
         ["TownMap.TravellersNode"] = 2, ["TownMap.SaloonEntryNode"] = 2, ["TownMap.BusinessNodes"] = 32, ["TownMap.HouseNodes"] = 40,
         ["RoadsArray.Roads"] = 9, ["RoadsArraySplines.Roads"] = 9, ["GameMusic.AmbientMusic"] = 2, ["DayNightAudio.Sounds"] = 2,
-        ["ItemPlacementSounds.StructureSetSounds"] = 2, ["AnimatorArrays.Animators"] = 4,
+        ["ItemPlacementSounds.StructureSetSounds"] = 2, ["AnimatorArrays.Animators"] = 4, ["GunSounds.Sounds"] = 2,
     };
 
     /// <summary>The options that a dropdown's users read.</summary>

@@ -177,13 +177,13 @@ public static class Scenes
         foreach (Component part in new Component[] { staff.HireGrid.transform, staff.NoneLabel, staff.SortDropdown }) part.transform.SetParent(staff.HireSection.transform, false);
         foreach (StaffContainer part in staff.StaffContainers) part.transform.SetParent(staff.StaffSection.transform, false);
         CharacterScreen sheet = sc.PlayerWindow;
-        Filler.Add(sheet.SpouseLabel.gameObject, typeof(Button));
-        sheet.SpouseLabel.GetComponent<Button>().onClick.AddListener(sheet.OpenSpouse);
+        sheet.SpouseLabel.gameObject.AddComponent<Button>().onClick.AddListener(sheet.OpenSpouse);
         MakeResearch(sc.ResearchWindow, S<ResearchTree>());
         foreach (Slider price in new[] { sc.PricesWindow.DrinkSlider, sc.PricesWindow.FoodSlider, sc.PricesWindow.OpiumSlider, sc.PricesWindow.CoffeeSlider, sc.PricesWindow.CigarSlider })
         {
-            price.minValue = 0.5f;
+            price.SetValueWithoutNotify(1f);
             price.maxValue = 2f;
+            price.minValue = 0.5f;
         }
         sc.TimePanel.SpeedSlider.maxValue = 3f;
         sc.TimePanel.SpeedSlider.SetValueWithoutNotify(1f);

@@ -141,7 +141,6 @@ public class GenerateAssets : MonoBehaviour
         for (int i = Random.Range(1, 5); i > 0; i--)
         {
             NonPlayerCharacter npc = CreateNPC(home, TownMap.instance.CitizensGroup, false);
-            npc.SetCustomerType();
             npc.citizenSurname = surname;
             npc.houseNumber = _houseNumber;
             npc.RollStaff(false);
@@ -156,6 +155,7 @@ public class GenerateAssets : MonoBehaviour
     {
         NonPlayerCharacter npc = CreateNPC(TownMap.instance.TravellersNode[0].transform.position, TownMap.instance.TravellersGroup, true);
         npc.isImport = true;
+        npc.whenToComeInSaloon = 0;
         npc.RollStaff(true);
         Lists.StaffAvailable.Add(npc);
     }
@@ -220,6 +220,7 @@ public class GenerateAssets : MonoBehaviour
         npc.InitializeNPC(_traveller);
         npc.modelNumber = Random.Range(0, (npc.sex == 0 ? MaleModels : FemaleModels).Length);
         AttachModel(npc);
+        npc.SetCustomerType();
         return npc;
     }
 
