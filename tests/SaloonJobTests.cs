@@ -200,8 +200,14 @@ public class SaloonJobTests : EngineTest
         Do("frames 1", "click DogButton", "clickworld 3.5 0 9.5");
         Assert.Equal(3.5f, dog.Target.x, 1);
         Assert.Equal(9.5f, dog.Target.z, 1);
-        Do("frames 600");
-        Assert.True(Vector3.Distance(dog.transform.position, new Vector3(3.5f, 0f, 9.5f)) < 1f);
+        // A pet at its spot may wander off at random (1 in 1000 a frame), so the arrival is watched.
+        bool arrived = false;
+        for (int frame = 0; frame < 600 && !arrived; frame++)
+        {
+            Do("frames 1");
+            arrived = Vector3.Distance(dog.transform.position, new Vector3(3.5f, 0f, 9.5f)) < 1f;
+        }
+        Assert.True(arrived);
         Assert.True(Vector3.Distance(avatar.transform.position, new Vector3(8.5f, 0f, 8.5f)) < 1f);
         Assert.Empty(Player.Errors);
     }

@@ -16,6 +16,8 @@ public abstract class EngineTest : IDisposable
     protected EngineTest()
     {
         Engine.Reset();
+        // One seed for every test, so that the game's dice fall the same on each run.
+        UnityEngine.Random.InitState(1);
         Directory.CreateDirectory(dataDir);
         Application.persistentDataPath = dataDir;
     }
