@@ -180,7 +180,7 @@ public class GameTime : MonoBehaviour
 
     /// <summary>
     /// A new business's announcement, a chain whose wait is over or an attribute reward opens alone;
-    /// otherwise the road and a random business roll for an event (RollBusinessEvent asks Town.EventCheck).
+    /// otherwise the road, a random business and then the saloon roll for an event (each asks Town.EventCheck).
     /// </summary>
     void OpenHourlyEvents()
     {
@@ -237,6 +237,15 @@ public class GameTime : MonoBehaviour
         if (Lists.BusinessesBuilt.Count != 0)
         {
             Lists.BusinessesBuilt[Random.Range(0, Lists.BusinessesBuilt.Count)].RollBusinessEvent();
+        }
+
+        // An hour that opened no business event rolls one of the saloon's own (0 to 52) the same
+        // way: one already shown is skipped, and an opened one restarts the town-wide cooldown.
+        int randomEvent = Random.Range(0, 53);
+        if (!Lists.EventsShown.Contains(randomEvent) && GameTown.EventCheck(randomEvent))
+        {
+            ScreenControllerGame.instance.EventWindow.Open(randomEvent, null, false);
+            GameTown.randomEventCountdown = GameData.randomEvenCooldown;
         }
     }
 

@@ -80,7 +80,14 @@ public class EventJobTests : EngineTest
         Assert.False(Screen.gameObject.activeSelf);
         Assert.False(ScreenControllerGame.instance.screenOpen);
 
-        // Random: a toast to the railroad, passed on savoir faire, earns a tip.
+        // Random: with the trapper's events told, the hour the cooldown runs out opens one of the saloon's own.
+        Lists.EventsShown.AddRange(new[] { 5250, 5251, 5252 });
+        Do("hours " + DeadfallSaloon.GameTown.randomEventCountdown);
+        Assert.InRange(Screen.referenceEvent, 0, 52);
+        Assert.Equal(GameData.randomEvenCooldown, DeadfallSaloon.GameTown.randomEventCountdown);
+        Do("call EventScreen.Close");
+
+        // A toast to the railroad, passed on savoir faire, earns a tip.
         SetAttributes(200);
         float cash = saloon.saloonTotalCash;
         Screen.Open(1, null, false);

@@ -9,7 +9,7 @@ public class GameTimeTests : EngineTest
 {
     /// <summary>
     /// A started game as the setup screen and the game scene make it; the research tree's lists
-    /// are empty, as a scene leaves them, and the road rolls no event.
+    /// are empty, as a scene leaves them, and neither the road nor the saloon rolls an event.
     /// </summary>
     static GameTime StartGame()
     {
@@ -23,7 +23,7 @@ public class GameTimeTests : EngineTest
         {
             if (field.FieldType == typeof(ResearchBox[])) field.SetValue(tree, new ResearchBox[0]);
         }
-        DeadfallSaloon.GameTown.nextRoadCountdown = 100;
+        DeadfallSaloon.GameTown.nextRoadCountdown = DeadfallSaloon.GameTown.randomEventCountdown = 100;
         game.gameStarted = true;
         return DeadfallSaloon.GameTimer;
     }
