@@ -31,7 +31,7 @@ public static class Filler
         ["SideAlertPanel.SideBoxes"] = 38, ["SaloonInfoScreen.Weapons"] = 6, ["SaloonScreen.AlcoholLabels"] = 8, ["SaloonScreen.FoodLabels"] = 8,
         ["SaloonScreen.OtherLabels"] = 4, ["ResearchScreen.FoodButtons"] = 5, ["ResearchScreen.DrinkButtons"] = 8,
         ["BusinessOpener.FoodButtons"] = 5, ["BusinessOpener.DrinkButtons"] = 8, ["StaffScreen.StaffContainers"] = 8,
-        ["TownMap.TravellersNode"] = 2, ["TownMap.SaloonEntryNode"] = 2, ["TownMap.BusinessNodes"] = 32, ["TownMap.HouseNodes"] = 40,
+        ["TownMap.TravellersNode"] = 2, ["TownMap.SaloonEntryNode"] = 2, ["TownMap.BusinessNodes"] = 32, ["TownMap.HouseNodes"] = 42,
         ["RoadsArray.Roads"] = 9, ["RoadsArraySplines.Roads"] = 9, ["GameMusic.AmbientMusic"] = 2, ["DayNightAudio.Sounds"] = 2,
         ["ItemPlacementSounds.StructureSetSounds"] = 2, ["AnimatorArrays.Animators"] = 4, ["GunSounds.Sounds"] = 2,
     };

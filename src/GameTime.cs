@@ -320,6 +320,7 @@ public class GameTime : MonoBehaviour
         PlayerOwner.ResetActionPoints();
         PlayerOwner.CheckDailyStressAndHealth();
         PlayerSaloon.PayDailyCosts();
+        GameTown.GrowTown();
         GameTown.noDrink = GameTown.noFood = GameTown.noGambling = GameTown.noProstitute = GameTown.noRoom = GameTown.noStaff = GameTown.noSafety = GameTown.noFurniture = 0;
 
         // A townsperson takes an interest in buying each business the player owns.

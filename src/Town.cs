@@ -308,6 +308,45 @@ public class Town : MonoBehaviour
     }
 
     /// <summary>
+    /// The town's daily growth. Each town level adds its band of businesses (0-5, 10-22, 30-36,
+    /// 40-42) to the list of those to build. While the houses required stand, the first of the list
+    /// comes with a chance of the population in 100, and the next needs one house more. Then a new
+    /// family comes with a chance by the growth setting (low, normal, high: 1, 2 or 3 in 6) while
+    /// lots are free; when it brings the houses required, the townspeople ask the owner's advice on
+    /// what to build next (event 1500).
+    /// </summary>
+    public void GrowTown()
+    {
+        int[] bandEnds = { 5, 22, 36, 42 };
+        for (int level = 0; level < GetTownLevel(); level++)
+        {
+            for (int number = level * 10; number <= bandEnds[level]; number++)
+            {
+                if (!Lists.BusinessesAvailableToBuild.Contains(number) && !Lists.BusinessesBuilt.Any(business => business.businessNumber == number))
+                {
+                    Lists.BusinessesAvailableToBuild.Add(number);
+                }
+            }
+        }
+
+        if (Lists.HousesBuilt.Count >= housesRequired && Lists.BusinessesAvailableToBuild.Count != 0 && Random.Range(0, 100) < GetPopulation())
+        {
+            BuildBusiness(Lists.BusinessesAvailableToBuild[0]);
+            Lists.BusinessesAvailableToBuild.RemoveAt(0);
+            housesRequired = Lists.HousesBuilt.Count + 1;
+        }
+
+        if (Lists.HousesBuilt.Count < 42 && Random.Range(0, 6) <= DeadfallSaloon.instance.townGrowthSetting)
+        {
+            BuildHouse();
+            if (Lists.HousesBuilt.Count == housesRequired && !ScreenControllerGame.instance.screenOpen)
+            {
+                ScreenControllerGame.instance.EventWindow.Open(1500, null, false);
+            }
+        }
+    }
+
+    /// <summary>
     /// A town with no business yet (a new game): the trapper moves in beside the saloon with a
     /// household; the first hour announces the shanty.
     /// </summary>

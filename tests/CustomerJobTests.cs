@@ -65,7 +65,8 @@ public class CustomerJobTests : EngineTest
             foreach (NonPlayerCharacter npc in Lists.Citizens.Where(npc => npc.inSaloon && npc.isDrinking && !served.Contains(npc)))
             {
                 Assert.True(npc.isSitting && npc.orderedDrink);
-                Assert.Equal(npc.CharacterMove.SittingNodeAssigned.transform.position, npc.transform.position);
+                // A walker stops once within distanceToTarget of the seat, and sits where it stopped.
+                Assert.True(Vector3.Distance(npc.CharacterMove.SittingNodeAssigned.transform.position, npc.transform.position) <= npc.CharacterMove.distanceToTarget);
                 served.Add(npc);
                 customers ??= Do("click SaloonUI/CustomersButton", "show", "call ScreenControllerGame.Close 25");
             }

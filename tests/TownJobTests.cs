@@ -360,4 +360,28 @@ public class TownJobTests : EngineTest
         Assert.Contains(Lists.WeaponsForSale, gun => gun.weaponNumber == 4);
         Assert.Empty(Player.Errors);
     }
+
+    [Fact]
+    public void TheTownGrowsAndTheAdvisedBusinessComesOnTheHousesRequired()
+    {
+        NewGame("pick TownGrowthDropdown/Dropdown 2");
+        for (int i = 0; i < 4; i++) Do("call Town.BuildHouse");
+        Do("call GameTime.SetGameSpeed 60 true");
+        GameTown.housesRequired = Lists.HousesBuilt.Count + 1;
+        int houses = Lists.HousesBuilt.Count;
+        EventScreen screen = ScreenControllerGame.instance.EventWindow;
+
+        // Days pass until a new family brings the houses required: the townspeople ask what to build.
+        for (int day = 0; day < 30 && !screen.gameObject.activeSelf; day++) Do("hours 24");
+        Assert.Equal((1500, houses + 1), (screen.referenceEvent, Lists.HousesBuilt.Count));
+        Assert.Contains("3) Build the General Store.", Do("show"));
+        Do("click EventChoiceArray2/EventChoiceButton", "call EventScreen.Close");
+        Assert.Equal(2, Lists.BusinessesAvailableToBuild[0]);
+
+        // The advised business comes in the days after; the next needs one house more than stood.
+        for (int day = 0; day < 60 && Lists.BusinessesBuilt.Count == 1; day++) Do("hours 24");
+        Assert.Equal(2, Lists.BusinessesBuilt.Last().businessNumber);
+        Assert.InRange(GameTown.housesRequired, Lists.HousesBuilt.Count, Lists.HousesBuilt.Count + 1);
+        Assert.Empty(Player.Errors);
+    }
 }
