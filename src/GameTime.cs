@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using static DeadfallSaloon;
@@ -239,12 +240,20 @@ public class GameTime : MonoBehaviour
             Lists.BusinessesBuilt[Random.Range(0, Lists.BusinessesBuilt.Count)].RollBusinessEvent();
         }
 
-        // An hour that opened no business event rolls one of the saloon's own (0 to 52) the same
-        // way: one already shown is skipped, and an opened one restarts the town-wide cooldown.
-        int randomEvent = Random.Range(0, 53);
-        if (!Lists.EventsShown.Contains(randomEvent) && GameTown.EventCheck(randomEvent))
+        // An hour that opened no business event rolls one of the saloon's own the same way (one
+        // already shown is skipped, an opened one restarts the town-wide cooldown): a random event
+        // (0 to 52), one of a hired hand at work (two for each post, from 700), or one of the
+        // owner's dog (950), cat (960) or horse (970).
+        NonPlayerCharacter staff = Lists.Citizens.Where(npc => npc.isHired && npc.inSaloon).OrderBy(npc => Random.value).FirstOrDefault();
+        var rolls = new List<(int, NonPlayerCharacter)> { (Random.Range(0, 53), null) };
+        if (staff != null) rolls.Add((700 + 10 * staff.staffOccupation + Random.Range(0, 2), staff));
+        if (PlayerOwner.dogOwned) rolls.Add((950 + Random.Range(0, 2), null));
+        if (PlayerOwner.catOwned) rolls.Add((960 + Random.Range(0, 2), null));
+        if (PlayerOwner.horseBonus != 0) rolls.Add((970 + Random.Range(0, 2), null));
+        (int saloonEvent, NonPlayerCharacter character) = rolls[Random.Range(0, rolls.Count)];
+        if (!Lists.EventsShown.Contains(saloonEvent) && GameTown.EventCheck(saloonEvent))
         {
-            ScreenControllerGame.instance.EventWindow.Open(randomEvent, null, false);
+            ScreenControllerGame.instance.EventWindow.Open(saloonEvent, character, false);
             GameTown.randomEventCountdown = GameData.randomEvenCooldown;
         }
     }

@@ -86,6 +86,14 @@ public class EventJobTests : EngineTest
         Assert.InRange(Screen.referenceEvent, 0, 52);
         Assert.Equal(GameData.randomEvenCooldown, DeadfallSaloon.GameTown.randomEventCountdown);
         Do("call EventScreen.Close");
+        // With those all told, the owner's dog has its own.
+        Lists.EventsShown.AddRange(Enumerable.Range(0, 53));
+        owner.dogOwned = true;
+        DeadfallSaloon.GameTown.randomEventCountdown = 0;
+        for (int hour = 0; hour < 12 && !Screen.gameObject.activeSelf; hour++) Do("hours 1");
+        Assert.InRange(Screen.referenceEvent, 950, 951);
+        Assert.True(Screen.OtherPortrait.gameObject.activeSelf);
+        Do("call EventScreen.Close");
 
         // A toast to the railroad, passed on savoir faire, earns a tip.
         SetAttributes(200);
