@@ -7,18 +7,9 @@ using Xunit;
 /// saloon's tiles and walls as a user would move it.
 /// </summary>
 [Collection("Player")]
-public class BuildJobTests : EngineTest
+public class BuildJobTests : PlayerTest
 {
-    public BuildJobTests() { Player.Start(dataDir); }
-
     static float Cash => DeadfallSaloon.PlayerSaloon.saloonTotalCash;
-
-    static string Do(params string[] lines)
-    {
-        string output = string.Join("\n", lines.Select(Player.Run));
-        Assert.DoesNotContain("error:", output);
-        return output;
-    }
 
     /// <summary>A new game without the owner's avatar (nobody walks into the items), shown from inside.</summary>
     static void NewGame()

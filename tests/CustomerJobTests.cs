@@ -9,18 +9,9 @@ using Xunit;
 /// and leave; run from a game started through the setup screen with the prebuilt saloon.
 /// </summary>
 [Collection("Player")]
-public class CustomerJobTests : EngineTest
+public class CustomerJobTests : PlayerTest
 {
-    public CustomerJobTests() { Player.Start(dataDir); }
-
     static Saloon PlayerSaloon => DeadfallSaloon.PlayerSaloon;
-
-    static string Do(params string[] lines)
-    {
-        string output = string.Join("\n", lines.Select(Player.Run));
-        Assert.DoesNotContain("error:", output);
-        return output;
-    }
 
     [Fact]
     public void CustomersComeInAreServedPayAndLeave()

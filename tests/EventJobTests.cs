@@ -8,19 +8,10 @@ using Xunit;
 /// the way the game opens them, answered by clicking the choice lines EventScreen made.
 /// </summary>
 [Collection("Player")]
-public class EventJobTests : EngineTest
+public class EventJobTests : PlayerTest
 {
     static readonly string[] attributes = { "abstraction", "cooking", "drama", "gambling", "finances", "leadership", "litigiousness", "medicine",
         "mixology", "muscle", "savoirFaire", "seduction", "sneakiness", "theology" };
-
-    public EventJobTests() { Player.Start(dataDir); }
-
-    static string Do(params string[] lines)
-    {
-        string output = string.Join("\n", lines.Select(Player.Run));
-        Assert.DoesNotContain("error:", output);
-        return output;
-    }
 
     /// <summary>A seeded game through the setup screen, up to the guided tutorial.</summary>
     static void StartGame(params string[] _choices)

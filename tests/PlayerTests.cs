@@ -8,18 +8,9 @@ using Xunit;
 /// The title scene's jobs, run through the player's scene builders and typed lines as a user would.
 /// </summary>
 [Collection("Player")]
-public class PlayerTests : EngineTest
+public class PlayerTests : PlayerTest
 {
     string Saves => Path.Combine(dataDir, "SavedGames");
-
-    public PlayerTests() { Player.Start(dataDir); }
-
-    static string Do(params string[] lines)
-    {
-        string output = string.Join("\n", lines.Select(Player.Run));
-        Assert.DoesNotContain("error:", output);
-        return output;
-    }
 
     /// <summary>Opens the setup screen, runs the choices, spends the points left and starts; the game runs once the blurb and tutorial are closed.</summary>
     static void NewGame(params string[] choices)

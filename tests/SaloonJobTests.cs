@@ -8,17 +8,8 @@ using Xunit;
 /// character screen, moving the avatar and the pets, and the clock's work, run from the player.
 /// </summary>
 [Collection("Player")]
-public class SaloonJobTests : EngineTest
+public class SaloonJobTests : PlayerTest
 {
-    public SaloonJobTests() { Player.Start(dataDir); }
-
-    static string Do(params string[] lines)
-    {
-        string text = string.Join("\n", lines.Select(Player.Run));
-        Assert.DoesNotContain("error:", text);
-        return text;
-    }
-
     /// <summary>A new game through the setup screen, its points spread over the attributes.</summary>
     static void NewGame(params string[] choices)
     {

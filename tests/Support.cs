@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -26,5 +27,22 @@ public abstract class EngineTest : IDisposable
     {
         Engine.Reset();
         try { Directory.Delete(dataDir, true); } catch (IOException) { }
+    }
+}
+
+/// <summary>
+/// A test run through the player: the scenes are built over this test's data folder, and lines are
+/// typed as a user would.
+/// </summary>
+public abstract class PlayerTest : EngineTest
+{
+    protected PlayerTest() { Player.Start(dataDir); }
+
+    /// <summary>Types each line in turn and returns what they printed; none may answer with an error.</summary>
+    protected static string Do(params string[] lines)
+    {
+        string output = string.Join("\n", lines.Select(Player.Run));
+        Assert.DoesNotContain("error:", output);
+        return output;
     }
 }

@@ -7,20 +7,11 @@ using Xunit;
 /// scene builders and typed lines as a user would, on a game started through the setup screen.
 /// </summary>
 [Collection("Player")]
-public class TownJobTests : EngineTest
+public class TownJobTests : PlayerTest
 {
-    public TownJobTests() { Player.Start(dataDir); }
-
     static PlayerCharacter Owner => DeadfallSaloon.PlayerOwner;
     static Saloon PlayerSaloon => DeadfallSaloon.PlayerSaloon;
     static Town GameTown => DeadfallSaloon.GameTown;
-
-    static string Do(params string[] lines)
-    {
-        string output = string.Join("\n", lines.Select(Player.Run));
-        Assert.DoesNotContain("error:", output);
-        return output;
-    }
 
     /// <summary>
     /// A new game through the setup screen, story chains off, run past its first hour, when the
