@@ -195,7 +195,7 @@ public static class Scenes
         for (int i = 0; i < actions.Length; i++) { int a = actions[i]; person.ActionButtons[i].onClick.AddListener(() => person.ButtonClick(a)); }
         SideAlertPanel alerts = S<SideAlertPanel>();
         for (int i = 0; i < alerts.SideBoxes.Length; i++) { int a = i; Filler.Add(alerts.SideBoxes[i].gameObject, typeof(Button)).GetComponent<Button>().onClick.AddListener(() => alerts.OpenWindow(a)); }
-        foreach (GameObject go in new[] { sc.JournalWindow, sc.HousesWindow, sc.FadeToBlack, sc.backgroundDim.gameObject, sc.MenuWindow.CreditsScreen, blurb.BlurbBox }
+        foreach (GameObject go in new[] { sc.JournalWindow.gameObject, sc.HousesWindow.gameObject, sc.FadeToBlack, sc.backgroundDim.gameObject, sc.MenuWindow.CreditsScreen, blurb.BlurbBox }
             .Concat(sc.StatusSlides).Concat(sc.Rollovers)) go?.SetActive(false);
     }
 

@@ -23,12 +23,12 @@ public class ScreenControllerGame : MonoBehaviour
     public StaffScreen StaffWindow;
     public CustomersScreen CustomersWindow;
     public ResearchScreen ResearchWindow;
-    public GameObject JournalWindow;
+    public JournalScreen JournalWindow;
     public PricesScreen PricesWindow;
     public TownInfoScreen TownWindow;
     public CitizensScreen CitizensWindow;
     public BusinessesScreen BusinessesWindow;
-    public GameObject HousesWindow;
+    public HousesScreen HousesWindow;
     public BuildScreen RoomBuildWindow;
 
     [Header("Panels")]
@@ -114,6 +114,7 @@ public class ScreenControllerGame : MonoBehaviour
                 ActivateTutorialSlide(Lists.BusinessesBuilt.Count == 0 ? 5 : 6);
                 break;
             case GameOverlay.Journal:
+                JournalWindow.Open();
                 ActivateTutorialSlide(7);
                 break;
             case GameOverlay.Prices:
@@ -132,6 +133,7 @@ public class ScreenControllerGame : MonoBehaviour
                 ActivateTutorialSlide(10);
                 break;
             case GameOverlay.Houses:
+                HousesWindow.Open();
                 ActivateTutorialSlide(11);
                 break;
         }
@@ -161,12 +163,12 @@ public class ScreenControllerGame : MonoBehaviour
             case GameOverlay.StaffHiring: return StaffWindow.gameObject;
             case GameOverlay.Customers: return CustomersWindow.gameObject;
             case GameOverlay.Research: return ResearchWindow.gameObject;
-            case GameOverlay.Journal: return JournalWindow;
+            case GameOverlay.Journal: return JournalWindow.gameObject;
             case GameOverlay.Prices: return PricesWindow.gameObject;
             case GameOverlay.Town: return TownWindow.gameObject;
             case GameOverlay.Citizens: return CitizensWindow.gameObject;
             case GameOverlay.Businesses: return BusinessesWindow.gameObject;
-            case GameOverlay.Houses: return HousesWindow;
+            case GameOverlay.Houses: return HousesWindow.gameObject;
         }
         throw new ArgumentException("No screen " + _screen);
     }
