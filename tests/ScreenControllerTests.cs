@@ -67,18 +67,20 @@ public class ScreenControllerTests : EngineTest
         DeadfallSaloon.GameTimer.SetGameSpeed(2, true);
         ScreenControllerGame screens = Filled(new GameObject("Screens").AddComponent<ScreenControllerGame>());
         Filled(screens.SaloonUI);
+        Filled(screens.JournalWindow);
+        Filled(screens.HousesWindow);
 
         screens.Open((int)GameOverlay.Journal);
         screens.Open((int)GameOverlay.Houses);
 
-        Assert.False(screens.JournalWindow.activeSelf);
-        Assert.True(screens.HousesWindow.activeSelf && screens.screenOpen);
+        Assert.False(screens.JournalWindow.gameObject.activeSelf);
+        Assert.True(screens.HousesWindow.gameObject.activeSelf && screens.screenOpen);
         Assert.Equal(0, DeadfallSaloon.GameTimer.gameSpeed);
         Assert.False(screens.SaloonUI.BuildButton.interactable);
 
         screens.Close((int)GameOverlay.Houses);
 
-        Assert.False(screens.HousesWindow.activeSelf || screens.screenOpen);
+        Assert.False(screens.HousesWindow.gameObject.activeSelf || screens.screenOpen);
         Assert.Equal(2, DeadfallSaloon.GameTimer.gameSpeed);
         Assert.True(screens.SaloonUI.BuildButton.interactable);
     }
