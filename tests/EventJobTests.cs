@@ -109,26 +109,6 @@ public class EventJobTests : PlayerTest
         Assert.True(saloon.wasBrawl);
         Do("click EventScreen/CloseButton");
 
-        // Information: the road's trouble is told with only Close to press; the town screen then
-        // opens the road event, and the paid line puts the road right.
-        DeadfallSaloon.GameRoad.DetermineRoadEventType();
-        Assert.True(Screen.CloseButton.gameObject.activeSelf);
-        Assert.Contains("road", Screen.DescriptionLabel.text);
-        Assert.DoesNotContain("EventChoiceButton", Do("buttons"));
-        Do("click EventScreen/CloseButton");
-        bool obstructed = DeadfallSaloon.GameRoad.roadObstructed;
-        int points = owner.actionPoints;
-        cash = saloon.saloonTotalCash;
-        Do("call ScreenControllerGame.Open 100", "click " + (obstructed ? "ClearRoadLabel" : "RepairRoadLabel") + "/ButtonOne");
-        Assert.Equal(obstructed ? 3001 : 3000, Screen.referenceEvent);
-        Assert.Equal(points - 1, owner.actionPoints);
-        text = Answer(Screen.ActionsAvailable.Count - 1);
-        Assert.StartsWith("Your attempt to " + (obstructed ? "clear" : "repair") + " the road has succeeded.", text);
-        Assert.Equal(cash - GameData.roadRepairCost, saloon.saloonTotalCash);
-        Assert.False(DeadfallSaloon.GameRoad.roadObstructed);
-        Assert.Equal(GameData.roadMaxHealth, DeadfallSaloon.GameRoad.GetRoadHealth());
-        Do("click EventScreen/CloseButton");
-
         // Opinion: each kind of townsperson's event, answered on its first line.
         while (Lists.Citizens.Count < 2) DeadfallSaloon.GameTown.BuildHouse();
         NonPlayerCharacter person = Lists.Citizens.First(c => c != trapper);

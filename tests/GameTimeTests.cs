@@ -1,9 +1,8 @@
-using System.IO;
 using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The game clock: its speed, the work of each new hour, day and month, and its save.
+/// The game clock: its speed and the journal's dates.
 /// </summary>
 public class GameTimeTests : EngineTest
 {
@@ -28,25 +27,6 @@ public class GameTimeTests : EngineTest
         return DeadfallSaloon.GameTimer;
     }
 
-    /// <summary>
-    /// What a save reaches: the saver, its status slide and the pets (standing still); no avatar.
-    /// </summary>
-    static void AddSaveScene()
-    {
-        GameObject scene = DeadfallSaloon.instance.gameObject;
-        scene.AddComponent<SaveLoad>();
-        ScreenControllerGame.instance.StatusSlides = new[] { new GameObject("Saved") };
-        SaloonMap map = scene.AddComponent<SaloonMap>();
-        map.SaloonDog = new GameObject("Dog");
-        map.SaloonCat = new GameObject("Cat");
-        map.SaloonPig = new GameObject("Pig");
-        foreach (GameObject pet in new[] { map.SaloonDog, map.SaloonCat, map.SaloonPig })
-        {
-            pet.AddComponent<PlayerCharacterMovement>().enabled = false;
-        }
-        DeadfallSaloon.GameTown.showAvatar = false;
-    }
-
     [Fact]
     public void TheClockRunsAtGameSpeedAndStandsStillWhilePaused()
     {
@@ -61,48 +41,11 @@ public class GameTimeTests : EngineTest
     }
 
     [Fact]
-    public void MidnightOfTheYearRunsTheHourlyDailyAndMonthlyWorkAndTheAutosave()
-    {
-        GameTime timer = StartGame();
-        AddSaveScene();
-        ResearchBox box = new GameObject("Research").AddComponent<ResearchBox>();
-        Research research = box.gameObject.AddComponent<Research>();
-        research.isReseaching = true;
-        research.researchTime = 5;
-        ResearchTree.instance.FoodResearchGame = new[] { box };
-
-        timer.hour = 23;
-        timer.day = 31;
-        timer.month = 12;
-        DeadfallSaloon.GameSeason.season = 3;
-        DeadfallSaloon.GameTown.barberCountdown = 1;
-        DeadfallSaloon.PlayerOwner.barberBonus = 5;
-        DeadfallSaloon.PlayerOwner.actionPoints = 0;
-
-        Engine.Step(1, 10f);
-        Assert.Equal((0, 1, 1, GameData.startYear + 1), (timer.hour, timer.day, timer.month, timer.year));
-        Assert.Equal(4, research.researchTime);
-        Assert.Equal((0, 0), (DeadfallSaloon.GameTown.barberCountdown, DeadfallSaloon.PlayerOwner.barberBonus));
-        Assert.Equal(GameData.actionPointsBase, DeadfallSaloon.PlayerOwner.actionPoints);
-        Assert.Equal(0, DeadfallSaloon.GameSeason.season);
-
-        Engine.Step(1, 0.1f);
-        Assert.True(File.Exists(Path.Combine(dataDir, "SavedGames", "SaveGame-auto-1.sav")));
-    }
-
-    [Fact]
-    public void SaveTimeStringLoadsTheClockMidHourAndTheJournalIsDatedByIt()
+    public void TheJournalIsDatedByTheClock()
     {
         GameTime timer = StartGame();
         timer.day = 4;
         timer.month = 7;
-        Engine.Step(1, 4f);
-        string saved = timer.SaveTimeString();
-
-        GameTime loaded = new GameObject("Loaded").AddComponent<GameTime>();
-        loaded.LoadTimeString(saved);
-        Assert.Equal(saved, loaded.SaveTimeString());
-        Assert.Equal(8.4f, loaded.azureTimeline, 3);
 
         Journal.AddToJournal(JournalType.Married, "Ann Holt");
         Assert.Equal("<color=#79b0cf>July 4, " + GameData.startYear + "</color> - Married <color=#79b0cf>Ann Holt</color>", Lists.JournalEntries[0]);

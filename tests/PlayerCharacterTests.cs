@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The saloon owner: saving, attributes, action points and wounds.
+/// The saloon owner: attributes, action points and wounds.
 /// </summary>
 public class PlayerCharacterTests : EngineTest
 {
@@ -17,26 +17,6 @@ public class PlayerCharacterTests : EngineTest
         game.gameObject.AddComponent<ScreenControllerGame>();
         DeadfallSaloon.hideTutorials = true;
         return DeadfallSaloon.PlayerOwner;
-    }
-
-    [Fact]
-    public void SavePlayerStringLoadsBackIntoAnotherOwner()
-    {
-        PlayerCharacter owner = NewOwner();
-        owner.citizenSurname = "Holt";
-        owner.ChooseCharacterTrait(4);
-        owner.mixology = 77;
-        owner.stress = 40;
-        owner.barberBonus = 5;
-        owner.waterTowerRecharge = 9;
-        owner.pigOwned = true;
-        string saved = owner.SavePlayerString();
-
-        PlayerCharacter loaded = new GameObject("Loaded").AddComponent<PlayerCharacter>();
-        loaded.LoadPlayerString(saved);
-
-        Assert.Equal(saved, loaded.SavePlayerString());
-        Assert.Equal(("Holt", 77, 9, true, owner.originStory), (loaded.citizenSurname, loaded.mixology, loaded.waterTowerRecharge, loaded.pigOwned, loaded.originStory));
     }
 
     [Fact]

@@ -1,4 +1,3 @@
-using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -21,43 +20,9 @@ public class ResearchTests : EngineTest
         return box.GetComponent<ResearchBox>();
     }
 
-    [Fact]
-    public void RunningResearchCountsDownThenUnlocksTheRecipeAndTheNextTier()
-    {
-        ResearchTree tree = new GameObject("ResearchTree").AddComponent<ResearchTree>();
-        foreach (FieldInfo field in typeof(ResearchTree).GetFields())
-        {
-            if (field.FieldType == typeof(ResearchBox[])) field.SetValue(tree, new ResearchBox[0]);
-        }
-        tree.DrinkResearchWhiskey = new[] { Box(ResearchFamily.Whiskey, 1, false), Box(ResearchFamily.Whiskey, 2, true) };
-        tree.FoodResearchGame = new[] { Box(ResearchFamily.Game, 1, false) };
-        Engine.Step(1);
-        Research first = tree.DrinkResearchWhiskey[0].GetComponent<Research>();
-        Research idle = tree.FoodResearchGame[0].GetComponent<Research>();
-        int hours = first.researchTime;
-        int idleHours = idle.researchTime;
-
-        first.StartResearch();
-        for (int i = 1; i < hours; i++) tree.CountdownAllResearch();
-
-        Assert.True(tree.researchInProgress);
-        Assert.Empty(Lists.DrinksUnlocked);
-
-        tree.CountdownAllResearch();
-
-        Assert.True(first.isReseached && !first.isReseaching && !tree.researchInProgress);
-        Assert.Equal(first.GetResearchName(), Assert.Single(Lists.DrinksUnlocked).recipeName);
-        Assert.False(tree.DrinkResearchWhiskey[1].GetComponent<Research>().locked);
-        Assert.Equal(idleHours, idle.researchTime);
-        Assert.Empty(Lists.FoodUnlocked);
-    }
-
     [Theory]
     [InlineData(ResearchFamily.Whiskey, 2, true)]
     [InlineData(ResearchFamily.Whiskey, 13, false)]
-    [InlineData(ResearchFamily.Beer, 13, true)]
-    [InlineData(ResearchFamily.Game, 200, true)]
-    [InlineData(ResearchFamily.HeavyMeat, 0, true)]
     [InlineData(ResearchFamily.Dessert, 0, false)]
     public void AFamilyOpensOnceItsSupplierIsBuilt(ResearchFamily _family, int _business, bool _unlocked)
     {

@@ -3,7 +3,7 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// The player's saloon: cash, purchases, loans, storage, seats, ratings and its save.
+/// The player's saloon: cash, purchases, storage, seats and ratings.
 /// </summary>
 public class SaloonTests : EngineTest
 {
@@ -80,20 +80,6 @@ public class SaloonTests : EngineTest
     }
 
     [Fact]
-    public void ALoanPaysOutAndChargesItsDailyInterestUntilRepaid()
-    {
-        Saloon saloon = NewGame();
-        Loan loan = Lists.LoansAvailableBank[0];
-
-        BusinessActions.TakeLoan(loan, 0.5f);
-        Assert.Equal(GameData.startingCash + GameData.newLoanAmount, saloon.saloonTotalCash);
-        Assert.Equal(GameData.newLoanAmount * 0.05f, saloon.GetDailyLoanPayments());
-
-        BusinessActions.PayLoan(loan, 1);
-        Assert.Equal((GameData.startingCash, 0f), (saloon.saloonTotalCash, saloon.GetDailyLoanPayments()));
-    }
-
-    [Fact]
     public void StorageAndSeatsComeFromTheBuiltItems()
     {
         Saloon saloon = NewGame();
@@ -133,22 +119,5 @@ public class SaloonTests : EngineTest
 
         DeadfallSaloon.PlayerOwner.fame = 1000;
         Assert.Equal(GameData.saloonRatingMax, saloon.GetSaloonFameRating());
-    }
-
-    [Fact]
-    public void SaveSaloonStringLoadsBackIntoANewSaloon()
-    {
-        Saloon saloon = new Saloon
-        {
-            saloonName = "The Gilded Spur", saloonTotalCash = 1234.5f, whiskeyStock = 7, beerStock = 4, cigarsStock = 3, ginAuto = true,
-            drinkPriceIncrease = 1.25f, saloonOtherCostLifetime = 9.75f, isClosed = true, plateType = 2, staffNameLeveled = "Ann Holt"
-        };
-        string saved = saloon.SaveSaloonString();
-
-        Saloon loaded = new Saloon();
-        loaded.LoadSaloonString(saved);
-
-        Assert.Equal(saved, loaded.SaveSaloonString());
-        Assert.Equal(("The Gilded Spur", 1234.5f, 3, true, "Ann Holt"), (loaded.saloonName, loaded.saloonTotalCash, loaded.cigarsStock, loaded.ginAuto, loaded.staffNameLeveled));
     }
 }

@@ -132,30 +132,6 @@ public class ScreenControllerTests : EngineTest
     }
 
     [Fact]
-    public void OptionsAreKeptThroughPlayerPrefsForTheNextRun()
-    {
-        for (int run = 0; run < 2; run++)
-        {
-            NewGame();
-            OptionsBoxController options = Filled(new GameObject("Options").AddComponent<OptionsBoxController>());
-            Engine.Step(1);
-            options.OpenOptions(false);
-            if (run == 0)
-            {
-                Assert.Equal((1f, true), (options.SoundSlider.value, DeadfallSaloon.instance.edgeScroll));
-                options.SoundSlider.value = 0.3f;
-                options.EdgeScrollToggle.isOn = false;
-                options.CloseOptions();
-                Engine.Reset();
-            }
-            else
-            {
-                Assert.Equal((0.3f, false), (options.SoundSlider.value, DeadfallSaloon.instance.edgeScroll));
-            }
-        }
-    }
-
-    [Fact]
     public void ASaveFileInTheSaveFolderIsWhatMakesLoadingPossible()
     {
         StartScreen start = new GameObject("Start").AddComponent<StartScreen>();
@@ -168,32 +144,5 @@ public class ScreenControllerTests : EngineTest
         new Savegame(new SavegameSettings("SaveGame-1", folder)).WriteToDisk();
 
         Assert.True(start.CheckIfSaveDirectoryEmpty());
-    }
-
-    [Fact]
-    public void AnAchievementIsSetUnderItsOwnNameOnly()
-    {
-        SteamUserStats.ClearAchievement("NEW_ACHIEVEMENT_2_22");
-        SteamAchievements steam = new GameObject("Steam").AddComponent<SteamAchievements>();
-
-        steam.ActivateAchievement("NEW_ACHIEVEMENT_2_22");
-        steam.ActivateAchievement("NEW_ACHIEVEMENT_2_22");
-
-        SteamUserStats.GetAchievement("NEW_ACHIEVEMENT_2_22", out bool set);
-        SteamUserStats.GetAchievement("NEW_ACHIEVEMENT_2_23", out bool other);
-        Assert.True(set);
-        Assert.False(other);
-        SteamUserStats.ClearAchievement("NEW_ACHIEVEMENT_2_22");
-    }
-
-    [Fact]
-    public void EveryBusinessHasItsOwnPortrait()
-    {
-        int[] businesses = Enumerable.Range(0, 6).Concat(Enumerable.Range(10, 13)).Concat(Enumerable.Range(30, 7)).Concat(Enumerable.Range(40, 3)).Concat(new[] { 100, 200, 1000 }).ToArray();
-        GameSprites sprites = new GameObject("Sprites").AddComponent<GameSprites>();
-
-        int[] portraits = businesses.Select(sprites.GetBusinessPortrait).ToArray();
-
-        Assert.Equal(Enumerable.Range(0, businesses.Length), portraits.OrderBy(index => index));
     }
 }

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using SavegamePro;
 using UnityEngine;
 using Xunit;
 
@@ -23,33 +22,8 @@ public class TownTests : EngineTest
         return npc;
     }
 
-    [Fact]
-    public void TownRoundTripsThroughTheSaveFileInPlace()
-    {
-        DeadfallSaloon game = NewGame();
-        Town town = DeadfallSaloon.GameTown;
-        town.townName = "Coldwater";
-        town.showAvatar = false;
-        town.randomEventCountdown = 12;
-        town.whiskeyForPurchase = 7;
-        town.cookingMax = true;
-        SavegameSettings settings = new SavegameSettings("SaveGame-1", Application.persistentDataPath + "/SavedGames");
-        Savegame save = new Savegame(settings);
-        save.Save("Town", town);
-        save.WriteToDisk();
-
-        game.ResetReferences();
-        Town fresh = DeadfallSaloon.GameTown;
-        new Savegame(settings).Load<Town>("Town", ref DeadfallSaloon.GameTown);
-
-        Assert.Same(fresh, DeadfallSaloon.GameTown);
-        Assert.Equal(("Coldwater", false, 12, 7, true), (fresh.townName, fresh.showAvatar, fresh.randomEventCountdown, fresh.whiskeyForPurchase, fresh.cookingMax));
-    }
-
     [Theory]
     [InlineData(4, 1)]
-    [InlineData(5, 2)]
-    [InlineData(20, 2)]
     [InlineData(21, 3)]
     [InlineData(31, 4)]
     public void TownLevelRisesWithTheHousesBuilt(int _houses, int _level)

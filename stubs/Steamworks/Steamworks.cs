@@ -11,20 +11,13 @@ namespace Steamworks
         public CallbackIdentityAttribute(int callbackNum) { Identity = callbackNum; }
     }
 
-    public static class SteamAPI
-    {
-        /// <summary>There is no Steam client to connect to.</summary>
-        public static bool Init() => false;
-    }
-
-    /// <summary>Achievements set here are kept for this run and can be read back.</summary>
+    /// <summary>Achievements set here are kept for this run.</summary>
     public static class SteamUserStats
     {
         static readonly HashSet<string> achieved = new HashSet<string>();
 
         public static bool SetAchievement(string pchName) { achieved.Add(pchName); return true; }
         public static bool GetAchievement(string pchName, out bool pbAchieved) { pbAchieved = achieved.Contains(pchName); return true; }
-        public static bool ClearAchievement(string pchName) { achieved.Remove(pchName); return true; }
         /// <summary>Nothing to upload to; the set achievements stay in memory.</summary>
         public static bool StoreStats() => true;
     }

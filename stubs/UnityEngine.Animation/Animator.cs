@@ -13,11 +13,6 @@ namespace UnityEngine
         public AnimationClip[] animationClips = new AnimationClip[0];
     }
 
-    public class AnimatorOverrideController : RuntimeAnimatorController
-    {
-        public RuntimeAnimatorController runtimeAnimatorController;
-    }
-
     public struct AnimatorStateInfo
     {
         public int shortNameHash;
@@ -59,12 +54,9 @@ namespace UnityEngine
         public void SetFloat(string name, float value) => Values[name] = value;
         public float GetFloat(string name) => Values.TryGetValue(name, out object v) && v is float f ? f : 0f;
         public void SetInteger(string name, int value) => Values[name] = value;
-        public int GetInteger(string name) => Values.TryGetValue(name, out object v) && v is int i ? i : 0;
         public void SetBool(string name, bool value) => Values[name] = value;
-        public bool GetBool(string name) => Values.TryGetValue(name, out object v) && v is bool b && b;
         /// <summary>A trigger is a bool that stays set until reset.</summary>
         public void SetTrigger(string name) => Values[name] = true;
-        public void ResetTrigger(string name) => Values[name] = false;
 
         public void Play(string stateName, int layer = -1, float normalizedTime = 0f)
         {

@@ -1,6 +1,5 @@
 // Stand-in for UnityEngine's audio (Unity is not available here): no sound is made, but playback time and state run as in Unity.
 using System.Collections.Generic;
-using UnityEngine.Audio;
 
 namespace UnityEngine
 {
@@ -21,7 +20,6 @@ namespace UnityEngine
         public AudioClip clip;
         public float volume = 1f, pitch = 1f, spatialBlend;
         public bool loop, mute, playOnAwake = true;
-        public AudioMixerGroup outputAudioMixerGroup;
         bool playing, paused;
         float position, lastTick, oneShotEnd;
 
@@ -55,16 +53,5 @@ namespace UnityEngine
 
 namespace UnityEngine.Audio
 {
-    public class AudioMixer : Object
-    {
-        readonly Dictionary<string, float> values = new Dictionary<string, float>();
-
-        public bool SetFloat(string name, float value) { values[name] = value; return true; }
-        public bool GetFloat(string name, out float value) => values.TryGetValue(name, out value);
-    }
-
-    public class AudioMixerGroup : Object
-    {
-        public AudioMixer audioMixer;
-    }
+    internal class NamespaceMarker { }
 }

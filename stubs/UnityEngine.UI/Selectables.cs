@@ -25,8 +25,6 @@ namespace UnityEngine.UI
         /// <summary>Setting a new state raises onValueChanged.</summary>
         public bool isOn { get { return m_IsOn; } set { Set(value, true); } }
 
-        public void SetIsOnWithoutNotify(bool value) { Set(value, false); }
-
         void Set(bool value, bool sendCallback)
         {
             if (m_IsOn == value) return;

@@ -39,10 +39,8 @@ namespace UnityEngine
 
         public static int GetInt(string key, int defaultValue = 0) => S.ints.TryGetValue(key, out int v) ? v : defaultValue;
         public static float GetFloat(string key, float defaultValue = 0f) => S.floats.TryGetValue(key, out float v) ? v : defaultValue;
-        public static string GetString(string key, string defaultValue = "") => S.strings.TryGetValue(key, out string v) ? v : defaultValue;
         public static void SetInt(string key, int value) { DeleteKey(key); S.ints[key] = value; }
         public static void SetFloat(string key, float value) { DeleteKey(key); S.floats[key] = value; }
-        public static void SetString(string key, string value) { DeleteKey(key); S.strings[key] = value; }
         public static bool HasKey(string key) => S.ints.ContainsKey(key) || S.floats.ContainsKey(key) || S.strings.ContainsKey(key);
 
         public static void DeleteKey(string key)
@@ -51,8 +49,6 @@ namespace UnityEngine
             S.floats.Remove(key);
             S.strings.Remove(key);
         }
-
-        public static void DeleteAll() => store = new Data();
 
         public static void Save()
         {

@@ -108,21 +108,6 @@ namespace UnityEngine
             Engine.invokes.Add(new Engine.Invocation { owner = this, method = methodName, at = Time.time + time, rate = repeatRate });
         }
 
-        public void CancelInvoke() => CancelInvoke(null);
-
-        public void CancelInvoke(string methodName)
-        {
-            foreach (Engine.Invocation i in Engine.invokes) if (i.owner == this && (methodName == null || i.method == methodName)) i.done = true;
-        }
-
-        public bool IsInvoking() => IsInvoking(null);
-
-        public bool IsInvoking(string methodName)
-        {
-            foreach (Engine.Invocation i in Engine.invokes) if (!i.done && i.owner == this && (methodName == null || i.method == methodName)) return true;
-            return false;
-        }
-
         public static void print(object message) => Debug.Log(message);
     }
 }

@@ -166,13 +166,6 @@ namespace UnityEngine
         public virtual void Reset() { }
     }
 
-    public class WaitForSecondsRealtime : CustomYieldInstruction
-    {
-        readonly float until;
-        public WaitForSecondsRealtime(float time) { until = Time.realtimeSinceStartup + time; }
-        public override bool keepWaiting => Time.realtimeSinceStartup < until;
-    }
-
     /// <summary>A running coroutine: a stack of enumerators (nested IEnumerator yields) and what the top one waits for.</summary>
     public sealed class Coroutine : YieldInstruction
     {

@@ -154,18 +154,5 @@ namespace UnityEngine
             foreach (GameObject go in Live()) if (go.name == name) return go;
             return null;
         }
-
-        public static GameObject FindWithTag(string tag)
-        {
-            foreach (GameObject go in Live()) if (go.tag == tag) return go;
-            return null;
-        }
-
-        public static GameObject[] FindGameObjectsWithTag(string tag)
-        {
-            var l = new List<GameObject>();
-            foreach (GameObject go in Live()) if (go.tag == tag) l.Add(go);
-            return l.ToArray();
-        }
     }
 }

@@ -146,20 +146,6 @@ namespace UnityEngine
             l.Insert(Math.Clamp(index, 0, l.Count), this);
         }
 
-        public void SetAsFirstSibling() => SetSiblingIndex(0);
-        public void SetAsLastSibling() => SetSiblingIndex(int.MaxValue);
-
-        public void DetachChildren()
-        {
-            foreach (Transform c in children.ToArray()) c.SetParent(null);
-        }
-
-        public bool IsChildOf(Transform parent)
-        {
-            for (Transform t = this; t != null; t = t.parentField) if (t == parent) return true;
-            return false;
-        }
-
         /// <summary>Walks the children by index, as Unity does, so reparenting while iterating skips entries.</summary>
         public IEnumerator GetEnumerator()
         {

@@ -7,11 +7,9 @@ namespace UnityEngine
     {
         static readonly HashSet<KeyCode> held = new HashSet<KeyCode>(), down = new HashSet<KeyCode>(), up = new HashSet<KeyCode>();
         static readonly bool[] mouseHeld = new bool[3], mouseDown = new bool[3], mouseUp = new bool[3];
-        static readonly Dictionary<string, float> axes = new Dictionary<string, float>();
 
         public static Vector3 mousePosition { get; private set; }
         public static Vector2 mouseScrollDelta { get; set; }
-        public static bool anyKey => held.Count > 0 || mouseHeld[0] || mouseHeld[1] || mouseHeld[2];
         public static bool anyKeyDown => down.Count > 0 || mouseDown[0] || mouseDown[1] || mouseDown[2];
 
         public static bool GetKey(KeyCode key) => held.Contains(key);
@@ -20,7 +18,6 @@ namespace UnityEngine
         public static bool GetMouseButton(int button) => mouseHeld[button];
         public static bool GetMouseButtonDown(int button) => mouseDown[button];
         public static bool GetMouseButtonUp(int button) => mouseUp[button];
-        public static float GetAxis(string axisName) => axes.TryGetValue(axisName, out float v) ? v : 0f;
 
         /// <summary>Presses a key: down this frame, then held until released.</summary>
         public static void PressKey(KeyCode key) { if (held.Add(key)) down.Add(key); }
@@ -34,7 +31,6 @@ namespace UnityEngine
         }
 
         public static void SetMousePosition(Vector3 position) { mousePosition = position; }
-        public static void SetAxis(string axisName, float value) { axes[axisName] = value; }
 
         /// <summary>Ends a frame: clears the pressed/released-this-frame flags and the scroll.</summary>
         public static void NextFrame()
