@@ -1,5 +1,9 @@
 using UnityEngine;
 
+/// <summary>
+/// The choice builders of the business events from the Bakery to the Hotel (5000 to 5142): each
+/// shows the business's portrait, the event's text and its choices.
+/// </summary>
 public partial class EventScreen : MonoBehaviour
 {
     /// <summary>

@@ -1,5 +1,9 @@
 using UnityEngine;
 
+/// <summary>
+/// The choice builders of the business events from the Livery to the Rival Saloon, and the house
+/// events (5150 to 5302): each shows the portrait, the event's text and its choices.
+/// </summary>
 public partial class EventScreen : MonoBehaviour
 {
 	/// <summary>

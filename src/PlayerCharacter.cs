@@ -103,7 +103,7 @@ public class PlayerCharacter : Citizen
     {
         for (int i = 0; i < 14; i++)
         {
-            Attribute(i) = GameData.attributeStartAmount;
+            SetAttributeAmountBase(i, GameData.attributeStartAmount);
         }
     }
 
@@ -123,8 +123,8 @@ public class PlayerCharacter : Citizen
     {
         int[] traitAttributes = { 10, 11, 1, 12, 5, 2, 13, 7, 8, 6, 0, 4, 3, 9 };
         trait = _trait;
-        Attribute(traitAttributes[_trait * 2]) += GameData.attributeBonusAmount;
-        Attribute(traitAttributes[_trait * 2 + 1]) += GameData.attributeBonusAmount;
+        IncreaseAttribute(traitAttributes[_trait * 2], GameData.attributeBonusAmount);
+        IncreaseAttribute(traitAttributes[_trait * 2 + 1], GameData.attributeBonusAmount);
 
         switch (_trait)
         {
@@ -155,26 +155,59 @@ public class PlayerCharacter : Citizen
     #endregion
 
     #region ATTRIBUTES
-    ref int Attribute(int _attribute)
+    /// <summary>
+    /// Sets the attribute as the player bought it (GetAttributeAmountBase reads it back).
+    /// </summary>
+    void SetAttributeAmountBase(int _attribute, int _amount)
     {
         switch (_attribute)
         {
-            case 0: return ref abstraction;
-            case 1: return ref cooking;
-            case 2: return ref drama;
-            case 3: return ref gambling;
-            case 4: return ref finances;
-            case 5: return ref leadership;
-            case 6: return ref litigiousness;
-            case 7: return ref medicine;
-            case 8: return ref mixology;
-            case 9: return ref muscle;
-            case 10: return ref savoirFaire;
-            case 11: return ref seduction;
-            case 12: return ref sneakiness;
-            case 13: return ref theology;
+            case 0:
+                abstraction = _amount;
+                break;
+            case 1:
+                cooking = _amount;
+                break;
+            case 2:
+                drama = _amount;
+                break;
+            case 3:
+                gambling = _amount;
+                break;
+            case 4:
+                finances = _amount;
+                break;
+            case 5:
+                leadership = _amount;
+                break;
+            case 6:
+                litigiousness = _amount;
+                break;
+            case 7:
+                medicine = _amount;
+                break;
+            case 8:
+                mixology = _amount;
+                break;
+            case 9:
+                muscle = _amount;
+                break;
+            case 10:
+                savoirFaire = _amount;
+                break;
+            case 11:
+                seduction = _amount;
+                break;
+            case 12:
+                sneakiness = _amount;
+                break;
+            case 13:
+                theology = _amount;
+                break;
+            default:
+                noAttribute = _amount;
+                break;
         }
-        return ref noAttribute;
     }
 
     /// <summary>
@@ -182,7 +215,24 @@ public class PlayerCharacter : Citizen
     /// </summary>
     public int GetAttributeAmountBase(int _attribute)
     {
-        return Attribute(_attribute);
+        switch (_attribute)
+        {
+            case 0: return abstraction;
+            case 1: return cooking;
+            case 2: return drama;
+            case 3: return gambling;
+            case 4: return finances;
+            case 5: return leadership;
+            case 6: return litigiousness;
+            case 7: return medicine;
+            case 8: return mixology;
+            case 9: return muscle;
+            case 10: return savoirFaire;
+            case 11: return seduction;
+            case 12: return sneakiness;
+            case 13: return theology;
+        }
+        return noAttribute;
     }
 
     /// <summary>
@@ -197,7 +247,7 @@ public class PlayerCharacter : Citizen
             return 0;
         }
 
-        int amount = Mathf.Max(Attribute(_attribute) + GetBuildingBonus(_attribute) + GetSpouseBonus(_attribute) - GetAttributePenalty(), 0);
+        int amount = Mathf.Max(GetAttributeAmountBase(_attribute) + GetBuildingBonus(_attribute) + GetSpouseBonus(_attribute) - GetAttributePenalty(), 0);
         return _halved ? amount / 2 : amount;
     }
 
@@ -211,7 +261,7 @@ public class PlayerCharacter : Citizen
 
     public void IncreaseAttribute(int _attribute, int _amount)
     {
-        Attribute(_attribute) = Mathf.Min(Attribute(_attribute) + _amount, GameData.maximumSkillAmount);
+        SetAttributeAmountBase(_attribute, Mathf.Min(GetAttributeAmountBase(_attribute) + _amount, GameData.maximumSkillAmount));
     }
 
     /// <summary>
@@ -675,7 +725,7 @@ public class PlayerCharacter : Citizen
         int[] numbers = fields.Take(37).Select(int.Parse).ToArray();
         for (int i = 0; i < 14; i++)
         {
-            Attribute(i) = numbers[i];
+            SetAttributeAmountBase(i, numbers[i]);
         }
         attributePoints = numbers[14];
         trait = numbers[15];

@@ -95,9 +95,18 @@ public class Saloon
         float upkeep = 0;
         foreach (SaloonItem item in Lists.SaloonItemsBuilt)
         {
-            if (item.itemFamily == 900) upkeep += GameData.saloonUpkeepPerFloor;
-            else if (item.itemFamily == 800 || item.itemFamily == 810) upkeep += GameData.saloonUpkeepPerWall;
-            else if (item.itemFamily < 700) upkeep += GameData.furnitureUpkeep;
+            if (item.itemFamily == 900)
+            {
+                upkeep += GameData.saloonUpkeepPerFloor;
+            }
+            else if (item.itemFamily == 800 || item.itemFamily == 810)
+            {
+                upkeep += GameData.saloonUpkeepPerWall;
+            }
+            else if (item.itemFamily < 700)
+            {
+                upkeep += GameData.furnitureUpkeep;
+            }
         }
         upkeep -= DeadfallSaloon.PlayerOwner.GetAttributeBonus(Attributes.Leadership, upkeep) / 2;
         upkeep -= upkeep * DeadfallSaloon.GameTown.toolsUpkeepReduction / 100f;
@@ -312,26 +321,25 @@ public class Saloon
 
     /// <summary>
     /// Stock of a recipe family: drinks 0 to 7, food 10 to 13, and dessert (14) for any other.
-    /// Returned by reference, so a sale takes from it.
     /// </summary>
-    public ref int GetStock(int _recipeFamily)
+    public int GetStock(int _recipeFamily)
     {
         switch (_recipeFamily)
         {
-            case 0: return ref alcoholStock;
-            case 1: return ref whiskeyStock;
-            case 2: return ref bourbonStock;
-            case 3: return ref ginStock;
-            case 4: return ref beerStock;
-            case 5: return ref wineStock;
-            case 6: return ref rumStock;
-            case 7: return ref tequilaStock;
-            case 10: return ref gameStock;
-            case 11: return ref grainStock;
-            case 12: return ref lightMeatStock;
-            case 13: return ref heavyMeatStock;
+            case 0: return alcoholStock;
+            case 1: return whiskeyStock;
+            case 2: return bourbonStock;
+            case 3: return ginStock;
+            case 4: return beerStock;
+            case 5: return wineStock;
+            case 6: return rumStock;
+            case 7: return tequilaStock;
+            case 10: return gameStock;
+            case 11: return grainStock;
+            case 12: return lightMeatStock;
+            case 13: return heavyMeatStock;
         }
-        return ref dessertStock;
+        return dessertStock;
     }
 
     /// <summary>
@@ -416,8 +424,21 @@ public class Saloon
     /// <summary>
     /// Customers on the ground floor; Upper holds those upstairs.
     /// </summary>
-    public List<NonPlayerCharacter> Lower => GetCustomers(false);
-    public List<NonPlayerCharacter> Upper => GetCustomers(true);
+    public List<NonPlayerCharacter> Lower
+    {
+        get
+        {
+            return GetCustomers(false);
+        }
+    }
+
+    public List<NonPlayerCharacter> Upper
+    {
+        get
+        {
+            return GetCustomers(true);
+        }
+    }
 
     private List<NonPlayerCharacter> GetCustomers(bool _upstairs)
     {
@@ -529,31 +550,61 @@ public class Saloon
         return "\n• " + _label + " (" + GameData.c + "+" + _amount + GameData.ec + ")";
     }
 
-    private int GetFoodResearchBonus() { return CheckCanServeFood() ? ResearchTree.instance.GetCurrentFoodScore() : 0; }
+    private int GetFoodResearchBonus()
+    {
+        return CheckCanServeFood() ? ResearchTree.instance.GetCurrentFoodScore() : 0;
+    }
 
     private int GetStoveBonus()
     {
-        if (CheckItemBuilt(642, 642)) return GameData.stoveLarge;
-        if (CheckItemBuilt(641, 641)) return GameData.stoveMedium;
+        if (CheckItemBuilt(642, 642))
+        {
+            return GameData.stoveLarge;
+        }
+        if (CheckItemBuilt(641, 641))
+        {
+            return GameData.stoveMedium;
+        }
         return CheckItemBuilt(640, 640) ? GameData.stoveSmall : 0;
     }
 
-    private int GetCuttingTableBonus() { return CheckItemBuilt(680, 680) ? GameData.cuttingTableBonus : 0; }
+    private int GetCuttingTableBonus()
+    {
+        return CheckItemBuilt(680, 680) ? GameData.cuttingTableBonus : 0;
+    }
 
-    private int GetDrinkResearchBonus() { return CheckCanServeDrinks() ? ResearchTree.instance.GetCurrentDrinkScore() : 0; }
+    private int GetDrinkResearchBonus()
+    {
+        return CheckCanServeDrinks() ? ResearchTree.instance.GetCurrentDrinkScore() : 0;
+    }
 
     private int GetBarBonus()
     {
-        if (CheckItemBuilt(602, 602)) return GameData.barLarge;
-        if (CheckItemBuilt(601, 601)) return GameData.barMedium;
+        if (CheckItemBuilt(602, 602))
+        {
+            return GameData.barLarge;
+        }
+        if (CheckItemBuilt(601, 601))
+        {
+            return GameData.barMedium;
+        }
         return CheckItemBuilt(600, 600) ? GameData.barSmall : 0;
     }
 
-    private int GetBackBarBonus() { return CheckItemBuilt(620, 639) ? GameData.backBarBonus : 0; }
+    private int GetBackBarBonus()
+    {
+        return CheckItemBuilt(620, 639) ? GameData.backBarBonus : 0;
+    }
 
-    private int GetCounterServiceBonus() { return CheckItemBuilt(600, 602) ? GameData.counterServiceBonus : 0; }
+    private int GetCounterServiceBonus()
+    {
+        return CheckItemBuilt(600, 602) ? GameData.counterServiceBonus : 0;
+    }
 
-    private float GetItemRefinement() { return Lists.SaloonItemsBuilt.Sum(item => item.GetRefinement()); }
+    private float GetItemRefinement()
+    {
+        return Lists.SaloonItemsBuilt.Sum(item => item.GetRefinement());
+    }
 
     /// <summary>
     /// Entertainment items that are working: those needing no staff, and the others while their
@@ -567,9 +618,15 @@ public class Saloon
             .Sum(item => item.GetEntertainment());
     }
 
-    private int GetEntertainerSkill() { return GetStaffSkill(3) + GetStaffSkill(4) + (noPiano ? 0 : GetStaffSkill(5)); }
+    private int GetEntertainerSkill()
+    {
+        return GetStaffSkill(3) + GetStaffSkill(4) + (noPiano ? 0 : GetStaffSkill(5));
+    }
 
-    private int GetKnifeBonus() { return DeadfallSaloon.PlayerOwner.hasKnife ? GameData.knifeBonus : 0; }
+    private int GetKnifeBonus()
+    {
+        return DeadfallSaloon.PlayerOwner.hasKnife ? GameData.knifeBonus : 0;
+    }
 
     public int GetSaloonFoodRating()
     {
@@ -621,8 +678,14 @@ public class Saloon
             + RatingLine(GameText.entertainment, GetSaloonEntertainmentRating()) + RatingLine(GameText.service, GetSaloonServiceRating())
             + RatingLine(GameText.drinks, GetSaloonDrinkRating()) + RatingLine(GameText.food, GetSaloonFoodRating())
             + RatingLine(GameText.muscle, GetSaloonMuscleRating());
-        if (newsPaperBonusHoursRemaining > 0) text += "\n• Newspaper Advertising (" + GameData.c + newsPaperBonusHoursRemaining + "</color> " + GameText.hours + ")";
-        if (postOfficeBonusHoursRemaining > 0) text += "\n• Flyer Advertising (" + GameData.c + postOfficeBonusHoursRemaining + "</color> " + GameText.hours + ")";
+        if (newsPaperBonusHoursRemaining > 0)
+        {
+            text += "\n• Newspaper Advertising (" + GameData.c + newsPaperBonusHoursRemaining + "</color> " + GameText.hours + ")";
+        }
+        if (postOfficeBonusHoursRemaining > 0)
+        {
+            text += "\n• Flyer Advertising (" + GameData.c + postOfficeBonusHoursRemaining + "</color> " + GameText.hours + ")";
+        }
         return text;
     }
 
@@ -639,7 +702,10 @@ public class Saloon
     public string EntertainmentTooltip()
     {
         string text = RatingLine("Entertainment Items", GetItemEntertainment()) + RatingLine("Entertainer Skill", GetEntertainerSkill());
-        if (noPiano) text += "\n• Piano Playing <color=#FF6464>Not Allowed</color>";
+        if (noPiano)
+        {
+            text += "\n• Piano Playing <color=#FF6464>Not Allowed</color>";
+        }
         return text;
     }
 
@@ -653,7 +719,10 @@ public class Saloon
     {
         string text = RatingLine("Researched Drinks", GetDrinkResearchBonus()) + RatingLine("Bar Counter", GetBarBonus())
             + RatingLine("Back Bar", GetBackBarBonus()) + RatingLine(GameText.barkeep + " Skill", GetStaffSkill(0));
-        if (!CheckCanServeDrinks()) text += "\n" + PopulateDrinkTooltip();
+        if (!CheckCanServeDrinks())
+        {
+            text += "\n" + PopulateDrinkTooltip();
+        }
         return text;
     }
 
@@ -661,7 +730,10 @@ public class Saloon
     {
         string text = RatingLine("Researched Food", GetFoodResearchBonus()) + RatingLine("Stove", GetStoveBonus())
             + RatingLine("Cutting Table", GetCuttingTableBonus()) + RatingLine(GameText.cook + " Skill", GetStaffSkill(1));
-        if (!CheckCanServeFood()) text += "\n" + PopulateFoodTooltip();
+        if (!CheckCanServeFood())
+        {
+            text += "\n" + PopulateFoodTooltip();
+        }
         return text;
     }
 
@@ -703,21 +775,37 @@ public class Saloon
     /// </summary>
     public string PopulateFoodTooltip()
     {
-        string text = "<color=#79b0cf>Food</color> Cannot Be Served";
-        if (!CheckItemBuilt(640, 649)) text += "\n• No <color=#79b0cf>Stove</color> Built";
-        if (!GetHiredStaff().Any(npc => npc.staffOccupation == 1)) text += "\n• No <color=#79b0cf>" + GameText.cook + "</color> Hired";
-        if (Lists.FoodUnlocked.Count == 0) text += "\n• No Food <color=#79b0cf>Researched</color>";
-        else if (!CheckStockedRecipe(Lists.FoodUnlocked)) text += "\n• No Researched Food In <color=#79b0cf>Stock</color>";
-        return text;
+        return PopulateCannotServeTooltip("Food", "Stove", CheckItemBuilt(640, 649), 1, GameText.cook, Lists.FoodUnlocked, "Food");
     }
 
     public string PopulateDrinkTooltip()
     {
-        string text = "<color=#79b0cf>Drinks</color> Cannot Be Served";
-        if (!CheckItemBuilt(600, 602)) text += "\n• No <color=#79b0cf>Bar Counter</color> Built";
-        if (!GetHiredStaff().Any(npc => npc.staffOccupation == 0)) text += "\n• No <color=#79b0cf>" + GameText.barkeep + "</color> Hired";
-        if (Lists.DrinksUnlocked.Count == 0) text += "\n• No Booze <color=#79b0cf>Researched</color>";
-        else if (!CheckStockedRecipe(Lists.DrinksUnlocked)) text += "\n• No Researched Booze In <color=#79b0cf>Stock</color>";
+        return PopulateCannotServeTooltip("Drinks", "Bar Counter", CheckItemBuilt(600, 602), 0, GameText.barkeep, Lists.DrinksUnlocked, "Booze");
+    }
+
+    /// <summary>
+    /// The two tooltips' lines: no _counter built, no _worker (of occupation _occupation) hired, and
+    /// no _recipeName researched or, when some is, none of it in stock.
+    /// </summary>
+    private string PopulateCannotServeTooltip(string _title, string _counter, bool _counterBuilt, int _occupation, string _worker, IReadOnlyCollection<Recipe> _unlocked, string _recipeName)
+    {
+        string text = "<color=#79b0cf>" + _title + "</color> Cannot Be Served";
+        if (!_counterBuilt)
+        {
+            text += "\n• No <color=#79b0cf>" + _counter + "</color> Built";
+        }
+        if (!GetHiredStaff().Any(npc => npc.staffOccupation == _occupation))
+        {
+            text += "\n• No <color=#79b0cf>" + _worker + "</color> Hired";
+        }
+        if (_unlocked.Count == 0)
+        {
+            text += "\n• No " + _recipeName + " <color=#79b0cf>Researched</color>";
+        }
+        else if (!CheckStockedRecipe(_unlocked))
+        {
+            text += "\n• No Researched " + _recipeName + " In <color=#79b0cf>Stock</color>";
+        }
         return text;
     }
 
@@ -755,10 +843,22 @@ public class Saloon
         {
             BlurbType problem = (drinkProblem ?? foodProblem).Value;
             Town town = DeadfallSaloon.GameTown;
-            if (problem == BlurbType.NoCounter || problem == BlurbType.NoStove) town.noFurniture++;
-            else if (problem == BlurbType.NoBartender || problem == BlurbType.NoCook) town.noStaff++;
-            else if (problem == BlurbType.OutDrink) town.noDrink++;
-            else town.noFood++;
+            if (problem == BlurbType.NoCounter || problem == BlurbType.NoStove)
+            {
+                town.noFurniture++;
+            }
+            else if (problem == BlurbType.NoBartender || problem == BlurbType.NoCook)
+            {
+                town.noStaff++;
+            }
+            else if (problem == BlurbType.OutDrink)
+            {
+                town.noDrink++;
+            }
+            else
+            {
+                town.noFood++;
+            }
 
             _npc.CharacterMove.SpeechBlurb(problem);
             _npc.LeaveSaloon(LeaveReason.NoFood);
@@ -780,9 +880,18 @@ public class Saloon
     private BlurbType? CheckCanServe(Recipe _recipe)
     {
         bool drink = _recipe is Drink;
-        if (drink ? !CheckItemBuilt(600, 602) : !CheckItemBuilt(640, 649)) return drink ? BlurbType.NoCounter : BlurbType.NoStove;
-        if (!CheckSaloonStaffMemberAndInSaloon(drink ? 0 : 1)) return drink ? BlurbType.NoBartender : BlurbType.NoCook;
-        if (GetStock(_recipe.recipeFamily) <= 0) return drink ? BlurbType.OutDrink : BlurbType.OutFood;
+        if (drink ? !CheckItemBuilt(600, 602) : !CheckItemBuilt(640, 649))
+        {
+            return drink ? BlurbType.NoCounter : BlurbType.NoStove;
+        }
+        if (!CheckSaloonStaffMemberAndInSaloon(drink ? 0 : 1))
+        {
+            return drink ? BlurbType.NoBartender : BlurbType.NoCook;
+        }
+        if (GetStock(_recipe.recipeFamily) <= 0)
+        {
+            return drink ? BlurbType.OutDrink : BlurbType.OutFood;
+        }
         return null;
     }
 
@@ -800,11 +909,11 @@ public class Saloon
         if (_npc.orderedDrink && _npc.drinkAvailable)
         {
             bool free = openBarCountdown > 0;
-            _npc.isDrinking |= Sell(_npc, ref GetStock(_npc.DrinkSelected.recipeFamily), free ? 0 : _npc.DrinkSelected.GetPrice(), free ? 1 : drinkPriceIncrease, ref saloonDrinkRevenue, ref saloonDrinkRevenueLifetime, GameText.activityDrinking);
+            _npc.isDrinking |= SellRecipe(_npc, _npc.DrinkSelected.recipeFamily, free ? 0 : _npc.DrinkSelected.GetPrice(), free ? 1 : drinkPriceIncrease, ref saloonDrinkRevenue, ref saloonDrinkRevenueLifetime, GameText.activityDrinking);
         }
         if (_npc.orderedFood && _npc.foodAvailable)
         {
-            _npc.isDrinking |= Sell(_npc, ref GetStock(_npc.FoodSelected.recipeFamily), _npc.FoodSelected.GetPrice(), foodPriceIncrease, ref saloonFoodRevenue, ref saloonFoodRevenueLifetime, GameText.activityEating);
+            _npc.isDrinking |= SellRecipe(_npc, _npc.FoodSelected.recipeFamily, _npc.FoodSelected.GetPrice(), foodPriceIncrease, ref saloonFoodRevenue, ref saloonFoodRevenueLifetime, GameText.activityEating);
         }
     }
 
@@ -860,6 +969,29 @@ public class Saloon
         }
         return true;
     }
+
+    /// <summary>
+    /// Sell from the stock of a recipe family, the one GetStock reads.
+    /// </summary>
+    private bool SellRecipe(NonPlayerCharacter _npc, int _recipeFamily, float _price, float _priceIncrease, ref float _revenue, ref float _revenueLifetime, string _activity)
+    {
+        switch (_recipeFamily)
+        {
+            case 0: return Sell(_npc, ref alcoholStock, _price, _priceIncrease, ref _revenue, ref _revenueLifetime, _activity);
+            case 1: return Sell(_npc, ref whiskeyStock, _price, _priceIncrease, ref _revenue, ref _revenueLifetime, _activity);
+            case 2: return Sell(_npc, ref bourbonStock, _price, _priceIncrease, ref _revenue, ref _revenueLifetime, _activity);
+            case 3: return Sell(_npc, ref ginStock, _price, _priceIncrease, ref _revenue, ref _revenueLifetime, _activity);
+            case 4: return Sell(_npc, ref beerStock, _price, _priceIncrease, ref _revenue, ref _revenueLifetime, _activity);
+            case 5: return Sell(_npc, ref wineStock, _price, _priceIncrease, ref _revenue, ref _revenueLifetime, _activity);
+            case 6: return Sell(_npc, ref rumStock, _price, _priceIncrease, ref _revenue, ref _revenueLifetime, _activity);
+            case 7: return Sell(_npc, ref tequilaStock, _price, _priceIncrease, ref _revenue, ref _revenueLifetime, _activity);
+            case 10: return Sell(_npc, ref gameStock, _price, _priceIncrease, ref _revenue, ref _revenueLifetime, _activity);
+            case 11: return Sell(_npc, ref grainStock, _price, _priceIncrease, ref _revenue, ref _revenueLifetime, _activity);
+            case 12: return Sell(_npc, ref lightMeatStock, _price, _priceIncrease, ref _revenue, ref _revenueLifetime, _activity);
+            case 13: return Sell(_npc, ref heavyMeatStock, _price, _priceIncrease, ref _revenue, ref _revenueLifetime, _activity);
+        }
+        return Sell(_npc, ref dessertStock, _price, _priceIncrease, ref _revenue, ref _revenueLifetime, _activity);
+    }
     #endregion
 
     #region Firepower
@@ -872,11 +1004,20 @@ public class Saloon
         EventScreen.instance.DescriptionLabel.text += "\n<color=#D0C294>" + GameText.firepower + "</color> (" + GameData.c + (_amount >= 0 ? "+" : "") + _amount + GameData.ec + ")";
     }
 
-    private int GetStaffFirepower() { return GetHiredStaff().Sum(npc => npc.GetFirepower()); }
+    private int GetStaffFirepower()
+    {
+        return GetHiredStaff().Sum(npc => npc.GetFirepower());
+    }
 
-    private int GetOutlawFirepower() { return DeadfallSaloon.GameTown.addOutlawsFirepower ? GameData.outlawsFirepower : 0; }
+    private int GetOutlawFirepower()
+    {
+        return DeadfallSaloon.GameTown.addOutlawsFirepower ? GameData.outlawsFirepower : 0;
+    }
 
-    private int GetAllyFirepower() { return Lists.Citizens.Where(npc => npc.opinonOfPlayer >= 80 && !npc.isHired).Sum(npc => npc.GetFirepower()); }
+    private int GetAllyFirepower()
+    {
+        return Lists.Citizens.Where(npc => npc.opinonOfPlayer >= 80 && !npc.isHired).Sum(npc => npc.GetFirepower());
+    }
 
     /// <summary>
     /// Equipped weapons of the owner and the staff, the quest modifier, and outlaw allies while
@@ -900,8 +1041,14 @@ public class Saloon
         string text = "Saloon <color=#79b0cf>Firepower</color> (Equipped Weapons)"
             + RatingLine(DeadfallSaloon.PlayerOwner.GetFullName(), DeadfallSaloon.PlayerOwner.GetFirepower())
             + RatingLine(GameText.staff, GetStaffFirepower());
-        if (firepowerModifier != 0) text += "\n• Preparation (" + GameData.c + firepowerModifier + GameData.ec + ")";
-        if (GetOutlawFirepower() != 0) text += RatingLine("Outlaws", GetOutlawFirepower());
+        if (firepowerModifier != 0)
+        {
+            text += "\n• Preparation (" + GameData.c + firepowerModifier + GameData.ec + ")";
+        }
+        if (GetOutlawFirepower() != 0)
+        {
+            text += RatingLine("Outlaws", GetOutlawFirepower());
+        }
         text += "\n• " + GameText.allies + " Would Add (" + GameData.c + "+" + GetAllyFirepower() + GameData.ec + ")";
         return text;
     }
@@ -937,24 +1084,85 @@ public class Saloon
     {
         string[] data = _data.Split('|');
         int i = 0;
-        string S() => data[i++];
-        int I() => int.Parse(data[i++]);
-        float F() => float.Parse(data[i++], CultureInfo.InvariantCulture);
-        bool B() => data[i++] == "True";
-
-        saloonName = S(); saloonTotalCash = F();
-        alcoholStock = I(); whiskeyStock = I(); bourbonStock = I(); ginStock = I(); beerStock = I(); wineStock = I(); rumStock = I(); tequilaStock = I();
-        gameStock = I(); grainStock = I(); lightMeatStock = I(); heavyMeatStock = I(); dessertStock = I(); opiumStock = I(); coffeeStock = I(); cigarsStock = I();
-        alcoholAuto = B(); whiskeyAuto = B(); bourbonAuto = B(); ginAuto = B(); beerAuto = B(); wineAuto = B(); rumAuto = B(); tequilaAuto = B();
-        gameAuto = B(); grainAuto = B(); lightMeatAuto = B(); heavyMeatAuto = B(); dessertAuto = B(); opiumAuto = B(); coffeeAuto = B(); cigarsAuto = B();
-        drinkPriceIncrease = F(); foodPriceIncrease = F(); opiumPriceIncrease = F(); coffeePriceIncrease = F(); cigarPriceIncrease = F();
-        saloonDrinkRevenue = F(); saloonFoodRevenue = F(); saloonCoffeeRevenue = F(); saloonCigarsRevenue = F(); saloonOpiumRevenue = F(); saloonBrothelRevenue = F(); saloonGamblingRevenue = F(); saloonOtherRevenue = F();
-        saloonDrinkRevenueLifetime = F(); saloonFoodRevenueLifetime = F(); saloonCoffeeRevenueLifetime = F(); saloonCigarsRevenueLifetime = F(); saloonOpiumRevenueLifetime = F(); saloonBrothelRevenueLifetime = F(); saloonGamblingRevenueLifetime = F(); saloonOtherRevenueLifetime = F();
-        saloonInventoryCost = F(); saloonTheftCost = F(); saloonOtherCost = F();
-        saloonInventoryCostLifetime = F(); saloonTheftCostLifetime = F(); saloonOtherCostLifetime = F(); saloonStaffCostLifetime = F(); saloonUpkeepCostLifetime = F();
-        isClosed = B(); noPiano = B(); foodOrdered = B(); openBarCountdown = I(); bodiesNeedingDisposal = I(); firepowerModifier = I();
-        newsPaperBonusHoursRemaining = I(); postOfficeBonusHoursRemaining = I(); bottleType = I(); plateType = I();
-        wasBrawl = B(); wasRobbed = B(); wasAttacked = B(); wasStolenFrom = B(); staffHasLeveled = B(); staffNameLeveled = S();
+        saloonName = data[i++];
+        saloonTotalCash = float.Parse(data[i++], CultureInfo.InvariantCulture);
+        alcoholStock = int.Parse(data[i++]);
+        whiskeyStock = int.Parse(data[i++]);
+        bourbonStock = int.Parse(data[i++]);
+        ginStock = int.Parse(data[i++]);
+        beerStock = int.Parse(data[i++]);
+        wineStock = int.Parse(data[i++]);
+        rumStock = int.Parse(data[i++]);
+        tequilaStock = int.Parse(data[i++]);
+        gameStock = int.Parse(data[i++]);
+        grainStock = int.Parse(data[i++]);
+        lightMeatStock = int.Parse(data[i++]);
+        heavyMeatStock = int.Parse(data[i++]);
+        dessertStock = int.Parse(data[i++]);
+        opiumStock = int.Parse(data[i++]);
+        coffeeStock = int.Parse(data[i++]);
+        cigarsStock = int.Parse(data[i++]);
+        alcoholAuto = data[i++] == "True";
+        whiskeyAuto = data[i++] == "True";
+        bourbonAuto = data[i++] == "True";
+        ginAuto = data[i++] == "True";
+        beerAuto = data[i++] == "True";
+        wineAuto = data[i++] == "True";
+        rumAuto = data[i++] == "True";
+        tequilaAuto = data[i++] == "True";
+        gameAuto = data[i++] == "True";
+        grainAuto = data[i++] == "True";
+        lightMeatAuto = data[i++] == "True";
+        heavyMeatAuto = data[i++] == "True";
+        dessertAuto = data[i++] == "True";
+        opiumAuto = data[i++] == "True";
+        coffeeAuto = data[i++] == "True";
+        cigarsAuto = data[i++] == "True";
+        drinkPriceIncrease = float.Parse(data[i++], CultureInfo.InvariantCulture);
+        foodPriceIncrease = float.Parse(data[i++], CultureInfo.InvariantCulture);
+        opiumPriceIncrease = float.Parse(data[i++], CultureInfo.InvariantCulture);
+        coffeePriceIncrease = float.Parse(data[i++], CultureInfo.InvariantCulture);
+        cigarPriceIncrease = float.Parse(data[i++], CultureInfo.InvariantCulture);
+        saloonDrinkRevenue = float.Parse(data[i++], CultureInfo.InvariantCulture);
+        saloonFoodRevenue = float.Parse(data[i++], CultureInfo.InvariantCulture);
+        saloonCoffeeRevenue = float.Parse(data[i++], CultureInfo.InvariantCulture);
+        saloonCigarsRevenue = float.Parse(data[i++], CultureInfo.InvariantCulture);
+        saloonOpiumRevenue = float.Parse(data[i++], CultureInfo.InvariantCulture);
+        saloonBrothelRevenue = float.Parse(data[i++], CultureInfo.InvariantCulture);
+        saloonGamblingRevenue = float.Parse(data[i++], CultureInfo.InvariantCulture);
+        saloonOtherRevenue = float.Parse(data[i++], CultureInfo.InvariantCulture);
+        saloonDrinkRevenueLifetime = float.Parse(data[i++], CultureInfo.InvariantCulture);
+        saloonFoodRevenueLifetime = float.Parse(data[i++], CultureInfo.InvariantCulture);
+        saloonCoffeeRevenueLifetime = float.Parse(data[i++], CultureInfo.InvariantCulture);
+        saloonCigarsRevenueLifetime = float.Parse(data[i++], CultureInfo.InvariantCulture);
+        saloonOpiumRevenueLifetime = float.Parse(data[i++], CultureInfo.InvariantCulture);
+        saloonBrothelRevenueLifetime = float.Parse(data[i++], CultureInfo.InvariantCulture);
+        saloonGamblingRevenueLifetime = float.Parse(data[i++], CultureInfo.InvariantCulture);
+        saloonOtherRevenueLifetime = float.Parse(data[i++], CultureInfo.InvariantCulture);
+        saloonInventoryCost = float.Parse(data[i++], CultureInfo.InvariantCulture);
+        saloonTheftCost = float.Parse(data[i++], CultureInfo.InvariantCulture);
+        saloonOtherCost = float.Parse(data[i++], CultureInfo.InvariantCulture);
+        saloonInventoryCostLifetime = float.Parse(data[i++], CultureInfo.InvariantCulture);
+        saloonTheftCostLifetime = float.Parse(data[i++], CultureInfo.InvariantCulture);
+        saloonOtherCostLifetime = float.Parse(data[i++], CultureInfo.InvariantCulture);
+        saloonStaffCostLifetime = float.Parse(data[i++], CultureInfo.InvariantCulture);
+        saloonUpkeepCostLifetime = float.Parse(data[i++], CultureInfo.InvariantCulture);
+        isClosed = data[i++] == "True";
+        noPiano = data[i++] == "True";
+        foodOrdered = data[i++] == "True";
+        openBarCountdown = int.Parse(data[i++]);
+        bodiesNeedingDisposal = int.Parse(data[i++]);
+        firepowerModifier = int.Parse(data[i++]);
+        newsPaperBonusHoursRemaining = int.Parse(data[i++]);
+        postOfficeBonusHoursRemaining = int.Parse(data[i++]);
+        bottleType = int.Parse(data[i++]);
+        plateType = int.Parse(data[i++]);
+        wasBrawl = data[i++] == "True";
+        wasRobbed = data[i++] == "True";
+        wasAttacked = data[i++] == "True";
+        wasStolenFrom = data[i++] == "True";
+        staffHasLeveled = data[i++] == "True";
+        staffNameLeveled = data[i++];
     }
     #endregion
 }

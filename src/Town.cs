@@ -372,11 +372,22 @@ public class Town : MonoBehaviour
             return;
         }
 
-        void Arrive(ref int _townStock) { _townStock = Mathf.Max(_townStock, Mathf.Min(_townStock + amount, GameData.supplyUnitmount)); }
-        Arrive(ref alcoholForPurchase); Arrive(ref beerForPurchase); Arrive(ref whiskeyForPurchase); Arrive(ref ginForPurchase);
-        Arrive(ref bourbonForPurchase); Arrive(ref wineForPurchase); Arrive(ref rumForPurchase); Arrive(ref tequilaForPurchase);
-        Arrive(ref gameForPurchase); Arrive(ref grainForPurchase); Arrive(ref lightMeatForPurchase); Arrive(ref heavyMeatForPurchase);
-        Arrive(ref dessertForPurchase); Arrive(ref cigarsForPurchase); Arrive(ref opiumForPurchase); Arrive(ref coffeeForPurchase);
+        Arrive(ref alcoholForPurchase, amount);
+        Arrive(ref beerForPurchase, amount);
+        Arrive(ref whiskeyForPurchase, amount);
+        Arrive(ref ginForPurchase, amount);
+        Arrive(ref bourbonForPurchase, amount);
+        Arrive(ref wineForPurchase, amount);
+        Arrive(ref rumForPurchase, amount);
+        Arrive(ref tequilaForPurchase, amount);
+        Arrive(ref gameForPurchase, amount);
+        Arrive(ref grainForPurchase, amount);
+        Arrive(ref lightMeatForPurchase, amount);
+        Arrive(ref heavyMeatForPurchase, amount);
+        Arrive(ref dessertForPurchase, amount);
+        Arrive(ref cigarsForPurchase, amount);
+        Arrive(ref opiumForPurchase, amount);
+        Arrive(ref coffeeForPurchase, amount);
 
         for (int i = 1; i <= 6; i++)
         {
@@ -385,6 +396,14 @@ public class Town : MonoBehaviour
                 Lists.WeaponsForSale.Add(new Weapon(i));
             }
         }
+    }
+
+    /// <summary>
+    /// The road's _amount of one good comes into town, up to one lot; a larger stock stays as it is.
+    /// </summary>
+    void Arrive(ref int _townStock, int _amount)
+    {
+        _townStock = Mathf.Max(_townStock, Mathf.Min(_townStock + _amount, GameData.supplyUnitmount));
     }
 
     /// <summary>

@@ -1,6 +1,9 @@
 using UnityEngine;
 using Xunit;
 
+/// <summary>
+/// Research: a family opens once the business that supplies it is built.
+/// </summary>
 public class ResearchTests : EngineTest
 {
     public ResearchTests()

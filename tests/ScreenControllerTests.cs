@@ -7,6 +7,9 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
+/// <summary>
+/// The game's screens: opening and pausing, hiring, the gun panel and loading a save.
+/// </summary>
 public class ScreenControllerTests : EngineTest
 {
     static DeadfallSaloon NewGame()

@@ -3,6 +3,9 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
+/// <summary>
+/// The town: its level, population and opinion, the event cooldown, and new houses.
+/// </summary>
 public class TownTests : EngineTest
 {
     static DeadfallSaloon NewGame()
