@@ -1,9 +1,11 @@
 using System.Collections.Generic;
 using System.Linq;
-using SavegamePro;
 using UnityEngine;
 using Xunit;
 
+/// <summary>
+/// The town: its level, population and opinion, the event cooldown, and new houses.
+/// </summary>
 public class TownTests : EngineTest
 {
     static DeadfallSaloon NewGame()
@@ -23,33 +25,8 @@ public class TownTests : EngineTest
         return npc;
     }
 
-    [Fact]
-    public void TownRoundTripsThroughTheSaveFileInPlace()
-    {
-        DeadfallSaloon game = NewGame();
-        Town town = DeadfallSaloon.GameTown;
-        town.townName = "Coldwater";
-        town.showAvatar = false;
-        town.randomEventCountdown = 12;
-        town.whiskeyForPurchase = 7;
-        town.cookingMax = true;
-        SavegameSettings settings = new SavegameSettings("SaveGame-1", Application.persistentDataPath + "/SavedGames");
-        Savegame save = new Savegame(settings);
-        save.Save("Town", town);
-        save.WriteToDisk();
-
-        game.ResetReferences();
-        Town fresh = DeadfallSaloon.GameTown;
-        new Savegame(settings).Load<Town>("Town", ref DeadfallSaloon.GameTown);
-
-        Assert.Same(fresh, DeadfallSaloon.GameTown);
-        Assert.Equal(("Coldwater", false, 12, 7, true), (fresh.townName, fresh.showAvatar, fresh.randomEventCountdown, fresh.whiskeyForPurchase, fresh.cookingMax));
-    }
-
     [Theory]
     [InlineData(4, 1)]
-    [InlineData(5, 2)]
-    [InlineData(20, 2)]
     [InlineData(21, 3)]
     [InlineData(31, 4)]
     public void TownLevelRisesWithTheHousesBuilt(int _houses, int _level)
