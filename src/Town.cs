@@ -317,10 +317,11 @@ public class Town : MonoBehaviour
     /// </summary>
     public void GrowTown()
     {
+        int[] bandStarts = { 0, 10, 30, 40 };
         int[] bandEnds = { 5, 22, 36, 42 };
         for (int level = 0; level < GetTownLevel(); level++)
         {
-            for (int number = level * 10; number <= bandEnds[level]; number++)
+            for (int number = bandStarts[level]; number <= bandEnds[level]; number++)
             {
                 if (!Lists.BusinessesAvailableToBuild.Contains(number) && !Lists.BusinessesBuilt.Any(business => business.businessNumber == number))
                 {

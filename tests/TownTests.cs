@@ -64,6 +64,18 @@ public class TownTests : EngineTest
     }
 
     [Fact]
+    public void AFullTownOffersEachLevelsBandOfBusinessesOnly()
+    {
+        NewGame();
+        for (int i = 0; i < 42; i++) Lists.HousesBuilt.Add(new GameObject("House").AddComponent<House>());
+
+        DeadfallSaloon.GameTown.GrowTown();
+
+        int[] bands = Enumerable.Range(0, 6).Concat(Enumerable.Range(10, 13)).Concat(Enumerable.Range(30, 7)).Concat(Enumerable.Range(40, 3)).ToArray();
+        Assert.Equal(bands, Lists.BusinessesAvailableToBuild);
+    }
+
+    [Fact]
     public void PopulationAndOpinionCountTownspeopleOnly()
     {
         NewGame();
