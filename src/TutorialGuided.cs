@@ -40,12 +40,18 @@ public class TutorialGuided : MonoBehaviour
 
     /// <summary>
     /// Moves to the next step only while the tutorial runs and _current is the step showing, so
-    /// the same action later in the game does nothing.
+    /// the same action later in the game does nothing; moving on from the last step (14) ends it.
     /// </summary>
     public void AdvanceNext(int _current)
     {
         if (!guidedTutorialInProgress || index != _current)
         {
+            return;
+        }
+
+        if (index == 14)
+        {
+            GuidedBox.Close();
             return;
         }
 

@@ -70,7 +70,7 @@ public class TutorialGuidedBox : MonoBehaviour
                 break;
             case 14:
                 // Last step with text; the Close rule that keeps hideTutorials unchanged at index
-                // 13 depends on this numbering.
+                // 14 depends on this numbering.
                 _text = "<color=#79b0cf><b>That's it for now!</b></color> \n\nWe will continue giving you tips and advice as you open new screens or as situations develop with your character or the town. \n\nBut you are now free to explore Deadwater Saloon and build the best damned saloon in the wild west!";
                 break;
             case 15:
@@ -193,9 +193,9 @@ public class TutorialGuidedBox : MonoBehaviour
         ScreenControllerGame.instance.TimePanel.SpeedSlider.value = 1;
         TutorialGuided.instance.guidedTutorialInProgress = false;
 
-        // Closing at any step other than 13 turns off all later tutorial pop-ups; closing at step
-        // 13 keeps the player's current setting.
-        if (TutorialGuided.instance.index != 13) DeadfallSaloon.hideTutorials = true;
+        // Closing at any step other than 14 turns off all later tutorial pop-ups; closing at step
+        // 14 keeps the player's current setting.
+        if (TutorialGuided.instance.index != 14) DeadfallSaloon.hideTutorials = true;
 
         ScreenControllerGame.instance.ToggleMainSideButtons();
         ScreenControllerGame.instance.ToggleBuildButtons();

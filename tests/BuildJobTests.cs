@@ -11,18 +11,31 @@ public class BuildJobTests : PlayerTest
 {
     static float Cash => DeadfallSaloon.PlayerSaloon.saloonTotalCash;
 
-    /// <summary>A new game without the owner's avatar (nobody walks into the items), shown from inside.</summary>
-    static void NewGame()
+    /// <summary>A new game without the owner's avatar (nobody walks into the items), shown from inside; the guided tutorial closed unless kept.</summary>
+    static void NewGame(bool _keepTutorial = false)
     {
         Do("call StartScreen.NewGame", "toggle PlayerToggle off");
         while (DeadfallSaloon.PlayerOwner.attributePoints > 0)
             for (int a = 0; a < 5; a++) Player.Run("click CharacterAttributes" + a + "/ButtonTwo");
-        Do("click StartGameButton", "frames 200", "call AnnouncementManager.CloseGameStartBlurb", "call TutorialGuidedBox.Close", "frames 10");
+        Do("click StartGameButton", "frames 200", "call AnnouncementManager.CloseGameStartBlurb", "frames 10");
+        if (!_keepTutorial) Do("call TutorialGuidedBox.Close", "frames 10");
     }
 
     static void Near(Vector3 expected, Vector3 actual) => Assert.True(Vector3.Distance(expected, actual) < 0.01f, expected + " != " + actual);
 
     static SaloonItem Built(int number) => Lists.SaloonItemsBuilt.LastOrDefault(item => item.itemNumber == number && !item.permanent);
+
+    [Fact]
+    public void TheGuidedTutorialEndsOnNextFromItsLastStepAndKeepsTheTips()
+    {
+        NewGame(true);
+        while (TutorialGuided.instance.index < 9) Do("click GuidedBox/NextButton");
+        Do("click SaloonUI/ViewToggleButton", "click SaloonUI/BuildButton", "click UtilityGrid/UI-Saloon-BuildBox(Clone)[8]/BuildButton", "clickworld 5 0 6", "click GuidedBox/NextButton");
+        Assert.Contains("That's it for now!", Do("show"));
+        Do("click GuidedBox/NextButton");
+        Assert.False(TutorialGuided.instance.guidedTutorialInProgress || TutorialGuided.instance.GuidedBox.gameObject.activeSelf || DeadfallSaloon.hideTutorials);
+        Assert.Equal(1f, DeadfallSaloon.GameTimer.gameSpeed);
+    }
 
     [Fact]
     public void PlacesEachFamilysItemsAndRefusesWhereTheyCannotGo()
