@@ -784,13 +784,12 @@ public class SaveLoad : MonoBehaviour
 
     public void QuickLoad(string slot, bool _slider)
     {
-        GameMusic.instance.FadeOutMusic(1f);
-        
-        // Loading goes ahead only when this call returns true.
-        if (!StartScreen.instance.CheckIfSaveDirectoryEmpty())
+        // Loading goes ahead only when the slot's save file is there.
+        if (!File.Exists(new SavegameSettings("SaveGame-" + slot, Application.persistentDataPath + "/SavedGames").FullFilePath))
         {
             return;
         }
+        GameMusic.instance.FadeOutMusic(1f);
 
         PauseGame();
 
@@ -814,7 +813,7 @@ public class SaveLoad : MonoBehaviour
     #region Loading Scene Functions
     public void Continue()
     {
-        GameMusic.instance.FadeOutMusic(1f);
+        CheckSaveFiles();
         QuickLoad(newestSaveSlot, false);
     }
     public void InitializeLoadScene(int index, string slot)
@@ -943,6 +942,7 @@ public class SaveLoad : MonoBehaviour
     {
         saveTimes.Clear();
         saveSlotTime.Clear();
+        newestSaveTime = System.DateTime.MinValue;
         CheckIfOldAutoSave();
 
         string saveDirectory = Application.persistentDataPath + "/SavedGames/";
@@ -996,7 +996,7 @@ public class SaveLoad : MonoBehaviour
                 if (fileTime > newestSaveTime)
                 {
                     newestSaveTime = fileTime;
-                    newestSaveSlot = splitFileName[1];
+                    newestSaveSlot = Path.GetFileNameWithoutExtension(file.Name).Substring("SaveGame-".Length);
                 }
             }
             // Sorted and then reversed, so the newest write time comes first and the menu lists

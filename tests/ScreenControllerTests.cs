@@ -156,7 +156,7 @@ public class ScreenControllerTests : EngineTest
     }
 
     [Fact]
-    public void ASaveFileInTheSaveFolderIsWhatMakesLoadingPossible()
+    public void ASaveFileInTheSaveFolderIsWhatMakesLoadingPossibleAndContinueTakesTheNewestLeft()
     {
         StartScreen start = new GameObject("Start").AddComponent<StartScreen>();
         string folder = Application.persistentDataPath + "/SavedGames";
@@ -168,6 +168,20 @@ public class ScreenControllerTests : EngineTest
         new Savegame(new SavegameSettings("SaveGame-1", folder)).WriteToDisk();
 
         Assert.True(start.CheckIfSaveDirectoryEmpty());
+
+        // A newer save deleted after the saves were listed: F9 with no quick save and Continue load only a file that is there.
+        NewGame();
+        new GameObject("Music").AddComponent<GameMusic>();
+        new Savegame(new SavegameSettings("SaveGame-2", folder)).WriteToDisk();
+        File.SetLastWriteTime(folder + "/SaveGame-2.sav", System.DateTime.Now.AddMinutes(1));
+        SaveLoad saves = new GameObject("SaveLoad").AddComponent<SaveLoad>();
+        File.Delete(folder + "/SaveGame-2.sav");
+        DeadfallSaloon.GameTimer.SetGameSpeed(1, false);
+        saves.QuickLoad("quick", true);
+        Assert.Equal(1, DeadfallSaloon.GameTimer.gameSpeed);
+        saves.Continue();
+        Assert.Equal("1", saves.newestSaveSlot);
+        Assert.Equal(0, DeadfallSaloon.GameTimer.gameSpeed);
     }
 
     [Fact]
