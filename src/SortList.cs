@@ -562,9 +562,9 @@ public class SortList : MonoBehaviour
     public void SortBusinessByOpinion()
     {
         Lists.BusinessesBuilt.Sort(delegate (Business x, Business y) {
-            // Every business must have an owner when this runs. A null owner makes the sort throw
-            // partway through.
-            return y.GetBusinessOwner().opinonOfPlayer.CompareTo(x.GetBusinessOwner().opinonOfPlayer);
+            // A business with no owner (the owner's own or an unowned one) ranks below every
+            // opinion, so it ends the list.
+            return (y.GetBusinessOwner() == null ? int.MinValue : y.GetBusinessOwner().opinonOfPlayer).CompareTo(x.GetBusinessOwner() == null ? int.MinValue : x.GetBusinessOwner().opinonOfPlayer);
         });
     }
 }
