@@ -2833,6 +2833,7 @@ public class CreateItem : MonoBehaviour
                     // Surfaces of permanent walls are never selected for erasing.
                     if (parentWall.GetComponent<SaloonItem>().permanent)
                     {
+                        SelectedItem = null;
                         return;
                     }
                 }
@@ -2841,6 +2842,7 @@ public class CreateItem : MonoBehaviour
                 {
                     if (SelectedItem.GetComponentInParent<Door>() != null || SelectedItem.GetComponentInParent<Window>() != null)
                     {
+                        SelectedItem = null;
                         return;
                     }
                 }

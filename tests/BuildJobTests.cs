@@ -150,7 +150,12 @@ public class BuildJobTests : PlayerTest
         Assert.Equal(cash + table.paidPrice, Cash, 2);
         Assert.Contains("Cannot Erase Ground Floor", Do("clickworld 5 0 5", "frames 10", "show"));
 
-        Do("key Escape", "frames 10", "click SaloonUI/NoAccessButton", "clickworld 3.5 0 4.5", "moveworld 5.5 0 6.5", "clickworld 5.5 0 6.5");
+        // A click on the saloon's own wall erases nothing, nor does Escape after it.
+        int items = Lists.SaloonItemsBuilt.Count;
+        Do("clickworld 1.07 1.75 6.3", "key Escape", "frames 10");
+        Assert.Equal((items, cash + table.paidPrice), (Lists.SaloonItemsBuilt.Count, Cash));
+
+        Do("click SaloonUI/NoAccessButton", "clickworld 3.5 0 4.5", "moveworld 5.5 0 6.5", "clickworld 5.5 0 6.5");
         Tile[] closed = SaloonMap.instance.RoomTiles.TileGrid.Cast<Tile>().Where(t => t && !t.customerAccessible).ToArray();
         Assert.Equal(9, closed.Length);
         Assert.All(closed, t => Assert.False(t.FloorAttached.customerAccessible));
