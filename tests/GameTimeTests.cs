@@ -12,9 +12,7 @@ public class GameTimeTests : EngineTest
     /// </summary>
     static GameTime StartGame()
     {
-        Lists.ClearLists();
-        DeadfallSaloon game = new GameObject("Game").AddComponent<DeadfallSaloon>();
-        game.ResetReferences();
+        DeadfallSaloon game = CreateGame();
         game.gameObject.AddComponent<ScreenControllerGame>();
         DeadfallSaloon.hideTutorials = true;
         ResearchTree tree = game.gameObject.AddComponent<ResearchTree>();

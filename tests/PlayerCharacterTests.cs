@@ -11,9 +11,7 @@ public class PlayerCharacterTests : EngineTest
     /// </summary>
     static PlayerCharacter NewOwner()
     {
-        Lists.ClearLists();
-        DeadfallSaloon game = new GameObject("Game").AddComponent<DeadfallSaloon>();
-        game.ResetReferences();
+        DeadfallSaloon game = CreateGame();
         game.gameObject.AddComponent<ScreenControllerGame>();
         DeadfallSaloon.hideTutorials = true;
         return DeadfallSaloon.PlayerOwner;

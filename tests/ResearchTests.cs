@@ -8,8 +8,7 @@ public class ResearchTests : EngineTest
 {
     public ResearchTests()
     {
-        new GameObject("Game").AddComponent<DeadfallSaloon>().ResetReferences();
-        Lists.ClearLists();
+        CreateGame();
     }
 
     static ResearchBox Box(ResearchFamily _family, int _tier, bool _locked)

@@ -13,9 +13,7 @@ public class SaloonTests : EngineTest
     /// </summary>
     static Saloon NewGame()
     {
-        Lists.ClearLists();
-        GameObject scene = new GameObject("Game");
-        scene.AddComponent<DeadfallSaloon>().ResetReferences();
+        GameObject scene = CreateGame().gameObject;
         DeadfallSaloon.hideTutorials = true;
         scene.AddComponent<UISounds>().Audio = scene.AddComponent<AudioSource>();
         scene.AddComponent<SteamAchievements>();

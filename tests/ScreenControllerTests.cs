@@ -14,9 +14,7 @@ public class ScreenControllerTests : EngineTest
 {
     static DeadfallSaloon NewGame()
     {
-        DeadfallSaloon game = new GameObject("Game").AddComponent<DeadfallSaloon>();
-        game.ResetReferences();
-        Lists.ClearLists();
+        DeadfallSaloon game = CreateGame();
         new GameObject("UISounds").AddComponent<UISounds>().Audio = new GameObject("Audio").AddComponent<AudioSource>();
         return game;
     }

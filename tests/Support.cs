@@ -23,6 +23,15 @@ public abstract class EngineTest : IDisposable
         Application.persistentDataPath = dataDir;
     }
 
+    /// <summary>A new game's state, as the setup screen starts one: the game's references made afresh and its lists empty.</summary>
+    protected static DeadfallSaloon CreateGame()
+    {
+        Lists.ClearLists();
+        DeadfallSaloon game = new GameObject("Game").AddComponent<DeadfallSaloon>();
+        game.ResetReferences();
+        return game;
+    }
+
     public virtual void Dispose()
     {
         Engine.Reset();

@@ -8,14 +8,6 @@ using Xunit;
 /// </summary>
 public class TownTests : EngineTest
 {
-    static DeadfallSaloon NewGame()
-    {
-        DeadfallSaloon game = new GameObject("Game").AddComponent<DeadfallSaloon>();
-        game.ResetReferences();
-        Lists.ClearLists();
-        return game;
-    }
-
     static NonPlayerCharacter AddCitizen(int _opinion, bool _traveller = false)
     {
         NonPlayerCharacter npc = new GameObject("Citizen").AddComponent<NonPlayerCharacter>();
@@ -31,7 +23,7 @@ public class TownTests : EngineTest
     [InlineData(31, 4)]
     public void TownLevelRisesWithTheHousesBuilt(int _houses, int _level)
     {
-        NewGame();
+        CreateGame();
         for (int i = 0; i < _houses; i++)
         {
             Lists.HousesBuilt.Add(new GameObject("House").AddComponent<House>());
@@ -43,7 +35,7 @@ public class TownTests : EngineTest
     [Fact]
     public void AFullTownOffersEachLevelsBandOfBusinessesOnly()
     {
-        NewGame();
+        CreateGame();
         for (int i = 0; i < 42; i++) Lists.HousesBuilt.Add(new GameObject("House").AddComponent<House>());
 
         DeadfallSaloon.GameTown.GrowTown();
@@ -55,7 +47,7 @@ public class TownTests : EngineTest
     [Fact]
     public void PopulationAndOpinionCountTownspeopleOnly()
     {
-        NewGame();
+        CreateGame();
         Assert.Equal(0, DeadfallSaloon.GameTown.GetTownOpinion());
 
         AddCitizen(40);
@@ -72,7 +64,7 @@ public class TownTests : EngineTest
     [InlineData(0, true, false)]
     public void AnEventOpensOnlyAfterTheCooldownAndOverNoScreen(int _countdown, bool _screenOpen, bool _opens)
     {
-        NewGame();
+        CreateGame();
         new GameObject("Screens").AddComponent<ScreenControllerGame>().screenOpen = _screenOpen;
         DeadfallSaloon.GameTown.randomEventCountdown = _countdown;
 
@@ -82,7 +74,7 @@ public class TownTests : EngineTest
     [Fact]
     public void HousesTakeTheNextLotWithAFamilyWhileImportsStayOutOfTown()
     {
-        NewGame();
+        CreateGame();
         TownMap map = new GameObject("Town").AddComponent<TownMap>();
         map.CitizensGroup = new GameObject("Citizens");
         map.TravellersGroup = new GameObject("Travellers");
