@@ -8,7 +8,6 @@ namespace Steamworks
     public class CallbackIdentityAttribute : Attribute
     {
         public int Identity { get; set; }
-        public CallbackIdentityAttribute(int callbackNum) { Identity = callbackNum; }
     }
 
     /// <summary>Achievements set here are kept for this run.</summary>

@@ -1,6 +1,5 @@
 // Stand-in for TextMesh Pro's TMP_Dropdown (the package is not available here): options and the chosen index, no list shown.
 using System.Collections.Generic;
-using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
 
@@ -11,7 +10,6 @@ namespace TMPro
         public class OptionData
         {
             public string text { get; set; }
-            public Sprite image { get; set; }
 
             public OptionData() { }
             public OptionData(string text) { this.text = text; }
@@ -29,8 +27,6 @@ namespace TMPro
         /// <summary>Index of the chosen option, kept within the options; a change raises onValueChanged.</summary>
         public int value { get { return m_Value; } set { Set(value, true); } }
 
-        public void SetValueWithoutNotify(int input) { Set(input, false); }
-
         void Set(int input, bool sendCallback)
         {
             if (options.Count > 0) input = System.Math.Clamp(input, 0, options.Count - 1);
@@ -45,12 +41,6 @@ namespace TMPro
         {
             if (captionText != null)
                 captionText.text = m_Value >= 0 && m_Value < options.Count ? options[m_Value].text : "";
-        }
-
-        public void AddOptions(List<OptionData> options)
-        {
-            this.options.AddRange(options);
-            RefreshShownValue();
         }
 
         public void AddOptions(List<string> options)

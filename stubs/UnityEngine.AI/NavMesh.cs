@@ -4,9 +4,7 @@ using System.Runtime.CompilerServices;
 
 namespace UnityEngine.AI
 {
-    public enum NavMeshPathStatus { PathComplete, PathPartial, PathInvalid }
-
-    public enum ObstacleAvoidanceType { NoObstacleAvoidance, LowQualityObstacleAvoidance, MedQualityObstacleAvoidance, GoodQualityObstacleAvoidance, HighQualityObstacleAvoidance }
+    public enum NavMeshPathStatus { PathComplete, PathInvalid }
 
     public class NavMeshPath
     {
@@ -18,8 +16,6 @@ namespace UnityEngine.AI
     {
         public float speed = 3.5f, acceleration = 8f, radius = 0.5f, stoppingDistance;
         public bool isStopped, updateRotation = true;
-        public int avoidancePriority = 50;
-        public ObstacleAvoidanceType obstacleAvoidanceType = ObstacleAvoidanceType.HighQualityObstacleAvoidance;
         public Vector3 velocity;
         public bool pathPending => false;
         public bool isOnNavMesh => enabled && gameObject.activeInHierarchy;
@@ -58,11 +54,6 @@ namespace UnityEngine.AI
                 if (a.updateRotation) a.transform.LookAt(new Vector3(a.target.x, a.transform.position.y, a.target.z));
             }
         }
-
-        public Vector3 destination { get => target; set => SetDestination(value); }
-
-        /// <summary>Straight-line distance left to the destination while a path is set; 0 once arrived.</summary>
-        public float remainingDistance => hasPath ? Vector3.Distance(transform.position, target) : 0f;
 
         public bool SetDestination(Vector3 target)
         {

@@ -5,12 +5,10 @@ namespace UnityEngine
 {
     public class AnimationClip : Object
     {
-        public float length;
     }
 
     public class RuntimeAnimatorController : Object
     {
-        public AnimationClip[] animationClips = new AnimationClip[0];
     }
 
     public struct AnimatorStateInfo
@@ -24,7 +22,6 @@ namespace UnityEngine
     /// <summary>States are taken to last one second; time runs with Time.time scaled by speed.</summary>
     public class Animator : Behaviour
     {
-        public RuntimeAnimatorController runtimeAnimatorController;
         public bool logWarnings = true;
         Dictionary<string, object> values = new Dictionary<string, object>();
         int valuesOwner;
@@ -51,8 +48,6 @@ namespace UnityEngine
             }
         }
 
-        public void SetFloat(string name, float value) => Values[name] = value;
-        public float GetFloat(string name) => Values.TryGetValue(name, out object v) && v is float f ? f : 0f;
         public void SetInteger(string name, int value) => Values[name] = value;
         public void SetBool(string name, bool value) => Values[name] = value;
         /// <summary>A trigger is a bool that stays set until reset.</summary>

@@ -10,7 +10,6 @@ namespace UnityEngine
 
     public class AudioListener : Behaviour
     {
-        public static float volume = 1f;
         public static bool pause;
     }
 
@@ -18,8 +17,8 @@ namespace UnityEngine
     public class AudioSource : Behaviour
     {
         public AudioClip clip;
-        public float volume = 1f, pitch = 1f, spatialBlend;
-        public bool loop, mute, playOnAwake = true;
+        public float volume = 1f, pitch = 1f;
+        public bool loop;
         bool playing, paused;
         float position, lastTick, oneShotEnd;
 
@@ -36,7 +35,6 @@ namespace UnityEngine
         }
 
         public bool isPlaying { get { Tick(); return playing || Time.realtimeSinceStartup < oneShotEnd; } }
-        public float time { get { Tick(); return position; } set { Tick(); position = value; } }
 
         public void Play() { Tick(); position = 0f; playing = clip != null; paused = false; }
         public void Stop() { Tick(); playing = paused = false; position = 0f; oneShotEnd = 0f; }

@@ -48,7 +48,6 @@ namespace UnityEngine
         public Vector3 point, normal;
         public float distance;
         public Collider collider;
-        public Transform transform => collider != null ? collider.transform : null;
     }
 
     /// <summary>Casts test the BoxColliders of active objects, each as a box turned with its transform.</summary>
@@ -129,9 +128,6 @@ namespace UnityEngine
 
         public static RaycastHit[] RaycastAll(Vector3 origin, Vector3 direction, float maxDistance = Mathf.Infinity, int layerMask = DefaultRaycastLayers)
             => Cast(origin, direction, 0f, maxDistance, layerMask);
-
-        public static RaycastHit[] RaycastAll(Ray ray, float maxDistance = Mathf.Infinity, int layerMask = DefaultRaycastLayers)
-            => Cast(ray.origin, ray.direction, 0f, maxDistance, layerMask);
 
         /// <summary>Colliders the sphere already overlaps at the start count as hits at distance 0.</summary>
         public static RaycastHit[] SphereCastAll(Vector3 origin, float radius, Vector3 direction, float maxDistance = Mathf.Infinity, int layerMask = DefaultRaycastLayers)

@@ -6,14 +6,12 @@ namespace UnityEngine.Rendering.PostProcessing
     public class ParameterOverride<T>
     {
         public T value;
-        public bool overrideState;
     }
 
     public class FloatParameter : ParameterOverride<float> { }
 
     public class PostProcessEffectSettings : Object
     {
-        public bool active = true;
     }
 
     public class Bloom : PostProcessEffectSettings
@@ -47,7 +45,5 @@ namespace UnityEngine.Rendering.PostProcessing
     public class PostProcessVolume : MonoBehaviour
     {
         public PostProcessProfile profile;
-        public bool isGlobal;
-        public float weight = 1f, priority;
     }
 }

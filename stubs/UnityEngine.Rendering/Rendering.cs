@@ -9,9 +9,7 @@ namespace UnityEngine
         public float fieldOfView = 60f;
         public bool orthographic;
         public float orthographicSize = 5f;
-        public float nearClipPlane = 0.3f, farClipPlane = 1000f;
-        public float depth;
-        public int cullingMask = -1;
+        public float nearClipPlane = 0.3f;
         public RenderTexture targetTexture;
 
         /// <summary>The enabled camera tagged "MainCamera", or else the first enabled camera.</summary>
@@ -59,14 +57,11 @@ namespace UnityEngine
 
     public class Shader : Object
     {
-        public static Shader Find(string name) => new Shader { name = name };
     }
 
     public class Material : Object
     {
         public Shader shader;
-        public Color color = Color.white;
-        public Texture mainTexture;
         public Vector2 mainTextureOffset, mainTextureScale = Vector2.one;
         Dictionary<string, int> ints = new Dictionary<string, int>();
         int intsOwner;
@@ -83,15 +78,7 @@ namespace UnityEngine
 
         public Material(Shader shader) { this.shader = shader; }
 
-        public Material(Material source)
-        {
-            name = source.name; shader = source.shader; color = source.color; mainTexture = source.mainTexture;
-            mainTextureOffset = source.mainTextureOffset; mainTextureScale = source.mainTextureScale;
-            ints = new Dictionary<string, int>(source.Ints);
-        }
-
         public void SetInt(string name, int value) => Ints[name] = value;
-        public int GetInt(string name) => Ints.TryGetValue(name, out int v) ? v : 0;
     }
 
     public class Renderer : Component
@@ -101,47 +88,31 @@ namespace UnityEngine
 
         /// <summary>Plain: the shared materials are used as they are, not copied per renderer.</summary>
         public Material[] materials { get => mats; set => mats = value ?? new Material[0]; }
-        public Material[] sharedMaterials { get => materials; set => materials = value; }
 
         public Material material
         {
             get => mats.Length > 0 ? mats[0] : null;
             set { if (mats.Length == 0) mats = new Material[1]; mats[0] = value; }
         }
-        public Material sharedMaterial { get => material; set => material = value; }
     }
 
     public class MeshRenderer : Renderer { }
 
     public class SpriteRenderer : Renderer
     {
-        public Sprite sprite;
         public Color color = Color.white;
     }
 
-    public enum LightShadows { None, Hard, Soft }
-
     public class Light : Behaviour
     {
-        public float intensity = 1f;
-        public Color color = Color.white;
-        public float range = 10f;
-        public LightShadows shadows;
     }
 
     public class ParticleSystem : Component
     {
         public bool isPlaying { get; private set; }
         public bool isPaused { get; private set; }
-        public bool isStopped => !isPlaying && !isPaused;
 
         public void Play() { isPlaying = true; isPaused = false; }
         public void Pause() { if (isPlaying) { isPlaying = false; isPaused = true; } }
-        public void Stop() { isPlaying = false; isPaused = false; }
     }
-}
-
-namespace UnityEngine.Rendering
-{
-    public enum ShadowCastingMode { Off, On, TwoSided, ShadowsOnly }
 }

@@ -11,8 +11,6 @@ namespace UnityEngine
         /// <summary>Where saves and preferences go; the start may set it.</summary>
         public static string persistentDataPath { get; set; } = Path.Combine(Path.GetTempPath(), "UnityStandIn");
         public static string streamingAssetsPath { get; set; } = Path.Combine(AppContext.BaseDirectory, "StreamingAssets");
-        public static string version { get; set; } = "1.0";
-        public static bool isPlaying => true;
         /// <summary>Set by Quit, for the start to stop its frame loop.</summary>
         public static bool quitRequested;
 
@@ -67,6 +65,5 @@ namespace UnityEngine
         public static void LogException(Exception exception) => Console.Error.WriteLine("Exception: " + exception);
         /// <summary>Lines show only in Unity's scene view, so there is nothing to draw here.</summary>
         public static void DrawRay(Vector3 start, Vector3 dir, Color color = default, float duration = 0f) { }
-        public static void DrawLine(Vector3 start, Vector3 end, Color color = default, float duration = 0f) { }
     }
 }

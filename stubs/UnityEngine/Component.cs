@@ -15,11 +15,9 @@ namespace UnityEngine
         public bool CompareTag(string tag) => go.tag == tag;
         public T GetComponent<T>() => go.GetComponent<T>();
         public Component GetComponent(Type type) => go.GetComponent(type);
-        public T[] GetComponents<T>() => go.GetComponents<T>();
         public T GetComponentInChildren<T>(bool includeInactive = false) => go.GetComponentInChildren<T>(includeInactive);
         public T[] GetComponentsInChildren<T>(bool includeInactive = false) => go.GetComponentsInChildren<T>(includeInactive);
         public T GetComponentInParent<T>(bool includeInactive = false) => go.GetComponentInParent<T>(includeInactive);
-        public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) => go.SendMessage(methodName, value, options);
     }
 
     public class Behaviour : Component
@@ -71,13 +69,6 @@ namespace UnityEngine
             return c;
         }
 
-        public Coroutine StartCoroutine(string methodName)
-        {
-            Coroutine c = StartCoroutine((IEnumerator)Engine.Find(GetType(), methodName, 0).Invoke(this, null));
-            if (c != null) c.method = methodName;
-            return c;
-        }
-
         public void StopCoroutine(Coroutine routine)
         {
             if (routine == null) throw new NullReferenceException("routine is null");
@@ -88,11 +79,6 @@ namespace UnityEngine
         {
             if (routine == null) throw new NullReferenceException("routine is null");
             foreach (Coroutine c in Engine.coroutines) if (c.owner == this && c.routine == routine) c.done = true;
-        }
-
-        public void StopCoroutine(string methodName)
-        {
-            foreach (Coroutine c in Engine.coroutines) if (c.owner == this && c.method == methodName) c.done = true;
         }
 
         public void StopAllCoroutines()
@@ -107,7 +93,5 @@ namespace UnityEngine
         {
             Engine.invokes.Add(new Engine.Invocation { owner = this, method = methodName, at = Time.time + time, rate = repeatRate });
         }
-
-        public static void print(object message) => Debug.Log(message);
     }
 }

@@ -39,8 +39,6 @@ namespace UnityEngine
         public bool activeSelf => activeField;
         public bool activeInHierarchy => activeField && (transformField.parentField == null || transformField.parentField.gameObject.activeInHierarchy);
         internal bool IsAsset => transformField.root.gameObject.isPrefab;
-        public Scene scene => new Scene(transformField.root.gameObject.sceneHandle);
-        public bool CompareTag(string tag) => this.tag == tag;
 
         /// <summary>Sets activeSelf; behaviours here and below get Awake/OnEnable/OnDisable as their active state changes.</summary>
         public void SetActive(bool value)
@@ -140,19 +138,6 @@ namespace UnityEngine
             foreach (Component c in components.ToArray())
                 if (c is MonoBehaviour) received |= Engine.SendMessage(c, methodName, value);
             if (!received && options == SendMessageOptions.RequireReceiver) Debug.LogError("SendMessage " + methodName + " has no receiver!");
-        }
-
-        static IEnumerable<GameObject> Live()
-        {
-            foreach (GameObject go in Engine.objects.ToArray())
-                if (!go.destroyed && go.activeInHierarchy && !go.IsAsset) yield return go;
-        }
-
-        /// <summary>The first active GameObject with this name.</summary>
-        public static GameObject Find(string name)
-        {
-            foreach (GameObject go in Live()) if (go.name == name) return go;
-            return null;
         }
     }
 }

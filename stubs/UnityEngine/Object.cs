@@ -29,9 +29,6 @@ namespace UnityEngine
         public static bool operator !=(Object x, Object y) => !(x == y);
 
         public static Object Instantiate(Object original) => Clone(original, null, false, null, null);
-        public static Object Instantiate(Object original, Transform parent, bool instantiateInWorldSpace = false) => Clone(original, parent, instantiateInWorldSpace, null, null);
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) => Clone(original, null, false, position, rotation);
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation, Transform parent) => Clone(original, parent, false, position, rotation);
         public static T Instantiate<T>(T original) where T : Object => (T)Clone(original, null, false, null, null);
         public static T Instantiate<T>(T original, Transform parent, bool instantiateInWorldSpace = false) where T : Object => (T)Clone(original, parent, instantiateInWorldSpace, null, null);
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object => (T)Clone(original, null, false, position, rotation);
@@ -130,8 +127,6 @@ namespace UnityEngine
             if (!ReferenceEquals(obj, null)) Engine.destroyQueue.Add((obj, Time.time + t));
         }
 
-        public static void DestroyImmediate(Object obj) => DestroyNow(obj);
-
         internal static void DestroyNow(Object o)
         {
             if (o == null) return;
@@ -171,7 +166,6 @@ namespace UnityEngine
             go.sceneHandle = SceneManager.dontDestroyHandle;
         }
 
-        public static T FindObjectOfType<T>() where T : Object => (T)FindObjectOfType(typeof(T));
         public static Object FindObjectOfType(Type type) { Object[] all = FindObjectsOfType(type); return all.Length > 0 ? all[0] : null; }
         public static T[] FindObjectsOfType<T>() where T : Object => (T[])FindObjectsOfType(typeof(T));
         /// <summary>Objects of active GameObjects in loaded scenes; the array has the element type asked for.</summary>

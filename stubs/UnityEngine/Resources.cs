@@ -16,15 +16,6 @@ namespace UnityEngine
         }
 
         public static Object Load(string path) => assets.TryGetValue(path, out Object a) ? a : null;
-        public static T Load<T>(string path) where T : Object => (T)Load(path, typeof(T));
-
-        /// <summary>The asset at path if it is of the type; for a component type, that component of a prefab's root.</summary>
-        public static Object Load(string path, Type systemTypeInstance)
-        {
-            Object a = Load(path);
-            if (systemTypeInstance.IsInstanceOfType(a)) return a;
-            return (a as GameObject)?.GetComponent(systemTypeInstance);
-        }
 
         /// <summary>Every object of the type, inactive ones and assets included.</summary>
         public static Object[] FindObjectsOfTypeAll(Type type) => Object.FindAll(type, true);

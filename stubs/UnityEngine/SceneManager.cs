@@ -23,10 +23,8 @@ namespace UnityEngine.SceneManagement
         internal int handle;
         internal Scene(int handle) { this.handle = handle; }
         SceneManager.SceneData Data => SceneManager.scenes.TryGetValue(handle, out SceneManager.SceneData d) ? d : null;
-        public int buildIndex => Data?.buildIndex ?? -1;
         public string name => Data?.name;
         public bool isLoaded => Data?.loaded ?? false;
-        public bool IsValid() => isLoaded;
     }
 
     public static class SceneManager
@@ -65,9 +63,7 @@ namespace UnityEngine.SceneManagement
 
         /// <summary>Loads at once. Single first destroys every object not marked DontDestroyOnLoad and makes the new scene active.</summary>
         public static void LoadScene(int sceneBuildIndex, LoadSceneMode mode = LoadSceneMode.Single) => Load(sceneBuildIndex, mode);
-        public static void LoadScene(string sceneName, LoadSceneMode mode = LoadSceneMode.Single) => Load(IndexOf(sceneName), mode);
         public static AsyncOperation LoadSceneAsync(int sceneBuildIndex, LoadSceneMode mode = LoadSceneMode.Single) => Queue(() => Load(sceneBuildIndex, mode));
-        public static AsyncOperation LoadSceneAsync(string sceneName, LoadSceneMode mode = LoadSceneMode.Single) => Queue(() => Load(IndexOf(sceneName), mode));
         public static AsyncOperation UnloadSceneAsync(int sceneBuildIndex) => Queue(() => Unload(GetSceneByBuildIndex(sceneBuildIndex).handle));
 
         public static Scene GetActiveScene() => new Scene(activeHandle);
@@ -83,12 +79,6 @@ namespace UnityEngine.SceneManagement
         {
             foreach (SceneData d in scenes.Values) if (d.loaded && d.buildIndex == buildIndex) return new Scene(d.handle);
             return default;
-        }
-
-        static int IndexOf(string sceneName)
-        {
-            foreach (KeyValuePair<int, (string name, Action build)> b in builders) if (b.Value.name == sceneName) return b.Key;
-            return -1;
         }
 
         static AsyncOperation Queue(Action action)

@@ -1,5 +1,4 @@
 // Stand-in for UnityEngine.Transform (Unity is not available here): the hierarchy and local/world position, rotation and scale.
-using System;
 using System.Collections;
 using System.Collections.Generic;
 
@@ -68,7 +67,6 @@ namespace UnityEngine
         }
 
         public Vector3 eulerAngles { get => rotation.eulerAngles; set => rotation = Quaternion.Euler(value); }
-        public Vector3 localEulerAngles { get => localRotation.eulerAngles; set => localRotation = Quaternion.Euler(value); }
         public Vector3 lossyScale => parentField == null ? localScale : Vector3.Scale(parentField.lossyScale, localScale);
         public Vector3 forward => rotation * Vector3.forward;
         public Vector3 right => rotation * Vector3.right;
@@ -102,8 +100,6 @@ namespace UnityEngine
         public void Rotate(float xAngle, float yAngle, float zAngle, Space relativeTo = Space.Self) =>
             Rotate(new Vector3(xAngle, yAngle, zAngle), relativeTo);
 
-        public void LookAt(Transform target) => LookAt(target.position);
-
         /// <summary>Turns forward toward the point, with up kept toward world up; nothing happens at the own position.</summary>
         public void LookAt(Vector3 worldPosition)
         {
@@ -124,27 +120,7 @@ namespace UnityEngine
             }
         }
 
-        /// <summary>Finds a child by name, or a descendant by a path such as "Panel/Label"; inactive ones too.</summary>
-        public Transform Find(string n)
-        {
-            Transform t = this;
-            foreach (string part in n.Split('/'))
-            {
-                t = t.children.Find(c => c.name == part);
-                if (t == null) return null;
-            }
-            return t;
-        }
-
         public int GetSiblingIndex() => parentField == null ? 0 : parentField.children.IndexOf(this);
-
-        public void SetSiblingIndex(int index)
-        {
-            if (parentField == null) return;
-            List<Transform> l = parentField.children;
-            l.Remove(this);
-            l.Insert(Math.Clamp(index, 0, l.Count), this);
-        }
 
         /// <summary>Walks the children by index, as Unity does, so reparenting while iterating skips entries.</summary>
         public IEnumerator GetEnumerator()

@@ -14,15 +14,11 @@ namespace UnityEngine
 
         int mask;
 
-        public int value { get => mask; set => mask = value; }
-
         public static implicit operator int(LayerMask m) => m.mask;
         public static implicit operator LayerMask(int i) => new LayerMask { mask = i };
 
         /// <summary>The index of the named layer, or -1 when there is none.</summary>
         public static int NameToLayer(string layerName) => System.Array.IndexOf(names, layerName);
-
-        public static string LayerToName(int layer) => layer >= 0 && layer < 32 ? names[layer] ?? "" : "";
 
         public static int GetMask(params string[] layerNames)
         {

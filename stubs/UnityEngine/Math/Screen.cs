@@ -5,16 +5,12 @@ namespace UnityEngine
     {
         public static int width { get; set; } = 1920;
         public static int height { get; set; } = 1080;
-        public static bool fullScreen { get; set; } = true;
-
-        public static void SetResolution(int w, int h, bool full) { width = w; height = h; fullScreen = full; }
     }
 
-    public enum CursorMode { Auto, ForceSoftware }
+    public enum CursorMode { Auto }
 
     public static class Cursor
     {
-        public static bool visible { get; set; } = true;
         /// <summary>The image last set (null for the system arrow) and its hot spot.</summary>
         public static Texture2D texture { get; private set; }
         public static Vector2 hotspot { get; private set; }
