@@ -120,6 +120,8 @@ namespace UnityEngine
             }
         }
 
+        public int GetSiblingIndex() => parentField == null ? 0 : parentField.children.IndexOf(this);
+
         /// <summary>Walks the children by index, as Unity does, so reparenting while iterating skips entries.</summary>
         public IEnumerator GetEnumerator()
         {

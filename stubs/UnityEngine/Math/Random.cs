@@ -1,9 +1,11 @@
-// Stand-in for UnityEngine's Random (Unity is not available here): one generator for the whole game.
+// Stand-in for UnityEngine's Random (Unity is not available here): one seedable generator for the whole game.
 namespace UnityEngine
 {
     public static class Random
     {
         static System.Random rng = new System.Random();
+
+        public static void InitState(int seed) { rng = new System.Random(seed); }
 
         /// <summary>A float in 0..1, both ends included.</summary>
         public static float value => rng.Next(0, (1 << 24) + 1) / (float)(1 << 24);
