@@ -29,7 +29,10 @@ public static class Scenes
     static readonly Type[] titleOnly = { typeof(ScreenController), typeof(StartScreen), typeof(CreditsScreen), typeof(DemoScreen) };
     static readonly Type[] persistent = { typeof(DeadfallSaloon), typeof(SaveLoad), typeof(PrebuiltLoad), typeof(CitizenSprites), typeof(AnimatorArrays) };
 
-    /// <summary>Events that the scene wires to methods ("Class.field" -> method or Other.method of the scene's Other, with an optional constant argument).</summary>
+    /// <summary>
+    /// Events that the scene wires to methods ("Class.field" -> method or Other.method of the scene's Other, with an optional constant argument);
+    /// a last name that no field holds is a button the scene places under the object before it.
+    /// </summary>
     static readonly string[] wires = new[]
     {
         "SetupScreen.GivenNameField ChangeCharacterGivenName", "SetupScreen.SurnameField ChangeCharacterSurname", "SetupScreen.SaloonNameField ChangeSaloonName",
@@ -58,6 +61,18 @@ public static class Scenes
         "PricesScreen.CoffeeSlider UpdatePrices", "PricesScreen.CigarSlider UpdatePrices",
         "ResearchScreen.FoodToggleButton OpenFood", "ResearchScreen.DrinkToggleButton OpenDrink", "SaloonScreen.PlayerButton ToggleMovementSelection 0", "TimePanel.SpeedSlider ChangeSpeed",
         "SaloonScreen.CatButton ToggleMovementSelection 1", "SaloonScreen.DogButton ToggleMovementSelection 2", "SaloonScreen.PigButton ToggleMovementSelection 3",
+        "SaloonScreen.JournalButton ScreenControllerGame.Open 27", "SaloonScreen.HousesButton ScreenControllerGame.Open 104", "SaloonScreen.MenuButton ScreenControllerGame.Open 0",
+        "AnnouncementManager.BlurbBox.CloseButton CloseGameStartBlurb", "BusinessAnnounceScreen.CloseButton Close", "MenuScreen.CloseButton CloseMenu",
+        "CharacterScreen.CloseButton ScreenControllerGame.Close 20", "SaloonInfoScreen.CloseButton ScreenControllerGame.Close 21", "StaffScreen.CloseButton ScreenControllerGame.Close 23",
+        "CustomersScreen.CloseButton ScreenControllerGame.Close 25", "ResearchScreen.CloseButton ScreenControllerGame.Close 26", "ScreenControllerGame.JournalWindow.CloseButton Close 27",
+        "PricesScreen.CloseButton ScreenControllerGame.Close 29", "TownInfoScreen.CloseButton ScreenControllerGame.Close 100", "CitizensScreen.CloseButton ScreenControllerGame.Close 101",
+        "BusinessesScreen.CloseButton ScreenControllerGame.Close 103", "ScreenControllerGame.HousesWindow.CloseButton Close 104",
+        "BusinessPanel.CloseButton ScreenControllerGame.CloseBusinessPanelUnpause", "CharacterPanel.CloseButton ScreenControllerGame.CloseCharacterPanelUnpause",
+        "GunScreen.CloseButton Close", "StaffScreen.StaffSection.HireButton ScreenControllerGame.Open 24", "StaffScreen.HireSection.LocalButton ToggleLocalStaff true",
+        "StaffScreen.HireSection.ImportedButton ToggleLocalStaff false", "ProceedBox.YesButton Close", "ProceedBox.NoButton Close",
+        "StartScreen.NewGameButton NewGame", "StartScreen.OptionsButton OpenOptions", "StartScreen.CreditsButton OpenCredits", "StartScreen.QuitButton QuitGame",
+        "StartScreen.AnnouncementButton OpenAnnouncement", "MenuScreen.OptionsButton OpenOptionsScreen", "MenuScreen.CreditsButton OpenCreditsScreen",
+        "MenuScreen.TitleButton BackToMenu", "MenuScreen.QuitButton QuitGame", "MenuScreen.LoadLatestButton LoadLatest",
     }.Concat(Enumerable.Range(0, 8).SelectMany(i => new[] { "ResearchScreen.DrinkButtons." + i + " OpenDrinkSubsection " + i,
         "ResearchScreen.FoodButtons." + i + " OpenFoodSubsection " + i, "CharacterScreen.CopingMechanisms." + i + ".ButtonOne UseCopingMechanic " + i })).ToArray();
 
@@ -146,6 +161,7 @@ public static class Scenes
             pet.transform.SetParent(holder.transform, false);
             pet.isAnimal = true;
             holder.transform.position = new Vector3(-10f, 0f, -10f);
+            holder.SetActive(false);  // until bought (BusinessActions.PurchaseDog and the others) or loaded as owned
         }
         map.SwingingDoor = new GameObject("SwingingDoor").AddComponent<SaloonItem>();
         StaffPosts(map.SwingingDoor, 6);
@@ -168,7 +184,7 @@ public static class Scenes
         sc.ObjectCamera.targetTexture = new RenderTexture(128, 128, 24);
         Hide(typeof(MenuScreen), typeof(CharacterScreen), typeof(SaloonInfoScreen), typeof(StaffScreen), typeof(CustomersScreen), typeof(ResearchScreen),
             typeof(PricesScreen), typeof(TownInfoScreen), typeof(CitizensScreen), typeof(BusinessesScreen), typeof(BuildScreen), typeof(CharacterPanel),
-            typeof(BusinessPanel), typeof(BusinessAnnounceScreen), typeof(GunScreen), typeof(TutorialScreen), typeof(LoadScreen), typeof(SaveScreen), typeof(EventScreen));
+            typeof(BusinessPanel), typeof(BusinessAnnounceScreen), typeof(GunScreen), typeof(TutorialScreen), typeof(LoadScreen), typeof(SaveScreen), typeof(EventScreen), typeof(TutorialGuidedBox));
         var bloom = S<WindowLight>().Volume.profile = new UnityEngine.Rendering.PostProcessing.PostProcessProfile();
         bloom.AddSettings<UnityEngine.Rendering.PostProcessing.Bloom>();
         var blurb = S<AnnouncementManager>();
@@ -256,20 +272,29 @@ public static class Scenes
                 if (path[0] != c.GetType().Name) continue;
                 object target = path[1] == "Button" ? c.GetComponent<Button>() : c;
                 for (int i = 1; i < path.Length && path[1] != "Button" && target != null; i++)
-                    target = target is Array a ? (int.Parse(path[i]) < a.Length ? a.GetValue(int.Parse(path[i])) : null) : target.GetType().GetField(path[i])?.GetValue(target);
+                    target = target is Array a ? (int.Parse(path[i]) < a.Length ? a.GetValue(int.Parse(path[i])) : null)
+                        : target.GetType().GetField(path[i]) is FieldInfo f ? f.GetValue(target) : i == path.Length - 1 ? Unheld(target, path[i]) : null;
                 string[] call = p[1].Split('.');
                 object o = call.Length > 1 ? Filler.shared[Type.GetType(call[0] + ", Game")] : c;
                 MethodInfo m = o.GetType().GetMethod(call[call.Length - 1]);
-                object[] arg = p.Length > 2 ? new object[] { int.Parse(p[2]) } : null;
+                object[] arg = p.Length > 2 ? new[] { Convert.ChangeType(p[2], m.GetParameters()[0].ParameterType) } : null;
                 switch (target)
                 {
-                    case Button b: b.onClick.AddListener(() => m.Invoke(o, arg)); break;
-                    case Toggle t: t.onValueChanged.AddListener(v => m.Invoke(o, m.GetParameters().Length == 1 ? new object[] { v } : null)); break;
-                    case Slider s: s.onValueChanged.AddListener(v => m.Invoke(o, m.GetParameters().Length == 1 ? new object[] { v } : null)); break;
-                    case TMP_Dropdown d: d.onValueChanged.AddListener(v => m.Invoke(o, m.GetParameters().Length == 1 ? new object[] { v } : null)); break;
-                    case TMP_InputField f: f.onValueChanged.AddListener(v => m.Invoke(o, m.GetParameters().Length == 1 ? new object[] { v } : null)); break;
+                    case Button b: b.onClick.AddPersistentListener(() => m.Invoke(o, arg)); break;
+                    case Toggle t: t.onValueChanged.AddPersistentListener(v => m.Invoke(o, m.GetParameters().Length == 1 ? new object[] { v } : null)); break;
+                    case Slider s: s.onValueChanged.AddPersistentListener(v => m.Invoke(o, m.GetParameters().Length == 1 ? new object[] { v } : null)); break;
+                    case TMP_Dropdown d: d.onValueChanged.AddPersistentListener(v => m.Invoke(o, m.GetParameters().Length == 1 ? new object[] { v } : null)); break;
+                    case TMP_InputField f: f.onValueChanged.AddPersistentListener(v => m.Invoke(o, m.GetParameters().Length == 1 ? new object[] { v } : null)); break;
                 }
             }
+    }
+
+    /// <summary>A button the scene holds that no field names: its child of that name, placed (with its label) when first wired.</summary>
+    static Button Unheld(object owner, string name)
+    {
+        Transform parent = owner is GameObject go ? go.transform : ((Component)owner).transform;
+        Transform placed = parent.Find(name);
+        return placed != null ? placed.GetComponent<Button>() : (Button)Filler.Add(Filler.Child(parent, name).gameObject, typeof(Button));
     }
 
     /// <summary>Blank saloon item prefabs: a SaloonItem with its family and number, a box collider and the parts its family's code reads.</summary>
@@ -482,10 +507,10 @@ public static class Scenes
             return t.gameObject.AddComponent<SaloonItem>();
         }).ToList();
 
-    /// <summary>The townsperson prefab (the character with its movement, agent and animator on one object), the owner's and the models.</summary>
+    /// <summary>The townsperson prefab (the character with its movement, agent, animator, action texts and click on one object), the owner's and the models.</summary>
     static void MakeCharacters(GenerateAssets assets)
     {
-        assets.CitizenPrefab = Character("CitizenPrefab", typeof(CharacterMovement));
+        assets.CitizenPrefab = Character("CitizenPrefab", typeof(CharacterMovement), typeof(ActionTextActivator), typeof(CitizenRollover));
         assets.OwnerPrefab = Character("OwnerPrefab", typeof(PlayerCharacterMovement));
         assets.CitizenPrefab.gameObject.AddComponent<SpeechBubbleActivator>().CharacterNode = assets.CitizenPrefab.gameObject;
         Resources.Register("CitizenPrefab", assets.CitizenPrefab.gameObject);

@@ -2239,7 +2239,7 @@ public class CharacterMovement : MonoBehaviour
 
     public void InitiatePositionOnLoad(Vector3 _position, Vector3 _target)
     {
-        if (gameObject.activeSelf)
+        if (gameObject.activeInHierarchy)
         {
             StartCoroutine(SetPositionAfterLoad(_position, _target));
         }

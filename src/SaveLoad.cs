@@ -325,13 +325,13 @@ public class SaveLoad : MonoBehaviour
 
         savegame.Save("DogOwned", DeadfallSaloon.PlayerOwner.dogOwned);
         savegame.Save("DogPosition", SaloonMap.instance.SaloonDog.transform.position);
-        savegame.Save("DogTarget", SaloonMap.instance.SaloonDog.GetComponentInChildren<PlayerCharacterMovement>().Target);
+        savegame.Save("DogTarget", SaloonMap.instance.SaloonDog.GetComponentInChildren<PlayerCharacterMovement>(true).Target);
         savegame.Save("CatOwned", DeadfallSaloon.PlayerOwner.catOwned);
         savegame.Save("CatPosition", SaloonMap.instance.SaloonCat.transform.position);
-        savegame.Save("CatTarget", SaloonMap.instance.SaloonCat.GetComponentInChildren<PlayerCharacterMovement>().Target);
+        savegame.Save("CatTarget", SaloonMap.instance.SaloonCat.GetComponentInChildren<PlayerCharacterMovement>(true).Target);
         savegame.Save("PigOwned", DeadfallSaloon.PlayerOwner.pigOwned);
         savegame.Save("PigPosition", SaloonMap.instance.SaloonPig.transform.position);
-        savegame.Save("PigTarget", SaloonMap.instance.SaloonPig.GetComponentInChildren<PlayerCharacterMovement>().Target);
+        savegame.Save("PigTarget", SaloonMap.instance.SaloonPig.GetComponentInChildren<PlayerCharacterMovement>(true).Target);
 
         savegame.WriteToDisk();
 
@@ -710,11 +710,14 @@ public class SaveLoad : MonoBehaviour
         }
         
         DeadfallSaloon.PlayerOwner.dogOwned = savegame.Load<bool>("DogOwned");
-        SaloonMap.instance.SaloonDog.GetComponentInChildren<PlayerCharacterMovement>().InitiatePositionOnLoad(savegame.Load<Vector3>("DogPosition"), savegame.Load<Vector3>("DogTarget"));
+        SaloonMap.instance.SaloonDog.SetActive(DeadfallSaloon.PlayerOwner.dogOwned);
+        SaloonMap.instance.SaloonDog.GetComponentInChildren<PlayerCharacterMovement>(true).InitiatePositionOnLoad(savegame.Load<Vector3>("DogPosition"), savegame.Load<Vector3>("DogTarget"));
         DeadfallSaloon.PlayerOwner.catOwned = savegame.Load<bool>("CatOwned");
-        SaloonMap.instance.SaloonCat.GetComponentInChildren<PlayerCharacterMovement>().InitiatePositionOnLoad(savegame.Load<Vector3>("CatPosition"), savegame.Load<Vector3>("CatTarget"));
+        SaloonMap.instance.SaloonCat.SetActive(DeadfallSaloon.PlayerOwner.catOwned);
+        SaloonMap.instance.SaloonCat.GetComponentInChildren<PlayerCharacterMovement>(true).InitiatePositionOnLoad(savegame.Load<Vector3>("CatPosition"), savegame.Load<Vector3>("CatTarget"));
         DeadfallSaloon.PlayerOwner.pigOwned = savegame.Load<bool>("PigOwned");
-        SaloonMap.instance.SaloonPig.GetComponentInChildren<PlayerCharacterMovement>().InitiatePositionOnLoad(savegame.Load<Vector3>("PigPosition"), savegame.Load<Vector3>("PigTarget"));
+        SaloonMap.instance.SaloonPig.SetActive(DeadfallSaloon.PlayerOwner.pigOwned);
+        SaloonMap.instance.SaloonPig.GetComponentInChildren<PlayerCharacterMovement>(true).InitiatePositionOnLoad(savegame.Load<Vector3>("PigPosition"), savegame.Load<Vector3>("PigTarget"));
 
         // Hiding Walls 
         SaloonMap.instance.HideWalls();

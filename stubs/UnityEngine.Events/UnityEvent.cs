@@ -1,22 +1,29 @@
 // Stand-in for UnityEngine.Events (Unity is not available here): events that call their listeners in order.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace UnityEngine.Events
 {
     public delegate void UnityAction();
     public delegate void UnityAction<T0>(T0 arg0);
 
-    /// <summary>Holds the listeners; invoking walks a copy, so listeners may change the list.</summary>
+    /// <summary>
+    /// Holds the listeners; invoking walks a copy, so listeners may change the list. The scene's own
+    /// (persistent) listeners run first and stay through RemoveAllListeners, which clears only those added from code.
+    /// </summary>
     public abstract class UnityEventBase
     {
         protected readonly List<Delegate> calls = new List<Delegate>();
+        protected readonly List<Delegate> persistent = new List<Delegate>();
 
         public void RemoveAllListeners() { calls.Clear(); }
 
         protected void Add(Delegate call) { calls.Add(call); }
 
         protected void Remove(Delegate call) { calls.RemoveAll(c => c.Equals(call)); }
+
+        protected Delegate[] Calls() => persistent.Concat(calls).ToArray();
     }
 
     public class UnityEvent : UnityEventBase
@@ -24,9 +31,12 @@ namespace UnityEngine.Events
         public void AddListener(UnityAction call) { Add(call); }
         public void RemoveListener(UnityAction call) { Remove(call); }
 
+        /// <summary>A listener the scene file holds (as the editor wires it).</summary>
+        public void AddPersistentListener(UnityAction call) { persistent.Add(call); }
+
         public void Invoke()
         {
-            foreach (UnityAction call in calls.ToArray()) call();
+            foreach (UnityAction call in Calls()) call();
         }
     }
 
@@ -35,9 +45,12 @@ namespace UnityEngine.Events
         public void AddListener(UnityAction<T0> call) { Add(call); }
         public void RemoveListener(UnityAction<T0> call) { Remove(call); }
 
+        /// <summary>A listener the scene file holds (as the editor wires it).</summary>
+        public void AddPersistentListener(UnityAction<T0> call) { persistent.Add(call); }
+
         public void Invoke(T0 arg0)
         {
-            foreach (UnityAction<T0> call in calls.ToArray()) call(arg0);
+            foreach (UnityAction<T0> call in Calls()) call(arg0);
         }
     }
 }
