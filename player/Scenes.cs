@@ -160,7 +160,7 @@ public static class Scenes
             NonPlayerCharacter pet = Character(kind.Name, typeof(PlayerCharacterMovement), kind);
             pet.transform.SetParent(holder.transform, false);
             pet.isAnimal = true;
-            holder.transform.position = new Vector3(-10f, 0f, -10f);
+            holder.transform.position = new Vector3(1.5f, 0f, 1.5f);  // a corner of the room, where a bought pet comes in
             holder.SetActive(false);  // until bought (BusinessActions.PurchaseDog and the others) or loaded as owned
         }
         map.SwingingDoor = new GameObject("SwingingDoor").AddComponent<SaloonItem>();

@@ -15,7 +15,7 @@ public class PlayerTests : PlayerTest
     /// <summary>Opens the setup screen, runs the choices, spends the points left and starts; the game runs once the blurb and tutorial are closed.</summary>
     static void NewGame(params string[] choices)
     {
-        Do("call StartScreen.NewGame");
+        Do("click StartScreen/NewGameButton");
         Do(choices);
         for (int i = 0; DeadfallSaloon.PlayerOwner.attributePoints > 0; i = (i + 1) % 14) Player.Run("click CharacterAttributes" + i + "/ButtonTwo");
         Assert.StartsWith("refused", Player.Run("click CharacterAttributes0/ButtonTwo"));
@@ -59,10 +59,13 @@ public class PlayerTests : PlayerTest
     public void SavesToANewSlotAndOverAnOldOne()
     {
         NewGame();
-        Do("call ScreenControllerGame.Open 0", "call MenuScreen.OpenSaveScreen", "click UI-Save-Box-New(Clone)/SaveButton", "frames 90");
+        Do("click SaloonUI/MenuButton", "click MenuWindow/SaveButton", "click UI-Save-Box-New(Clone)/SaveButton", "frames 90");
         Assert.True(File.Exists(Path.Combine(Saves, "SaveGame-1.sav")));
         DeadfallSaloon.PlayerSaloon.saloonTotalCash = 1234f;
-        Do("call ScreenControllerGame.Open 0", "call MenuScreen.OpenSaveScreen", "click Grid/UI-Save-Box(Clone)", "click ProceedPopup/YesButton", "frames 90");
+        Do("click SaloonUI/MenuButton", "click MenuWindow/SaveButton", "click Grid/UI-Save-Box(Clone)", "click ProceedPopup/NoButton");
+        Assert.DoesNotContain("ProceedPopup", Do("show"));
+        Do("click Grid/UI-Save-Box(Clone)", "click ProceedPopup/YesButton", "frames 90");
+        Assert.DoesNotContain("ProceedPopup", Do("show"));
         Assert.False(File.Exists(Path.Combine(Saves, "SaveGame-2.sav")));
         Assert.Contains("1234", File.ReadAllText(Path.Combine(Saves, "SaveGame-1.sav")));
     }
@@ -99,9 +102,9 @@ public class PlayerTests : PlayerTest
     public void LoadsFromTheTitleAndFromTheMenu()
     {
         NewGame("type GivenNameField Silas");
-        Do("hours 1", "call ScreenControllerGame.Open 0", "call MenuScreen.OpenSaveScreen", "click UI-Save-Box-New(Clone)/SaveButton", "frames 90");
+        Do("hours 1", "click SaloonUI/MenuButton", "click MenuWindow/SaveButton", "click UI-Save-Box-New(Clone)/SaveButton", "frames 90");
         int hour = DeadfallSaloon.GameTimer.hour, items = Lists.SaloonItemsBuilt.Count;
-        Do("call ScreenControllerGame.Open 0", "call MenuScreen.BackToMenu", "frames 90");
+        Do("click SaloonUI/MenuButton", "click MenuWindow/TitleButton", "frames 90");
         Assert.Equal("Title", SceneManager.GetActiveScene().name);
         Do("call StartScreen.LoadGame", "click LoadingScreen/Grid/UI-Save-Box(Clone)", "frames 400");
         Assert.Equal("Game", SceneManager.GetActiveScene().name);
@@ -109,10 +112,10 @@ public class PlayerTests : PlayerTest
         Assert.Equal(hour, DeadfallSaloon.GameTimer.hour);
         Assert.Equal(items, Lists.SaloonItemsBuilt.Count);
         DeadfallSaloon.GameTimer.hour = 20;
-        Do("call ScreenControllerGame.Open 0", "call MenuScreen.OpenLoadScreen", "click LoadingScreen/Grid/UI-Save-Box(Clone)", "frames 400");
+        Do("click SaloonUI/MenuButton", "click MenuWindow/LoadButton", "click LoadingScreen/Grid/UI-Save-Box(Clone)", "frames 400");
         Assert.Equal(hour, DeadfallSaloon.GameTimer.hour);
         DeadfallSaloon.GameTimer.hour = 20;
-        Do("call ScreenControllerGame.Open 0", "call MenuScreen.LoadLatest", "frames 400");
+        Do("click SaloonUI/MenuButton", "click MenuWindow/LoadLatestButton", "frames 400");
         Assert.Equal(hour, DeadfallSaloon.GameTimer.hour);
         Assert.Empty(Player.Errors);
     }
@@ -121,7 +124,7 @@ public class PlayerTests : PlayerTest
     public void ContinuesTheNewestSaveFromTheTitle()
     {
         NewGame("type GivenNameField Clem");
-        Do("key F5", "frames 90", "call ScreenControllerGame.Open 0", "call MenuScreen.ProceedBackToMenu", "frames 5");
+        Do("key F5", "frames 90", "click SaloonUI/MenuButton", "call MenuScreen.ProceedBackToMenu", "frames 5");
         Player.Start(dataDir);
         Assert.True(Player.Find<UnityEngine.UI.Button>("ContinueButton").interactable);
         Do("click ContinueButton", "frames 400");
@@ -132,36 +135,53 @@ public class PlayerTests : PlayerTest
     public void DeletesASaveFromTheLoadScreen()
     {
         NewGame();
-        Do("call ScreenControllerGame.Open 0", "call MenuScreen.OpenSaveScreen", "click UI-Save-Box-New(Clone)/SaveButton", "frames 90");
-        Do("call ScreenControllerGame.Open 0", "call MenuScreen.ProceedBackToMenu", "frames 5", "call StartScreen.LoadGame", "click UI-Save-Box(Clone)/DeleteButton", "click ProceedPopup/YesButton");
+        Do("click SaloonUI/MenuButton", "click MenuWindow/SaveButton", "click UI-Save-Box-New(Clone)/SaveButton", "frames 90");
+        Do("click SaloonUI/MenuButton", "call MenuScreen.ProceedBackToMenu", "frames 5", "call StartScreen.LoadGame", "click UI-Save-Box(Clone)/DeleteButton", "click ProceedPopup/YesButton");
         Assert.False(File.Exists(Path.Combine(Saves, "SaveGame-1.sav")));
         Assert.DoesNotContain("UI-Save-Box", Do("buttons"));
     }
 
     [Fact]
-    public void MenuOpensOptionsAndCreditsAndQuits()
+    public void MenuOpensOptionsAndCreditsClosesAndQuits()
     {
         NewGame();
-        Do("call ScreenControllerGame.Open 0", "call MenuScreen.OpenOptionsScreen", "slider SoundSlider 0.5", "toggle EdgeScrollToggle off", "call OptionsBoxController.CloseOptions");
+        Do("click SaloonUI/MenuButton", "click MenuWindow/OptionsButton", "slider SoundSlider 0.5", "toggle EdgeScrollToggle off", "call OptionsBoxController.CloseOptions");
         Assert.Equal(0.5f, PlayerPrefs.GetFloat("gameSoundVolume"));
         Assert.False(DeadfallSaloon.instance.edgeScroll);
         Assert.Contains("open: MenuWindow", Do("show"));
-        Assert.Contains("CreditsScreen", Do("call MenuScreen.OpenCreditsScreen", "show"));
-        Do("call MenuScreen.QuitGame");
+        Assert.Contains("CreditsScreen", Do("click MenuWindow/CreditsButton", "show"));
+        Do("click MenuWindow/CloseButton");
+        Assert.False(ScreenControllerGame.instance.screenOpen);
+        Do("click SaloonUI/MenuButton", "click MenuWindow/QuitButton");
         Assert.True(Application.quitRequested);
     }
 
     [Fact]
-    public void TitleShowsTheAnnouncementOnceAndTheCredits()
+    public void TitleShowsTheAnnouncementOnceTheCreditsOptionsAndQuits()
     {
         DeadfallSaloon.announcementServed = false;
         Player.Start(dataDir);
         Assert.Contains("AnnounceWindow", Do("show"));
         Do("click CloseButton");
         Assert.DoesNotContain("AnnounceWindow", Do("show"));
-        Assert.Contains("Thanks for playing", Do("call StartScreen.OpenCredits", "show"));
+        Assert.Contains("Thanks for playing", Do("click StartScreen/CreditsButton", "show"));
         Do("click CreditsWindow/CloseButton");
         Player.Start(dataDir);
         Assert.DoesNotContain("AnnounceWindow", Do("show"));
+        Assert.Contains("AnnounceWindow", Do("click StartScreen/AnnouncementButton", "show"));
+        Assert.Contains("OptionsBox", Do("click StartScreen/OptionsButton", "show"));
+        Do("click StartScreen/QuitButton");
+        Assert.True(Application.quitRequested);
+    }
+
+    [Fact]
+    public void TheTutorialBoxShowsItsFirstStepOnceTheWelcomeBoxIsClosed()
+    {
+        Do("click StartScreen/NewGameButton");
+        for (int i = 0; DeadfallSaloon.PlayerOwner.attributePoints > 0; i = (i + 1) % 14) Player.Run("click CharacterAttributes" + i + "/ButtonTwo");
+        Do("click StartGameButton", "frames 200");
+        Assert.Contains("BlurbBox", Do("show"));
+        Assert.False(TutorialGuided.instance.GuidedBox.gameObject.activeSelf);
+        Assert.Contains("GuidedBox/Label: Welcome to the Deadwater Saloon tutorial.", Do("click BlurbBox/CloseButton", "show"));
     }
 }

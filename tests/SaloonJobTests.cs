@@ -42,7 +42,8 @@ public class SaloonJobTests : PlayerTest
     public void StaffAreHiredAndFiredWithAnActionPointEach()
     {
         NewGame("pick prebuiltSaloonDropdown 1");
-        Do("call ScreenControllerGame.Open 24", "call StaffScreen.ToggleLocalStaff false");
+        Do("click SaloonUI/StaffButton", "click StaffSection/HireButton", "click ImportedButton");
+        Assert.False(ScreenControllerGame.instance.StaffWindow.localStaff);
         CitizenLine[] lines = ScreenControllerGame.instance.StaffWindow.HireGrid.GetComponentsInChildren<CitizenLine>();
         int pick = System.Array.FindIndex(lines, line => line.ActionButton.interactable);
         NonPlayerCharacter staff = Lists.StaffAvailable[pick];
@@ -59,7 +60,7 @@ public class SaloonJobTests : PlayerTest
         Assert.All(ScreenControllerGame.instance.StaffWindow.HireGrid.GetComponentsInChildren<CitizenLine>()
             .Where((line, i) => Lists.StaffAvailable[i].staffOccupation == staff.staffOccupation), line => Assert.False(line.ActionButton.interactable));
 
-        Do("call ScreenControllerGame.Close 24", "click StaffButton");
+        Do("click StaffWindow/CloseButton", "click StaffButton");
         StaffContainer container = ScreenControllerGame.instance.StaffWindow.StaffContainers[staff.staffOccupation];
         Assert.Equal(staff.GetFullName(), Assert.Single(container.Grid.GetComponentsInChildren<StaffLine>()).NameLabel.text);
         Assert.Contains("1</color>/1", container.StatusLabel.Label.text);
@@ -93,7 +94,7 @@ public class SaloonJobTests : PlayerTest
         Assert.Contains("Dill Pickles", ScreenControllerGame.instance.ResearchWindow.CurrentLabel.text);
 
         int hours = recipe.researchTime;
-        Do("call ScreenControllerGame.Close 26");
+        Do("click ResearchWindow/CloseButton");
         Hours(hours - 1);
         Assert.Empty(Lists.FoodUnlocked);
         Hours(1);
@@ -128,7 +129,7 @@ public class SaloonJobTests : PlayerTest
 
         // The shut saloon rests its owner each hour.
         DeadfallSaloon.PlayerOwner.stress = 20;
-        Do("call ScreenControllerGame.Close 29");
+        Do("click PricesWindow/CloseButton");
         Hours(1);
         Assert.Equal(20 - GameData.stressDecreseCloseSaloon, DeadfallSaloon.PlayerOwner.stress);
         Assert.Equal(GameData.freeBarDuration - 1, saloon.openBarCountdown);
@@ -165,7 +166,8 @@ public class SaloonJobTests : PlayerTest
         Do("click AssignGunButton", "click GunWindow/Grid/UI-Weapon-Box(Clone)");
         Assert.Same(colt, owner.WeaponEquipped);
         Assert.Contains(colt.GetWeaponName(), ScreenControllerGame.instance.GunWindow.FirepowerLabel.Label.text);
-        Do("click UnequipButton", "call GunScreen.Close");
+        Do("click UnequipButton", "click GunWindow/CloseButton");
+        Assert.False(ScreenControllerGame.instance.GunWindow.gameObject.activeSelf);
         Assert.Null(owner.WeaponEquipped);
 
         Do("click SpouseLabel");
@@ -179,7 +181,7 @@ public class SaloonJobTests : PlayerTest
     {
         NewGame("pick prebuiltSaloonDropdown 1");
         PlayerCharacterMovement avatar = SaloonMap.instance.SaloonStaff.GetComponentInChildren<PlayerCharacterMovement>();
-        PlayerCharacterMovement dog = SaloonMap.instance.SaloonDog.GetComponentInChildren<PlayerCharacterMovement>();
+        PlayerCharacterMovement dog = SaloonMap.instance.SaloonDog.GetComponentInChildren<PlayerCharacterMovement>(true);
         Do("clickworld 8.5 0 8.5");
         Assert.Equal(8.5f, avatar.Target.x, 1);
         Assert.Equal(8.5f, MouseClickCircle.instance.transform.position.z, 1);
@@ -188,6 +190,7 @@ public class SaloonJobTests : PlayerTest
 
         // A bought dog gets its button; choosing it sends the dog and leaves the avatar standing.
         DeadfallSaloon.PlayerOwner.dogOwned = true;
+        SaloonMap.instance.SaloonDog.SetActive(true);
         Do("frames 1", "click DogButton", "clickworld 3.5 0 9.5");
         Assert.Equal(3.5f, dog.Target.x, 1);
         Assert.Equal(9.5f, dog.Target.z, 1);
@@ -214,8 +217,8 @@ public class SaloonJobTests : PlayerTest
         Assert.Equal(200, trapper.businessNumber);
         Assert.NotEmpty(Lists.Citizens);
 
-        Do("click ResearchButton", "click FoodRaw/ResearchCard0/ResearchButton", "call ScreenControllerGame.Close 26");
-        Do("click SaloonButton", "click FreeBarButton", "call ScreenControllerGame.Close 21");
+        Do("click ResearchButton", "click FoodRaw/ResearchCard0/ResearchButton", "click ResearchWindow/CloseButton");
+        Do("click SaloonButton", "click FreeBarButton", "click SaloonWindow/CloseButton");
         Research recipe = ResearchTree.instance.FoodResearchGame[0].GetComponent<Research>();
         PlayerCharacter owner = DeadfallSaloon.PlayerOwner;
         CopingMechanism drink = Lists.CopingMechanisms[1];
@@ -247,6 +250,71 @@ public class SaloonJobTests : PlayerTest
         // Monthly: spring comes and the businesses' month starts over.
         Assert.Equal(1, DeadfallSaloon.GameSeason.season);
         Assert.Equal(0f, trapper.thisMonthEarnings);
+        Assert.Empty(Player.Errors);
+    }
+
+    [Fact]
+    public void ACustomerClickedInTheSaloonOpensTheirPanelAndIsKickedOut()
+    {
+        NewGame("pick prebuiltSaloonDropdown 1");
+        Do("hours 1", "click BusinessAnnounceWindow/CloseButton", "click SaloonUI/ViewToggleButton", "call GameTime.SetGameSpeed 20 true");
+        Assert.False(SaloonMap.instance.showExterior);
+        // The first townsperson to come in is paused at and clicked (the kick lowers their opinion, shown over them).
+        ScreenControllerGame screens = ScreenControllerGame.instance;
+        for (int frame = 0; frame < 20000 && !Lists.Citizens.Any(npc => npc.inSaloon); frame++)
+        {
+            Do("frames 1");
+            if (screens.BusinessAnnounceWindow.gameObject.activeSelf) Do("click BusinessAnnounceWindow/CloseButton");
+            if (screens.EventWindow.gameObject.activeSelf) Do("click EventChoiceArray0/EventChoiceButton", "click EventScreen/CloseButton");
+        }
+        NonPlayerCharacter guest = Lists.Citizens.First(npc => npc.inSaloon);
+        Do("call GameTime.SetGameSpeed 0 false");
+        Vector3 at = guest.transform.position;
+        Do($"clickworld {at.x} {at.y} {at.z}");
+        Assert.Equal(guest.GetFullName(), ScreenControllerGame.instance.CharacterWindow.NameLabel.text);
+        int opinion = guest.opinonOfPlayer;
+        Do("click CharacterWindow/KickButton");
+        Assert.True(guest.isLeavingSaloon);
+        Assert.True(guest.opinonOfPlayer < opinion);
+        Assert.False(ScreenControllerGame.instance.screenOpen);
+        Assert.Empty(Player.Errors);
+    }
+
+    [Fact]
+    public void EachWindowClosesByItsButtonAndLetsTheClockRun()
+    {
+        NewGame();
+        Do("hours 1", "click BusinessAnnounceWindow/CloseButton");
+        foreach (string window in new[] { "Customers", "Journal", "Town", "Citizens", "Businesses", "Houses" })
+        {
+            Do("click SaloonUI/" + window + "Button");
+            Assert.True(ScreenControllerGame.instance.screenOpen);
+            Do("click " + window + "Window/CloseButton");
+            Assert.False(ScreenControllerGame.instance.screenOpen);
+        }
+        Do("click SaloonUI/BusinessesButton", "click BusinessesWindow/GridList/UI-Business-Box(Clone)/OpenBusinessButton", "click BusinessPanel/CloseButton");
+        Do("click SaloonUI/CitizensButton", "click GridList/UI-Citizen-Line(Clone)[0]/ActionButton", "click CharacterWindow/CloseButton");
+        Assert.Contains("open: SaloonUI, TimePanel\n", Do("show"));
+        Assert.NotEqual(0, DeadfallSaloon.GameTimer.gameSpeed);
+    }
+
+    [Fact]
+    public void APetIsInTheSaloonOnceBoughtAndAfterALoad()
+    {
+        NewGame("pick prebuiltSaloonDropdown 1");
+        GameObject[] pets = { SaloonMap.instance.SaloonDog, SaloonMap.instance.SaloonCat, SaloonMap.instance.SaloonPig };
+        Assert.All(pets, pet => Assert.False(pet.activeSelf));
+        Do("key F5", "frames 90", "key F9", "frames 400");
+        Assert.False(SaloonMap.instance.SaloonDog.activeSelf);
+        Hours(1);
+        // The trapper's panel stands in for the butcher's, whose dog this is.
+        Do("click SaloonUI/BusinessesButton", "click UI-Business-Box(Clone)/OpenBusinessButton");
+        BusinessActions.PurchaseDog();
+        Do("click BusinessPanel/CloseButton");
+        Assert.True(SaloonMap.instance.SaloonDog.activeSelf);
+        Do("key F5", "frames 90", "key F9", "frames 400");
+        Assert.True(SaloonMap.instance.SaloonDog.activeSelf);
+        Assert.False(SaloonMap.instance.SaloonCat.activeSelf);
         Assert.Empty(Player.Errors);
     }
 }
