@@ -19,7 +19,7 @@ public class CustomerJobTests : PlayerTest
         // A game with the prebuilt saloon (bar, stove, two tables with chairs), story chains off and the
         // town's random events held off, run at 20 times speed (an hour in 30 frames) past the first
         // hour, when the trapper moves in with a household.
-        Random.InitState(3);
+        Random.InitState(4);
         Do("call StartScreen.NewGame", "pick prebuiltSaloonDropdown 1", "toggle ChainToggle off");
         for (int a = 0; DeadfallSaloon.PlayerOwner.attributePoints > 0; a++)
         {
