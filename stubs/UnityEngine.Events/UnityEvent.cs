@@ -21,15 +21,12 @@ namespace UnityEngine.Events
 
         protected void Add(Delegate call) { calls.Add(call); }
 
-        protected void Remove(Delegate call) { calls.RemoveAll(c => c.Equals(call)); }
-
         protected Delegate[] Calls() => persistent.Concat(calls).ToArray();
     }
 
     public class UnityEvent : UnityEventBase
     {
         public void AddListener(UnityAction call) { Add(call); }
-        public void RemoveListener(UnityAction call) { Remove(call); }
 
         /// <summary>A listener the scene file holds (as the editor wires it).</summary>
         public void AddPersistentListener(UnityAction call) { persistent.Add(call); }
@@ -43,7 +40,6 @@ namespace UnityEngine.Events
     public class UnityEvent<T0> : UnityEventBase
     {
         public void AddListener(UnityAction<T0> call) { Add(call); }
-        public void RemoveListener(UnityAction<T0> call) { Remove(call); }
 
         /// <summary>A listener the scene file holds (as the editor wires it).</summary>
         public void AddPersistentListener(UnityAction<T0> call) { persistent.Add(call); }

@@ -120,6 +120,18 @@ namespace UnityEngine
             }
         }
 
+        /// <summary>Finds a child by name, or a descendant by a path such as "Panel/Label"; inactive ones too.</summary>
+        public Transform Find(string n)
+        {
+            Transform t = this;
+            foreach (string part in n.Split('/'))
+            {
+                t = t.children.Find(c => c.name == part);
+                if (t == null) return null;
+            }
+            return t;
+        }
+
         public int GetSiblingIndex() => parentField == null ? 0 : parentField.children.IndexOf(this);
 
         /// <summary>Walks the children by index, as Unity does, so reparenting while iterating skips entries.</summary>
