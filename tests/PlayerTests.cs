@@ -164,7 +164,7 @@ public class PlayerTests : PlayerTest
         Assert.Contains("AnnounceWindow", Do("show"));
         Do("click CloseButton");
         Assert.DoesNotContain("AnnounceWindow", Do("show"));
-        Assert.Contains("Thanks for playing", Do("click StartScreen/CreditsButton", "show"));
+        Assert.Contains("open: StartScreen, CreditsWindow", Do("click StartScreen/CreditsButton", "show"));
         Do("click CreditsWindow/CloseButton");
         Player.Start(dataDir);
         Assert.DoesNotContain("AnnounceWindow", Do("show"));
