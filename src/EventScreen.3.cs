@@ -23,12 +23,15 @@ public partial class EventScreen : MonoBehaviour
     }
 
     /// <summary>
-    /// Adds the paid choice (attribute -1) after the skill choices of an action; PopulateActionEvent
-    /// disables it when the saloon cannot pay.
+    /// Adds befriend's paid choice (attribute -1, event 1000) after its skill choices;
+    /// PopulateActionEvent disables it when the saloon cannot pay. Other events have none.
     /// </summary>
     void AddAdditionalLines(int _event)
     {
-        ActionsAvailable.Add(new EventAction(_event, IGNORE));
+        if (_event == 1000)
+        {
+            ActionsAvailable.Add(new EventAction(_event, IGNORE));
+        }
     }
 
     /// <summary>
