@@ -38,6 +38,13 @@ public class GameTime : MonoBehaviour
 
     float hourProgress;
     int businessesAnnounced;
+    /// <summary>
+    /// Hours until a brawl can break out again; GameData.nextBrawlCountdown after each.
+    /// </summary>
+    int brawlCountdown;
+    readonly List<int> saloonEvents = new List<int>();
+    readonly List<NonPlayerCharacter> saloonEventCharacters = new List<NonPlayerCharacter>();
+    static readonly SaloonRating[] ratingEventTypes = { SaloonRating.Drink, SaloonRating.Food, SaloonRating.Refinement, SaloonRating.Entertainment, SaloonRating.Service, SaloonRating.Muscle, SaloonRating.Fame };
 
     void Awake()
     {
@@ -180,12 +187,13 @@ public class GameTime : MonoBehaviour
     }
 
     /// <summary>
-    /// A new business's announcement, a chain whose wait is over or an attribute reward opens alone;
+    /// A new business's announcement (in an hour with no screen open), a chain whose wait is over or
+    /// an attribute reward opens alone;
     /// otherwise the road, a random business and then the saloon roll for an event (each asks Town.EventCheck).
     /// </summary>
     void OpenHourlyEvents()
     {
-        if (businessesAnnounced < Lists.BusinessesBuilt.Count)
+        if (businessesAnnounced < Lists.BusinessesBuilt.Count && !ScreenControllerGame.instance.screenOpen)
         {
             Business business = Lists.BusinessesBuilt[businessesAnnounced];
             businessesAnnounced++;
@@ -240,21 +248,166 @@ public class GameTime : MonoBehaviour
             Lists.BusinessesBuilt[Random.Range(0, Lists.BusinessesBuilt.Count)].RollBusinessEvent();
         }
 
-        // An hour that opened no business event rolls one of the saloon's own the same way (one
-        // already shown is skipped, an opened one restarts the town-wide cooldown): a random event
-        // (0 to 52), one of a hired hand at work (two for each post, from 700), or one of the
-        // owner's dog (950), cat (960) or horse (970).
+        RollSaloonEvent();
+    }
+
+    /// <summary>
+    /// An hour that opened no business event rolls one of the saloon's own the same way (one
+    /// already shown is skipped, an opened one restarts the town-wide cooldown). Each candidate
+    /// comes with the character it is about: a random event (0 to 52); one of a hired hand at
+    /// work (two for each post, from 700); of the owner's dog (950), cat (960) or horse (970); of
+    /// a saloon rating (6000 to 6132); of a townsperson's opinion (7000 to 7087); the owner's
+    /// guilt while a murdered body waits for disposal (800 to 802); the town's suspicion of the
+    /// owner (820 to 822); the spouse's (900 to 926); a brawl in a saloon short of muscle (3500).
+    /// </summary>
+    void RollSaloonEvent()
+    {
+        saloonEvents.Clear();
+        saloonEventCharacters.Clear();
         NonPlayerCharacter staff = Lists.Citizens.Where(npc => npc.isHired && npc.inSaloon).OrderBy(npc => Random.value).FirstOrDefault();
-        var rolls = new List<(int, NonPlayerCharacter)> { (Random.Range(0, 53), null) };
-        if (staff != null) rolls.Add((700 + 10 * staff.staffOccupation + Random.Range(0, 2), staff));
-        if (PlayerOwner.dogOwned) rolls.Add((950 + Random.Range(0, 2), null));
-        if (PlayerOwner.catOwned) rolls.Add((960 + Random.Range(0, 2), null));
-        if (PlayerOwner.horseBonus != 0) rolls.Add((970 + Random.Range(0, 2), null));
-        (int saloonEvent, NonPlayerCharacter character) = rolls[Random.Range(0, rolls.Count)];
+        AddSaloonEvent(Random.Range(0, 53), null);
+        if (staff != null)
+        {
+            AddSaloonEvent(700 + 10 * staff.staffOccupation + Random.Range(0, 2), staff);
+        }
+        if (PlayerOwner.dogOwned)
+        {
+            AddSaloonEvent(950 + Random.Range(0, 2), null);
+        }
+        if (PlayerOwner.catOwned)
+        {
+            AddSaloonEvent(960 + Random.Range(0, 2), null);
+        }
+        if (PlayerOwner.horseBonus != 0)
+        {
+            AddSaloonEvent(970 + Random.Range(0, 2), null);
+        }
+        AddSaloonEvent(RollSaloonRatingEvent(), null);
+        NonPlayerCharacter townsperson = Lists.Citizens.OrderBy(npc => Random.value).FirstOrDefault();
+        if (townsperson != null)
+        {
+            AddSaloonEvent(RollOpinionEvent(townsperson), townsperson);
+        }
+        if (PlayerSaloon.bodiesNeedingDisposal > 0)
+        {
+            AddSaloonEvent(800 + Random.Range(0, 3), null);
+        }
+        if (PlayerOwner.suspicion > 0)
+        {
+            AddSaloonEvent(820 + Random.Range(0, 3), null);
+        }
+        NonPlayerCharacter spouse = PlayerOwner.GetSpouse();
+        if (spouse != null)
+        {
+            AddSaloonEvent(RollSpouseEvent(spouse), spouse);
+        }
+        if (brawlCountdown == 0 && PlayerSaloon.GetCurrentSaloonCustomers() > 0 && PlayerSaloon.GetSaloonMuscleRating() < GameData.saloonRatingMax / 3)
+        {
+            AddSaloonEvent(3500, null);
+        }
+
+        int roll = Random.Range(0, saloonEvents.Count);
+        int saloonEvent = saloonEvents[roll];
         if (!Lists.EventsShown.Contains(saloonEvent) && GameTown.EventCheck(saloonEvent))
         {
-            ScreenControllerGame.instance.EventWindow.Open(saloonEvent, character, false);
+            OpenSaloonEvent(saloonEvent, saloonEventCharacters[roll]);
             GameTown.randomEventCountdown = GameData.randomEvenCooldown;
+        }
+    }
+
+    void AddSaloonEvent(int _event, NonPlayerCharacter _npc)
+    {
+        saloonEvents.Add(_event);
+        saloonEventCharacters.Add(_npc);
+    }
+
+    /// <summary>
+    /// One of the seven ratings at random, in the order of their sets (drink 6000, food 6020,
+    /// refinement 6040, entertainment 6060, service 6080, muscle 6100, fame 6120). The rating
+    /// chooses the group: x0-x2 in the lowest third of saloonRatingMax, x5-x7 in the middle third,
+    /// x10-x12 in the top one.
+    /// </summary>
+    static int RollSaloonRatingEvent()
+    {
+        int set = Random.Range(0, ratingEventTypes.Length);
+        int[] ratings = { PlayerSaloon.GetSaloonDrinkRating(), PlayerSaloon.GetSaloonFoodRating(), PlayerSaloon.GetSaloonRefinementRating(), PlayerSaloon.GetSaloonEntertainmentRating(), PlayerSaloon.GetSaloonServiceRating(), PlayerSaloon.GetSaloonMuscleRating(), PlayerSaloon.GetSaloonFameRating() };
+        int group = 0;
+        if (ratings[set] >= GameData.saloonRatingMax / 3)
+        {
+            group = 5;
+        }
+        if (ratings[set] >= GameData.saloonRatingMax * 2 / 3)
+        {
+            group = 10;
+        }
+        return 6000 + 20 * set + group + Random.Range(0, 3);
+    }
+
+    /// <summary>
+    /// The set of the townsperson's opinion band, as NonPlayerCharacter.GetOpinionLabel gives it:
+    /// ally 7000-7008, friendly 7020-7023, neutral 7040-7045, unfriendly 7060-7063, nemesis
+    /// 7080-7087.
+    /// </summary>
+    static int RollOpinionEvent(NonPlayerCharacter _npc)
+    {
+        if (_npc.opinonOfPlayer >= 80)
+        {
+            return 7000 + Random.Range(0, 9);
+        }
+        if (_npc.opinonOfPlayer >= 40)
+        {
+            return 7020 + Random.Range(0, 4);
+        }
+        if (_npc.opinonOfPlayer >= -39)
+        {
+            return 7040 + Random.Range(0, 6);
+        }
+        if (_npc.opinonOfPlayer >= -79)
+        {
+            return 7060 + Random.Range(0, 4);
+        }
+        return 7080 + Random.Range(0, 8);
+    }
+
+    /// <summary>
+    /// The spouse's set by their compatibility, the bands of PlayerCharacter.CheckDailyStressAndHealth:
+    /// a happy marriage (60 and up) 900-905, 40 to 59 910-913, an unhappy one (below 40) 920-926.
+    /// </summary>
+    static int RollSpouseEvent(NonPlayerCharacter _spouse)
+    {
+        if (_spouse.compatibilityWithPlayer >= 60)
+        {
+            return 900 + Random.Range(0, 6);
+        }
+        if (_spouse.compatibilityWithPlayer >= 40)
+        {
+            return 910 + Random.Range(0, 4);
+        }
+        return 920 + Random.Range(0, 7);
+    }
+
+    /// <summary>
+    /// Opens the event by its kind: a saloon rating's (6000s) and an opinion's (7000s) with their
+    /// own EventScreen.Open; a brawl restarts the brawl countdown.
+    /// </summary>
+    void OpenSaloonEvent(int _event, NonPlayerCharacter _npc)
+    {
+        EventScreen window = ScreenControllerGame.instance.EventWindow;
+        if (_event >= 7000)
+        {
+            window.Open((Opinion)(4 - (_event - 7000) / 20), _event, _npc);
+        }
+        else if (_event >= 6000)
+        {
+            window.Open(ratingEventTypes[(_event - 6000) / 20], _event, _npc);
+        }
+        else
+        {
+            window.Open(_event, _npc, false);
+        }
+        if (_event == 3500)
+        {
+            brawlCountdown = GameData.nextBrawlCountdown;
         }
     }
 
@@ -272,6 +425,7 @@ public class GameTime : MonoBehaviour
 
         Countdown(ref GameTown.randomEventCountdown);
         Countdown(ref GameTown.nextRoadCountdown);
+        Countdown(ref brawlCountdown);
         Countdown(ref GameTown.outOfSuppliesCountdown);
         Countdown(ref GameTown.nailsCountdown);
         Countdown(ref GameTown.lumberCountdown);
@@ -330,6 +484,8 @@ public class GameTime : MonoBehaviour
         PlayerOwner.CheckDailyStressAndHealth();
         PlayerSaloon.PayDailyCosts();
         GameTown.GrowTown();
+        // A brawl keeps customers away for the day it broke out.
+        PlayerSaloon.wasBrawl = false;
         GameTown.noDrink = GameTown.noFood = GameTown.noGambling = GameTown.noProstitute = GameTown.noRoom = GameTown.noStaff = GameTown.noSafety = GameTown.noFurniture = 0;
 
         // A townsperson takes an interest in buying each business the player owns.
@@ -380,11 +536,11 @@ public class GameTime : MonoBehaviour
     }
 
     /// <summary>
-    /// Eight fields joined by '|', read back by position in LoadTimeString.
+    /// Nine fields joined by '|', read back by position in LoadTimeString.
     /// </summary>
     public string SaveTimeString()
     {
-        return string.Format("{0}|{1}|{2}|{3}|{4}|{5}|{6}|{7}", hour, day, month, year, largeCounter, savedGameSpeed, hourProgress, businessesAnnounced);
+        return string.Format("{0}|{1}|{2}|{3}|{4}|{5}|{6}|{7}|{8}", hour, day, month, year, largeCounter, savedGameSpeed, hourProgress, businessesAnnounced, brawlCountdown);
     }
 
     public void LoadTimeString(string _str)
@@ -398,6 +554,7 @@ public class GameTime : MonoBehaviour
         savedGameSpeed = float.Parse(split[5]);
         hourProgress = float.Parse(split[6]);
         businessesAnnounced = int.Parse(split[7]);
+        brawlCountdown = int.Parse(split[8]);
         azureTimeline = hour + hourProgress / secondsPerHour;
     }
 }

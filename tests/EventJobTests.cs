@@ -77,8 +77,8 @@ public class EventJobTests : PlayerTest
         Assert.InRange(Screen.referenceEvent, 0, 52);
         Assert.Equal(GameData.randomEvenCooldown, DeadfallSaloon.GameTown.randomEventCountdown);
         Do("call EventScreen.Close");
-        // With those all told, the owner's dog has its own.
-        Lists.EventsShown.AddRange(Enumerable.Range(0, 53));
+        // With those and the rating and opinion events all told, the owner's dog has its own.
+        Lists.EventsShown.AddRange(Enumerable.Range(0, 53).Concat(Enumerable.Range(6000, 1100)));
         owner.dogOwned = true;
         DeadfallSaloon.GameTown.randomEventCountdown = 0;
         for (int hour = 0; hour < 12 && !Screen.gameObject.activeSelf; hour++) Do("hours 1");
@@ -180,6 +180,7 @@ public class EventJobTests : PlayerTest
         Do("hours 1");
         Assert.Equal(4000, Screen.referenceEvent);
         Assert.StartsWith("Rumors abound", Screen.DescriptionLabel.text);
+        Assert.Single(Screen.ActionsAvailable);
         Assert.Equal("There is danger on the horizon.", Answer(0));
         Assert.Equal(2, outlaws.eventNumber);
         Assert.Equal(GameData.hoursPassingLong, outlaws.timeCountdown);
@@ -238,6 +239,49 @@ public class EventJobTests : PlayerTest
         Assert.True(DeadfallSaloon.FinancesChain.timeCountdown > 0);
         Do("click EventScreen/CloseButton");
         Assert.False(Screen.gameObject.activeSelf);
+    }
+
+    /// <summary>Runs the clock, answering whatever else opens, until the saloon's roll opens an event from _from to _to.</summary>
+    static void HoursUntil(int _from, int _to)
+    {
+        for (int i = 0; i < 96 && !(Screen.gameObject.activeSelf && Screen.referenceEvent >= _from && Screen.referenceEvent <= _to); i++) { Pass(0); Do("hours 1"); }
+        Assert.InRange(Screen.referenceEvent, _from, _to);
+    }
+
+    [Fact]
+    public void SaloonRollTakesGuiltAndTheSpouseAndHoldsAnnouncementsBackWhileAnEventIsOpen()
+    {
+        StartGame();
+        Do("call TutorialGuidedBox.Close", "frames 10");
+        PlayerCharacter owner = DeadfallSaloon.PlayerOwner;
+
+        // An event left open through the hour holds the trapper's announcement back until it is closed.
+        Screen.Open(1, null, false);
+        DeadfallSaloon.GameTimer.SetGameSpeed(1, false);
+        Do("hours 1");
+        Assert.False(ScreenControllerGame.instance.BusinessAnnounceWindow.gameObject.activeSelf);
+        Do("call EventScreen.Close", "hours 1");
+        Assert.True(ScreenControllerGame.instance.BusinessAnnounceWindow.gameObject.activeSelf);
+        Do("call BusinessAnnounceScreen.Close");
+
+        // With the random, trapper's, rating and opinion events told, a murdered body waiting for disposal brings the owner's guilt.
+        Lists.EventsShown.AddRange(Enumerable.Range(0, 53).Concat(new[] { 801, 802, 820, 821, 822, 5250, 5251, 5252 }).Concat(Enumerable.Range(6000, 1100)));
+        DeadfallSaloon.PlayerSaloon.bodiesNeedingDisposal = 1;
+        float suspicion = owner.suspicion;
+        HoursUntil(800, 800);
+        Assert.StartsWith("Can you keep it together?", Answer(0));
+        Assert.True(owner.suspicion > suspicion);
+        Do("click EventScreen/CloseButton");
+
+        // An unhappy spouse has one of the unhappy marriage's events, about them.
+        NonPlayerCharacter spouse = Lists.Citizens.First();
+        spouse.isSpouse = true;
+        spouse.compatibilityWithPlayer = 0;
+        HoursUntil(920, 926);
+        Assert.Same(spouse, Screen.Character);
+        Answer(0);
+        Assert.True(Screen.CloseButton.gameObject.activeSelf);
+        Assert.Empty(Player.Errors);
     }
 
     /// <summary>Opens the character panel from the line of the townspeople screen, as its Interact button does.</summary>
