@@ -417,11 +417,26 @@ public class GameTime : MonoBehaviour
     /// </summary>
     void CountdownServices()
     {
-        if (Countdown(ref GameTown.barberCountdown)) PlayerOwner.barberBonus = 0;
-        if (Countdown(ref GameTown.tailorCountdown)) PlayerOwner.tailorBonus = 0;
-        if (Countdown(ref GameTown.churchCountdown)) PlayerOwner.churchBonus = 0;
-        if (Countdown(ref GameTown.theaterCountdown)) PlayerOwner.theaterBonus = 0;
-        if (Countdown(ref GameTown.graveyardCountdown)) PlayerOwner.graveryardPissBonus = 0;
+        if (Countdown(ref GameTown.barberCountdown))
+        {
+            PlayerOwner.barberBonus = 0;
+        }
+        if (Countdown(ref GameTown.tailorCountdown))
+        {
+            PlayerOwner.tailorBonus = 0;
+        }
+        if (Countdown(ref GameTown.churchCountdown))
+        {
+            PlayerOwner.churchBonus = 0;
+        }
+        if (Countdown(ref GameTown.theaterCountdown))
+        {
+            PlayerOwner.theaterBonus = 0;
+        }
+        if (Countdown(ref GameTown.graveyardCountdown))
+        {
+            PlayerOwner.graveryardPissBonus = 0;
+        }
 
         Countdown(ref GameTown.randomEventCountdown);
         Countdown(ref GameTown.nextRoadCountdown);
@@ -536,11 +551,11 @@ public class GameTime : MonoBehaviour
     }
 
     /// <summary>
-    /// Nine fields joined by '|', read back by position in LoadTimeString.
+    /// Eight fields joined by '|', read back by position in LoadTimeString.
     /// </summary>
     public string SaveTimeString()
     {
-        return string.Format("{0}|{1}|{2}|{3}|{4}|{5}|{6}|{7}|{8}", hour, day, month, year, largeCounter, savedGameSpeed, hourProgress, businessesAnnounced, brawlCountdown);
+        return string.Format("{0}|{1}|{2}|{3}|{4}|{5}|{6}|{7}", hour, day, month, year, largeCounter, savedGameSpeed, hourProgress, businessesAnnounced);
     }
 
     public void LoadTimeString(string _str)
@@ -554,7 +569,6 @@ public class GameTime : MonoBehaviour
         savedGameSpeed = float.Parse(split[5]);
         hourProgress = float.Parse(split[6]);
         businessesAnnounced = int.Parse(split[7]);
-        brawlCountdown = int.Parse(split[8]);
         azureTimeline = hour + hourProgress / secondsPerHour;
     }
 }
