@@ -42,36 +42,96 @@ public class BuildItemArray : MonoBehaviour
         switch (_family)
         {
             case 100:
-                if (_number < 110) return Pianos[_number - 100];
-                if (_number < 120) return Entertainment[_number - 110];
+                if (_number < 110)
+                {
+                    return Pianos[_number - 100];
+                }
+                if (_number < 120)
+                {
+                    return Entertainment[_number - 110];
+                }
                 return Stages[_number - 120];
             case 200:
                 return DecorExterior[_number - 200];
             case 300:
-                if (_number < 310) return Hangers[_number - 300];
-                if (_number < 320) return Mirrors[_number - 310];
-                if (_number < 330) return Pictures[_number - 320];
-                if (_number >= 360 && _number < 380) return Rugs[_number - 360];
-                if (_number >= 380) return Heads[_number - 380];
+                if (_number < 310)
+                {
+                    return Hangers[_number - 300];
+                }
+                if (_number < 320)
+                {
+                    return Mirrors[_number - 310];
+                }
+                if (_number < 330)
+                {
+                    return Pictures[_number - 320];
+                }
+                if (_number >= 360 && _number < 380)
+                {
+                    return Rugs[_number - 360];
+                }
+                if (_number >= 380)
+                {
+                    return Heads[_number - 380];
+                }
                 return null;
             case 400:
-                if (_number < 410) return Candles[_number - 400];
-                if (_number < 420) return WallSconces[_number - 410];
-                if (_number < 430) return Fireplaces[_number - 420];
-                if (_number < 450) return Chandeliers[_number - 430];
+                if (_number < 410)
+                {
+                    return Candles[_number - 400];
+                }
+                if (_number < 420)
+                {
+                    return WallSconces[_number - 410];
+                }
+                if (_number < 430)
+                {
+                    return Fireplaces[_number - 420];
+                }
+                if (_number < 450)
+                {
+                    return Chandeliers[_number - 430];
+                }
                 return Lamps[_number - 450];
             case 500:
-                if (_number < 510) return Spittoons[_number - 500];
-                if (_number < 530) return Tables[_number - 510];
-                if (_number < 550) return Chairs[_number - 530];
-                if (_number < 560) return Beds[_number - 550];
+                if (_number < 510)
+                {
+                    return Spittoons[_number - 500];
+                }
+                if (_number < 530)
+                {
+                    return Tables[_number - 510];
+                }
+                if (_number < 550)
+                {
+                    return Chairs[_number - 530];
+                }
+                if (_number < 560)
+                {
+                    return Beds[_number - 550];
+                }
                 return FurnitureOther[_number - 560];
             case 600:
-                if (_number < 620) return Bars[_number - 600];
-                if (_number < 640) return BackBars[_number - 620];
-                if (_number < 650) return Stoves[_number - 640];
-                if (_number < 680) return Storage[_number - 650];
-                if (_number < 690) return UtilityOther[_number - 680];
+                if (_number < 620)
+                {
+                    return Bars[_number - 600];
+                }
+                if (_number < 640)
+                {
+                    return BackBars[_number - 620];
+                }
+                if (_number < 650)
+                {
+                    return Stoves[_number - 640];
+                }
+                if (_number < 680)
+                {
+                    return Storage[_number - 650];
+                }
+                if (_number < 690)
+                {
+                    return UtilityOther[_number - 680];
+                }
                 return UtilityExterior[_number - 690];
             // Family 810 shares the walls with 800, one slot further on.
             case 800:

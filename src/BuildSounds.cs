@@ -26,10 +26,25 @@ public class BuildSounds : MonoBehaviour
         }
     }
 
-    public void PlayWallPreview() { Play(WallPreviewClip); }
-    public void PlayPlaceItem() { Play(PlaceItemClip); }
-    public void PlayRotate() { Play(RotateClip); }
-    public void PlayNoPlace() { Play(NoPlaceClip); }
+    public void PlayWallPreview()
+    {
+        Play(WallPreviewClip);
+    }
+
+    public void PlayPlaceItem()
+    {
+        Play(PlaceItemClip);
+    }
+
+    public void PlayRotate()
+    {
+        Play(RotateClip);
+    }
+
+    public void PlayNoPlace()
+    {
+        Play(NoPlaceClip);
+    }
 
     private void Play(AudioClip _clip)
     {

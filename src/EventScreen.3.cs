@@ -2,6 +2,11 @@ using System.Collections.Generic;
 using UnityEngine;
 using static DeadfallSaloon;
 
+/// <summary>
+/// The choices' side of the event screen: the portraits, the roll each choice makes (its attribute
+/// or a firepower contest), and the click handlers that pass the roll's key to the event's result
+/// and leave the result on screen.
+/// </summary>
 public partial class EventScreen : MonoBehaviour
 {
     /// <summary>
@@ -47,9 +52,15 @@ public partial class EventScreen : MonoBehaviour
             case -4: return GameData.animalFirepower;
             case -5: return GameData.outlawsFirepower;
             case -3:
-                if (referenceEvent != 3001 || !GameRoad.roadObstructed) return GameData.outlawsFirepower;
+                if (referenceEvent != 3001 || !GameRoad.roadObstructed)
+                {
+                    return GameData.outlawsFirepower;
+                }
                 // Rolled once per blockade; ChoiceButtonClickRoad clears it with the road.
-                if (GameRoad.roadFirepower == 0) GameRoad.roadFirepower = Random.Range(1, GameData.clearRoadFirepowerMaximum + 1);
+                if (GameRoad.roadFirepower == 0)
+                {
+                    GameRoad.roadFirepower = Random.Range(1, GameData.clearRoadFirepowerMaximum + 1);
+                }
                 return GameRoad.roadFirepower;
         }
         if ((referenceEvent == 4000 && OutlawChain.questActive) || (referenceEvent == 4001 && FirebrandChain.questActive))
@@ -147,37 +158,99 @@ public partial class EventScreen : MonoBehaviour
         string _key = ButtonString(_event, _buttonPress, Roll(_Action.eventAttribute, -1));
         switch (_Type)
         {
-            case BusinessType.Baker: _Action.DetermineBakerEventResult(_key); break;
-            case BusinessType.Bank: _Action.DetermineBankEventResult(_key); break;
-            case BusinessType.Barber: _Action.DetermineBarberEventResult(_key); break;
-            case BusinessType.Blacksmith: _Action.DetermineBlacksmithEventResult(_key); break;
-            case BusinessType.Brewery: _Action.DetermineBreweryEventResult(_key); break;
-            case BusinessType.Butcher: _Action.DetermineButcherEventResult(_key); break;
-            case BusinessType.Church: _Action.DetermineChurchEventResult(_key); break;
-            case BusinessType.Courthouse: _Action.DetermineCourthouseEventResult(_key); break;
-            case BusinessType.Distillery: _Action.DetermineDistilleryEventResult(_key); break;
-            case BusinessType.Doctor: _Action.DetermineDoctorEventResult(_key); break;
-            case BusinessType.GeneralStore: _Action.DetermineGeneralStoreEventResult(_key); break;
-            case BusinessType.Graveryard: _Action.DetermineGraveyardEventResult(_key); break;
-            case BusinessType.Gunsmith: _Action.DetermineGunsmithEventResult(_key); break;
-            case BusinessType.HardwareStore: _Action.DetermineHardwareStoreEventResult(_key); break;
-            case BusinessType.Hotel: _Action.DetermineHotelEventResult(_key); break;
-            case BusinessType.Livery: _Action.DetermineLiveryEventResult(_key); break;
-            case BusinessType.Newspaper: _Action.DetermineNewspaperEventResult(_key); break;
-            case BusinessType.OpiumDen: _Action.DetermineOpiumDenEventResult(_key); break;
-            case BusinessType.PigFarm: _Action.DeterminePigFarmEventResult(_key); break;
-            case BusinessType.PostOffice: _Action.DeterminePostOfficeEventResult(_key); break;
-            case BusinessType.SchoolHouse: _Action.DetermineSchoolhouseEventResult(_key); break;
-            case BusinessType.Sheriff: _Action.DetermineSheriffEventResult(_key); break;
-            case BusinessType.Tailor: _Action.DetermineTailorEventResult(_key); break;
-            case BusinessType.Townhall: _Action.DetermineTownhallEventResult(_key); break;
-            case BusinessType.TrainStation: _Action.DetermineTrainstationEventResult(_key); break;
-            case BusinessType.Trapper: _Action.DetermineTrapperEventResult(_key); break;
-            case BusinessType.WaterTower: _Action.DetermineWaterTowerEventResult(_key); break;
-            case BusinessType.Winery: _Action.DetermineWineryEventResult(_key); break;
-            case BusinessType.Theater: _Action.DetermineTheaterEventResult(_key); break;
-            case BusinessType.RivalSaloon: _Action.DetermineRivalSaloonEventResult(_key); break;
-            case BusinessType.House: _Action.DetermineHouseEventResult(_key); break;
+            case BusinessType.Baker:
+                _Action.DetermineBakerEventResult(_key);
+                break;
+            case BusinessType.Bank:
+                _Action.DetermineBankEventResult(_key);
+                break;
+            case BusinessType.Barber:
+                _Action.DetermineBarberEventResult(_key);
+                break;
+            case BusinessType.Blacksmith:
+                _Action.DetermineBlacksmithEventResult(_key);
+                break;
+            case BusinessType.Brewery:
+                _Action.DetermineBreweryEventResult(_key);
+                break;
+            case BusinessType.Butcher:
+                _Action.DetermineButcherEventResult(_key);
+                break;
+            case BusinessType.Church:
+                _Action.DetermineChurchEventResult(_key);
+                break;
+            case BusinessType.Courthouse:
+                _Action.DetermineCourthouseEventResult(_key);
+                break;
+            case BusinessType.Distillery:
+                _Action.DetermineDistilleryEventResult(_key);
+                break;
+            case BusinessType.Doctor:
+                _Action.DetermineDoctorEventResult(_key);
+                break;
+            case BusinessType.GeneralStore:
+                _Action.DetermineGeneralStoreEventResult(_key);
+                break;
+            case BusinessType.Graveryard:
+                _Action.DetermineGraveyardEventResult(_key);
+                break;
+            case BusinessType.Gunsmith:
+                _Action.DetermineGunsmithEventResult(_key);
+                break;
+            case BusinessType.HardwareStore:
+                _Action.DetermineHardwareStoreEventResult(_key);
+                break;
+            case BusinessType.Hotel:
+                _Action.DetermineHotelEventResult(_key);
+                break;
+            case BusinessType.Livery:
+                _Action.DetermineLiveryEventResult(_key);
+                break;
+            case BusinessType.Newspaper:
+                _Action.DetermineNewspaperEventResult(_key);
+                break;
+            case BusinessType.OpiumDen:
+                _Action.DetermineOpiumDenEventResult(_key);
+                break;
+            case BusinessType.PigFarm:
+                _Action.DeterminePigFarmEventResult(_key);
+                break;
+            case BusinessType.PostOffice:
+                _Action.DeterminePostOfficeEventResult(_key);
+                break;
+            case BusinessType.SchoolHouse:
+                _Action.DetermineSchoolhouseEventResult(_key);
+                break;
+            case BusinessType.Sheriff:
+                _Action.DetermineSheriffEventResult(_key);
+                break;
+            case BusinessType.Tailor:
+                _Action.DetermineTailorEventResult(_key);
+                break;
+            case BusinessType.Townhall:
+                _Action.DetermineTownhallEventResult(_key);
+                break;
+            case BusinessType.TrainStation:
+                _Action.DetermineTrainstationEventResult(_key);
+                break;
+            case BusinessType.Trapper:
+                _Action.DetermineTrapperEventResult(_key);
+                break;
+            case BusinessType.WaterTower:
+                _Action.DetermineWaterTowerEventResult(_key);
+                break;
+            case BusinessType.Winery:
+                _Action.DetermineWineryEventResult(_key);
+                break;
+            case BusinessType.Theater:
+                _Action.DetermineTheaterEventResult(_key);
+                break;
+            case BusinessType.RivalSaloon:
+                _Action.DetermineRivalSaloonEventResult(_key);
+                break;
+            case BusinessType.House:
+                _Action.DetermineHouseEventResult(_key);
+                break;
         }
         ShowResult();
     }
@@ -187,13 +260,27 @@ public partial class EventScreen : MonoBehaviour
         string _key = ButtonString(_event, _buttonPress, Roll(_Action.eventAttribute, -1));
         switch (_Type)
         {
-            case SaloonRating.Food: _Action.DetermineSaloonFoodEventResult(_key); break;
-            case SaloonRating.Drink: _Action.DetermineSaloonDrinkEventResult(_key); break;
-            case SaloonRating.Refinement: _Action.DetermineSaloonRefinementEventResult(_key); break;
-            case SaloonRating.Entertainment: _Action.DetermineSaloonEntertainmentEventResult(_key); break;
-            case SaloonRating.Service: _Action.DetermineSaloonServiceEventResult(_key); break;
-            case SaloonRating.Muscle: _Action.DetermineSaloonMuscleEventResult(_key); break;
-            case SaloonRating.Fame: _Action.DetermineSaloonFameEventResult(_key); break;
+            case SaloonRating.Food:
+                _Action.DetermineSaloonFoodEventResult(_key);
+                break;
+            case SaloonRating.Drink:
+                _Action.DetermineSaloonDrinkEventResult(_key);
+                break;
+            case SaloonRating.Refinement:
+                _Action.DetermineSaloonRefinementEventResult(_key);
+                break;
+            case SaloonRating.Entertainment:
+                _Action.DetermineSaloonEntertainmentEventResult(_key);
+                break;
+            case SaloonRating.Service:
+                _Action.DetermineSaloonServiceEventResult(_key);
+                break;
+            case SaloonRating.Muscle:
+                _Action.DetermineSaloonMuscleEventResult(_key);
+                break;
+            case SaloonRating.Fame:
+                _Action.DetermineSaloonFameEventResult(_key);
+                break;
         }
         ShowResult();
     }
@@ -203,11 +290,21 @@ public partial class EventScreen : MonoBehaviour
         string _key = ButtonString(_event, _buttonPress, Roll(_Action.eventAttribute, -1));
         switch (_Type)
         {
-            case Opinion.Ally: _Action.DetermineAllyEventResult(_key); break;
-            case Opinion.Friendly: _Action.DetermineFriendlyEventResult(_key); break;
-            case Opinion.Neutral: _Action.DetermineNeutralEventResult(_key); break;
-            case Opinion.Unfriendly: _Action.DetermineUnfriendlyEventResult(_key); break;
-            case Opinion.Nemesis: _Action.DetermineNemesisEventResult(_key); break;
+            case Opinion.Ally:
+                _Action.DetermineAllyEventResult(_key);
+                break;
+            case Opinion.Friendly:
+                _Action.DetermineFriendlyEventResult(_key);
+                break;
+            case Opinion.Neutral:
+                _Action.DetermineNeutralEventResult(_key);
+                break;
+            case Opinion.Unfriendly:
+                _Action.DetermineUnfriendlyEventResult(_key);
+                break;
+            case Opinion.Nemesis:
+                _Action.DetermineNemesisEventResult(_key);
+                break;
         }
         ShowResult();
     }
@@ -265,10 +362,18 @@ public partial class EventScreen : MonoBehaviour
         string _key = ButtonString(_chains[_event - 4000].eventNumber, _buttonPress, Roll(_Action.eventAttribute, -1));
         switch (_event)
         {
-            case 4000: _Action.DetermineOutlawResult(_key); break;
-            case 4001: _Action.DetermineFirebrandResult(_key); break;
-            case 4002: _Action.DetermineBusinessResult(_key); break;
-            case 4003: _Action.DeterminePinkertonResult(_key); break;
+            case 4000:
+                _Action.DetermineOutlawResult(_key);
+                break;
+            case 4001:
+                _Action.DetermineFirebrandResult(_key);
+                break;
+            case 4002:
+                _Action.DetermineBusinessResult(_key);
+                break;
+            case 4003:
+                _Action.DeterminePinkertonResult(_key);
+                break;
         }
         ShowResult();
     }

@@ -45,12 +45,30 @@ public class GameSprites : MonoBehaviour
     /// </summary>
     public int GetBusinessPortrait(int _businessNumber)
     {
-        if (_businessNumber <= 5) return _businessNumber;
-        if (_businessNumber <= 22) return _businessNumber - 4;
-        if (_businessNumber <= 36) return _businessNumber - 11;
-        if (_businessNumber <= 42) return _businessNumber - 14;
-        if (_businessNumber == 100) return 29;
-        if (_businessNumber == 200) return 30;
+        if (_businessNumber <= 5)
+        {
+            return _businessNumber;
+        }
+        if (_businessNumber <= 22)
+        {
+            return _businessNumber - 4;
+        }
+        if (_businessNumber <= 36)
+        {
+            return _businessNumber - 11;
+        }
+        if (_businessNumber <= 42)
+        {
+            return _businessNumber - 14;
+        }
+        if (_businessNumber == 100)
+        {
+            return 29;
+        }
+        if (_businessNumber == 200)
+        {
+            return 30;
+        }
         return 31;
     }
 }

@@ -79,7 +79,10 @@ public class GenerateAssets : MonoBehaviour
             case 800:
             case 810:
                 // Permanent walls go back under the generated groups, so GenerateWalls does not build them again.
-                if (_item.permanent) return _item.isSecondStory ? SaloonMap.instance.WallsGeneratedUpper : SaloonMap.instance.WallsGeneratedLower;
+                if (_item.permanent)
+                {
+                    return _item.isSecondStory ? SaloonMap.instance.WallsGeneratedUpper : SaloonMap.instance.WallsGeneratedLower;
+                }
                 return _item.isSecondStory ? SaloonMap.instance.WallsSecond : SaloonMap.instance.Walls;
             case 900:
                 return SaloonMap.instance.Floor;

@@ -10,16 +10,36 @@ public static class Journal
 
         switch (_type)
         {
-            case JournalType.Addiction: entry = "Became Addicted To " + name; break;
-            case JournalType.AddictionKicked: entry = "Kicked Addiction To " + name; break;
-            case JournalType.BusinessPurchased: entry = "Business Changed Hands (" + name + ")"; break;
-            case JournalType.BusinessOutOfCommission: entry = name + " Out Of Commission"; break;
-            case JournalType.Married: entry = "Married " + name; break;
-            case JournalType.Proposed: entry = "Marriage Proposal Rejected By " + name; break;
-            case JournalType.Divorced: entry = "Divorced " + name; break;
-            case JournalType.Murdered: entry = "Murdered " + name; break;
-            case JournalType.MurderedSpouse: entry = "Murdered Spouse " + name; break;
-            case JournalType.StressBlackmail: entry = "Stress Relieved By Blackmailing " + name; break;
+            case JournalType.Addiction:
+                entry = "Became Addicted To " + name;
+                break;
+            case JournalType.AddictionKicked:
+                entry = "Kicked Addiction To " + name;
+                break;
+            case JournalType.BusinessPurchased:
+                entry = "Business Changed Hands (" + name + ")";
+                break;
+            case JournalType.BusinessOutOfCommission:
+                entry = name + " Out Of Commission";
+                break;
+            case JournalType.Married:
+                entry = "Married " + name;
+                break;
+            case JournalType.Proposed:
+                entry = "Marriage Proposal Rejected By " + name;
+                break;
+            case JournalType.Divorced:
+                entry = "Divorced " + name;
+                break;
+            case JournalType.Murdered:
+                entry = "Murdered " + name;
+                break;
+            case JournalType.MurderedSpouse:
+                entry = "Murdered Spouse " + name;
+                break;
+            case JournalType.StressBlackmail:
+                entry = "Stress Relieved By Blackmailing " + name;
+                break;
         }
 
         GameTime time = DeadfallSaloon.GameTimer;

@@ -71,92 +71,251 @@ public class SaloonItem : MonoBehaviour
     }
 
     /// <summary>
-    /// Catalog name and base cost of each item number. Numbers outside it (wall surfaces and other
-    /// parts) have no name and cost nothing.
+    /// Catalog name and base cost (in _cost) of each item number. Numbers outside it (wall surfaces
+    /// and other parts) have no name and cost nothing.
     /// </summary>
-    private (string name, float cost) GetCatalogEntry()
+    private string GetCatalogEntry(out float _cost)
     {
         int n = itemNumber;
         switch (n)
         {
-            case 100: return (GameText.pianoShit, 60);
-            case 101: return (GameText.pianoUpright, 150);
-            case 102: return (GameText.pianoSquare, 300);
-            case 103: return (GameText.pianoGrand, 600);
-            case 110: return (GameText.gamblingTable, 120);
-            case 111: return (GameText.rouletteWheel, 250);
-            case 112: return (GameText.dartBoard, 30);
-            case 113: return (GameText.bordelloBrothel, 150);
-            case 120: return (GameText.stage, 200);
-            case 121: return (GameText.stageElaborate, 400);
-            case 200: return (GameText.hitchinPost, 20);
-            case 310: return (GameText.mirrorsPlateGlass, 60);
-            case 311: return (GameText.mirrorsDiamondDust, 120);
-            case 400: return (GameText.candles, 5);
-            case 401: return (GameText.candles, 10);
-            case 402: return (GameText.standingCandleHolders, 15);
-            case 403: return (GameText.standingCandleHoldersBrass, 25);
-            case 410: return (GameText.wallSconce, 15);
-            case 411: return (GameText.wallSconceBrass, 30);
-            case 420: return (GameText.fireplace, 100);
-            case 421: return (GameText.fireplaceComfortable, 200);
-            case 422: return (GameText.fireplaceElaborate, 350);
-            case 430: return (GameText.chandalierAntlers, 80);
-            case 431: return (GameText.chandalierBrass, 160);
-            case 432: return (GameText.chandalierCrystal, 300);
-            case 450: return (GameText.tiffanyLamps, 40);
-            case 451: return (GameText.tiffanyLamps, 60);
-            case 500: return (GameText.spittoon, 5);
-            case 501: return (GameText.spittoonBrass, 15);
-            case 502: return (GameText.spittoonPorcelain, 25);
-            case 510: return (GameText.makeshiftTable, 10);
-            case 517: return (GameText.tableWood, 60);
-            case 518: return (GameText.tableCloths, 90);
-            case 550: return ("Bed", 50);
-            case 560: return (GameText.officeSpace, 100);
-            case 561: return ("Bookshelf", 60);
-            case 562: return ("Wardrobe", 80);
-            case 600: return (GameText.makeshiftBar, 50);
-            case 601: return ("Bar Counter", 150);
-            case 602: return ("Bar Counter (Grand)", 300);
-            case 620: return (GameText.barOak, 100);
-            case 621: return (GameText.barMahogany, 200);
-            case 622: return (GameText.barWalnut, 300);
-            case 640: return (GameText.stoveWood, 60);
-            case 641: return (GameText.stoveStew, 120);
-            case 642: return (GameText.stoveCastIron, 200);
-            case 656: return (GameText.storageRoom, 150);
-            case 680: return ("Cutting Table", 50);
-            case 681: return (GameText.workshop, 100);
-            case 682: return (GameText.safe, 150);
-            case 690: return (GameText.waterTrough, 30);
-            case 800: return ("Wall", 5);
-            case 810: return ("Doorway", 10);
-            case 900: return (GameText.floorSawdust, 1);
-            case 901: return (GameText.floorWoodPanels, 2);
-            case 902: return (GameText.floorCarpets, 4);
-            case 1000: return (GameText.swinginDoorsModest, 25);
-            case 1100: return (GameText.windows, 15);
-            case 1300: return (GameText.woodenFalseFrontShabby, 5);
-            case 1400: return (GameText.grandStaircase, 150);
-            case 1500: return (GameText.railedPorch, 50);
+            case 100:
+                _cost = 60;
+                return GameText.pianoShit;
+            case 101:
+                _cost = 150;
+                return GameText.pianoUpright;
+            case 102:
+                _cost = 300;
+                return GameText.pianoSquare;
+            case 103:
+                _cost = 600;
+                return GameText.pianoGrand;
+            case 110:
+                _cost = 120;
+                return GameText.gamblingTable;
+            case 111:
+                _cost = 250;
+                return GameText.rouletteWheel;
+            case 112:
+                _cost = 30;
+                return GameText.dartBoard;
+            case 113:
+                _cost = 150;
+                return GameText.bordelloBrothel;
+            case 120:
+                _cost = 200;
+                return GameText.stage;
+            case 121:
+                _cost = 400;
+                return GameText.stageElaborate;
+            case 200:
+                _cost = 20;
+                return GameText.hitchinPost;
+            case 310:
+                _cost = 60;
+                return GameText.mirrorsPlateGlass;
+            case 311:
+                _cost = 120;
+                return GameText.mirrorsDiamondDust;
+            case 400:
+                _cost = 5;
+                return GameText.candles;
+            case 401:
+                _cost = 10;
+                return GameText.candles;
+            case 402:
+                _cost = 15;
+                return GameText.standingCandleHolders;
+            case 403:
+                _cost = 25;
+                return GameText.standingCandleHoldersBrass;
+            case 410:
+                _cost = 15;
+                return GameText.wallSconce;
+            case 411:
+                _cost = 30;
+                return GameText.wallSconceBrass;
+            case 420:
+                _cost = 100;
+                return GameText.fireplace;
+            case 421:
+                _cost = 200;
+                return GameText.fireplaceComfortable;
+            case 422:
+                _cost = 350;
+                return GameText.fireplaceElaborate;
+            case 430:
+                _cost = 80;
+                return GameText.chandalierAntlers;
+            case 431:
+                _cost = 160;
+                return GameText.chandalierBrass;
+            case 432:
+                _cost = 300;
+                return GameText.chandalierCrystal;
+            case 450:
+                _cost = 40;
+                return GameText.tiffanyLamps;
+            case 451:
+                _cost = 60;
+                return GameText.tiffanyLamps;
+            case 500:
+                _cost = 5;
+                return GameText.spittoon;
+            case 501:
+                _cost = 15;
+                return GameText.spittoonBrass;
+            case 502:
+                _cost = 25;
+                return GameText.spittoonPorcelain;
+            case 510:
+                _cost = 10;
+                return GameText.makeshiftTable;
+            case 517:
+                _cost = 60;
+                return GameText.tableWood;
+            case 518:
+                _cost = 90;
+                return GameText.tableCloths;
+            case 550:
+                _cost = 50;
+                return "Bed";
+            case 560:
+                _cost = 100;
+                return GameText.officeSpace;
+            case 561:
+                _cost = 60;
+                return "Bookshelf";
+            case 562:
+                _cost = 80;
+                return "Wardrobe";
+            case 600:
+                _cost = 50;
+                return GameText.makeshiftBar;
+            case 601:
+                _cost = 150;
+                return "Bar Counter";
+            case 602:
+                _cost = 300;
+                return "Bar Counter (Grand)";
+            case 620:
+                _cost = 100;
+                return GameText.barOak;
+            case 621:
+                _cost = 200;
+                return GameText.barMahogany;
+            case 622:
+                _cost = 300;
+                return GameText.barWalnut;
+            case 640:
+                _cost = 60;
+                return GameText.stoveWood;
+            case 641:
+                _cost = 120;
+                return GameText.stoveStew;
+            case 642:
+                _cost = 200;
+                return GameText.stoveCastIron;
+            case 656:
+                _cost = 150;
+                return GameText.storageRoom;
+            case 680:
+                _cost = 50;
+                return "Cutting Table";
+            case 681:
+                _cost = 100;
+                return GameText.workshop;
+            case 682:
+                _cost = 150;
+                return GameText.safe;
+            case 690:
+                _cost = 30;
+                return GameText.waterTrough;
+            case 800:
+                _cost = 5;
+                return "Wall";
+            case 810:
+                _cost = 10;
+                return "Doorway";
+            case 900:
+                _cost = 1;
+                return GameText.floorSawdust;
+            case 901:
+                _cost = 2;
+                return GameText.floorWoodPanels;
+            case 902:
+                _cost = 4;
+                return GameText.floorCarpets;
+            case 1000:
+                _cost = 25;
+                return GameText.swinginDoorsModest;
+            case 1100:
+                _cost = 15;
+                return GameText.windows;
+            case 1300:
+                _cost = 5;
+                return GameText.woodenFalseFrontShabby;
+            case 1400:
+                _cost = 150;
+                return GameText.grandStaircase;
+            case 1500:
+                _cost = 50;
+                return GameText.railedPorch;
         }
 
-        if (n >= 300 && n < 310) return ("Coat Hanger", 10 + 5 * (n - 300));
-        if (n >= 320 && n < 330) return ("Painting", 20 + 5 * (n - 320));
-        if (n >= 360 && n < 380) return ("Rug", 25 + 10 * (n - 360));
-        if (n >= 380 && n < 383) return (GameText.wallMountedAnimalHeads, 40);
-        if (n >= 383 && n < 390) return (GameText.wallMountedAnimalHeadsRare, 80);
-        if (n >= 511 && n < 530) return (GameText.tableWood, 20 + 5 * (n - 511));
-        if (n >= 530 && n < 550) return (n < 533 ? GameText.chairsWood : GameText.chairsReinforcedWood, 5 + 2 * (n - 530));
-        if (n >= 650 && n < 656) return (GameText.storageRoom, 20 + 5 * (n - 650));
-        if (n >= 1200 && n < 1220) return (GameText.wallpaper, 1);
-        return ("", 0);
+        if (n >= 300 && n < 310)
+        {
+            _cost = 10 + 5 * (n - 300);
+            return "Coat Hanger";
+        }
+        if (n >= 320 && n < 330)
+        {
+            _cost = 20 + 5 * (n - 320);
+            return "Painting";
+        }
+        if (n >= 360 && n < 380)
+        {
+            _cost = 25 + 10 * (n - 360);
+            return "Rug";
+        }
+        if (n >= 380 && n < 383)
+        {
+            _cost = 40;
+            return GameText.wallMountedAnimalHeads;
+        }
+        if (n >= 383 && n < 390)
+        {
+            _cost = 80;
+            return GameText.wallMountedAnimalHeadsRare;
+        }
+        if (n >= 511 && n < 530)
+        {
+            _cost = 20 + 5 * (n - 511);
+            return GameText.tableWood;
+        }
+        if (n >= 530 && n < 550)
+        {
+            _cost = 5 + 2 * (n - 530);
+            return n < 533 ? GameText.chairsWood : GameText.chairsReinforcedWood;
+        }
+        if (n >= 650 && n < 656)
+        {
+            _cost = 20 + 5 * (n - 650);
+            return GameText.storageRoom;
+        }
+        if (n >= 1200 && n < 1220)
+        {
+            _cost = 1;
+            return GameText.wallpaper;
+        }
+        _cost = 0;
+        return "";
     }
 
     public string GetName()
     {
-        return GetCatalogEntry().name;
+        return GetCatalogEntry(out float cost);
     }
 
     /// <summary>
@@ -165,7 +324,7 @@ public class SaloonItem : MonoBehaviour
     /// </summary>
     public float GetCost()
     {
-        float cost = GetCatalogEntry().cost;
+        GetCatalogEntry(out float cost);
         cost -= DeadfallSaloon.PlayerOwner.GetAttributeBonus(Attributes.Muscle, cost) / 2;
         if (DeadfallSaloon.GameTown.nailsCountdown > 0)
         {
@@ -181,23 +340,74 @@ public class SaloonItem : MonoBehaviour
     public string GetDescription()
     {
         int n = itemNumber;
-        if (n >= 100 && n < 110) return "A piano for a hired player to entertain the crowd.";
-        if (n == 110 || n == 111) return "Games of chance run by a hired croupier.";
-        if (n == 112) return "A pastime customers enjoy without any staff.";
-        if (n == 113) return "A bed where a hired prostitute receives customers.";
-        if (n >= 120 && n < 130) return "A stage for performances; no staff needed.";
-        if (n >= 200 && n < 300) return "Decoration for the outside of the saloon.";
-        if (n >= 300 && n < 400) return "Decoration that adds to the saloon's refinement.";
-        if (n >= 400 && n < 500) return "Lighting that adds to the saloon's refinement.";
-        if (n >= 500 && n < 510) return "Somewhere for customers to spit.";
-        if (n >= 510 && n < 530) return "A table for customers to drink and eat at.";
-        if (n >= 530 && n < 550) return "A seat for one customer.";
-        if (n >= 550 && n < 600) return "Furniture for the saloon's back rooms.";
-        if (n >= 600 && n < 620) return "The bar counter where the barkeep serves drinks.";
-        if (n >= 620 && n < 640) return "Shelving behind the bar to show off the bottles.";
-        if (n >= 640 && n < 650) return "A stove for a hired cook to prepare food.";
-        if (n >= 650 && n < 680) return "Room for the saloon's alcohol, food and other stock.";
-        if (n >= 680 && n < 700) return "A tool of the saloon trade.";
+        if (n >= 100 && n < 110)
+        {
+            return "A piano for a hired player to entertain the crowd.";
+        }
+        if (n == 110 || n == 111)
+        {
+            return "Games of chance run by a hired croupier.";
+        }
+        if (n == 112)
+        {
+            return "A pastime customers enjoy without any staff.";
+        }
+        if (n == 113)
+        {
+            return "A bed where a hired prostitute receives customers.";
+        }
+        if (n >= 120 && n < 130)
+        {
+            return "A stage for performances; no staff needed.";
+        }
+        if (n >= 200 && n < 300)
+        {
+            return "Decoration for the outside of the saloon.";
+        }
+        if (n >= 300 && n < 400)
+        {
+            return "Decoration that adds to the saloon's refinement.";
+        }
+        if (n >= 400 && n < 500)
+        {
+            return "Lighting that adds to the saloon's refinement.";
+        }
+        if (n >= 500 && n < 510)
+        {
+            return "Somewhere for customers to spit.";
+        }
+        if (n >= 510 && n < 530)
+        {
+            return "A table for customers to drink and eat at.";
+        }
+        if (n >= 530 && n < 550)
+        {
+            return "A seat for one customer.";
+        }
+        if (n >= 550 && n < 600)
+        {
+            return "Furniture for the saloon's back rooms.";
+        }
+        if (n >= 600 && n < 620)
+        {
+            return "The bar counter where the barkeep serves drinks.";
+        }
+        if (n >= 620 && n < 640)
+        {
+            return "Shelving behind the bar to show off the bottles.";
+        }
+        if (n >= 640 && n < 650)
+        {
+            return "A stove for a hired cook to prepare food.";
+        }
+        if (n >= 650 && n < 680)
+        {
+            return "Room for the saloon's alcohol, food and other stock.";
+        }
+        if (n >= 680 && n < 700)
+        {
+            return "A tool of the saloon trade.";
+        }
         return "Part of the saloon's structure.";
     }
 
@@ -210,7 +420,8 @@ public class SaloonItem : MonoBehaviour
         int n = itemNumber;
         if ((n >= 200 && n < 510) || (n >= 620 && n < 640))
         {
-            return Mathf.Round(GetCatalogEntry().cost / 10f);
+            GetCatalogEntry(out float cost);
+            return Mathf.Round(cost / 10f);
         }
         if (itemFamily >= 800 && itemFamily != 1400)
         {
@@ -242,8 +453,14 @@ public class SaloonItem : MonoBehaviour
 
     public int GetStorage()
     {
-        if (itemNumber >= 650 && itemNumber < 656) return GameData.smallStorage;
-        if (itemNumber == 656) return GameData.largeStorage;
+        if (itemNumber >= 650 && itemNumber < 656)
+        {
+            return GameData.smallStorage;
+        }
+        if (itemNumber == 656)
+        {
+            return GameData.largeStorage;
+        }
         return 0;
     }
 

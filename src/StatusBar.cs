@@ -65,9 +65,18 @@ public class StatusBar : MonoBehaviour
         int quarter = GameData.maximumHealthAmount / 4;
         int penalty = 0;
 
-        if (health <= quarter * 3) penalty = GameData.attributeHealthPenaltyLow;
-        if (health <= quarter * 2) penalty = GameData.attributeHealthPenaltyMedium;
-        if (health <= quarter) penalty = GameData.attributeHealthPenaltyHigh;
+        if (health <= quarter * 3)
+        {
+            penalty = GameData.attributeHealthPenaltyLow;
+        }
+        if (health <= quarter * 2)
+        {
+            penalty = GameData.attributeHealthPenaltyMedium;
+        }
+        if (health <= quarter)
+        {
+            penalty = GameData.attributeHealthPenaltyHigh;
+        }
 
         return PenaltyLine("Health", penalty);
     }

@@ -34,18 +34,65 @@ public class UISounds : MonoBehaviour
         }
     }
 
-    public void PlayPurchase() { Play(PurchaseClip); }
-    public void PlayButton() { Play(ButtonClip); }
-    public void PlaySubButton() { Play(SubButtonClip); }
-    public void PlaySmallButton() { Play(SmallButtonClip); }
-    public void PlaySaveLoad() { Play(SaveLoadClip); }
-    public void PlayCloseButton() { Play(CloseButtonClip); }
-    public void PlaySlider() { Play(SliderClip); }
-    public void PlayResearch() { Play(ResearchClip); }
-    public void PlayChoiceButton() { Play(ChoiceButtonClip); }
-    public void PlayCheckbox() { Play(CheckboxClip); }
-    public void PlayBuildButton() { Play(BuildButtonClip); }
-    public void PlayAlertButton() { Play(AlertButtonClip); }
+    public void PlayPurchase()
+    {
+        Play(PurchaseClip);
+    }
+
+    public void PlayButton()
+    {
+        Play(ButtonClip);
+    }
+
+    public void PlaySubButton()
+    {
+        Play(SubButtonClip);
+    }
+
+    public void PlaySmallButton()
+    {
+        Play(SmallButtonClip);
+    }
+
+    public void PlaySaveLoad()
+    {
+        Play(SaveLoadClip);
+    }
+
+    public void PlayCloseButton()
+    {
+        Play(CloseButtonClip);
+    }
+
+    public void PlaySlider()
+    {
+        Play(SliderClip);
+    }
+
+    public void PlayResearch()
+    {
+        Play(ResearchClip);
+    }
+
+    public void PlayChoiceButton()
+    {
+        Play(ChoiceButtonClip);
+    }
+
+    public void PlayCheckbox()
+    {
+        Play(CheckboxClip);
+    }
+
+    public void PlayBuildButton()
+    {
+        Play(BuildButtonClip);
+    }
+
+    public void PlayAlertButton()
+    {
+        Play(AlertButtonClip);
+    }
 
     private void Play(AudioClip _clip)
     {
