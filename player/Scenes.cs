@@ -30,7 +30,8 @@ public static class Scenes
     static readonly Type[] persistent = { typeof(DeadfallSaloon), typeof(SaveLoad), typeof(PrebuiltLoad), typeof(CitizenSprites), typeof(AnimatorArrays) };
 
     /// <summary>
-    /// Events that the scene wires to methods ("Class.field" -> method or Other.method of the scene's Other, with an optional constant argument);
+    /// Events that the scene wires to methods ("Class.field" -> method, Other.method of the scene's Other or gameObject.method of the
+    /// component's own object, with an optional constant argument);
     /// a last name that no field holds is a button the scene places under the object before it.
     /// </summary>
     static readonly string[] wires = new[]
@@ -73,6 +74,8 @@ public static class Scenes
         "StartScreen.NewGameButton NewGame", "StartScreen.OptionsButton OpenOptions", "StartScreen.CreditsButton OpenCredits", "StartScreen.QuitButton QuitGame",
         "StartScreen.AnnouncementButton OpenAnnouncement", "MenuScreen.OptionsButton OpenOptionsScreen", "MenuScreen.CreditsButton OpenCreditsScreen",
         "MenuScreen.TitleButton BackToMenu", "MenuScreen.QuitButton QuitGame", "MenuScreen.LoadLatestButton LoadLatest",
+        "OptionsBoxController.OptionsBox.CloseButton CloseOptions", "ScreenController.LoadingScreen.CloseButton CloseLoadScreen",
+        "TutorialScreen.CloseButton gameObject.SetActive false",
     }.Concat(Enumerable.Range(0, 8).SelectMany(i => new[] { "ResearchScreen.DrinkButtons." + i + " OpenDrinkSubsection " + i,
         "ResearchScreen.FoodButtons." + i + " OpenFoodSubsection " + i, "CharacterScreen.CopingMechanisms." + i + ".ButtonOne UseCopingMechanic " + i })).ToArray();
 
@@ -173,6 +176,9 @@ public static class Scenes
         for (int i = 0; i < town.TravellersNode.Count; i++) town.TravellersNode[i].transform.position = new Vector3(-20f, 0f, -56f - 4f * i);
         for (int i = 0; i < town.HouseNodes.Length; i++) town.HouseNodes[i].transform.position = new Vector3(4f * i, 0f, -56f);
         for (int i = 0; i < town.BusinessNodes.Length; i++) town.BusinessNodes[i].transform.position = new Vector3(5f * i, 0f, -64f);
+        // The music and the day and night sounds each play on a source of their own.
+        S<GameMusic>().Audio = S<GameMusic>().gameObject.AddComponent<AudioSource>();
+        S<DayNightAudio>().Audio = S<DayNightAudio>().gameObject.AddComponent<AudioSource>();
         var sc = S<ScreenControllerGame>();
         BusinessPanel panel = sc.BusinessPanel;
         foreach ((GameObject section, IEnumerable<Component> parts) in new[] {
@@ -275,7 +281,7 @@ public static class Scenes
                     target = target is Array a ? (int.Parse(path[i]) < a.Length ? a.GetValue(int.Parse(path[i])) : null)
                         : target.GetType().GetField(path[i]) is FieldInfo f ? f.GetValue(target) : i == path.Length - 1 ? Unheld(target, path[i]) : null;
                 string[] call = p[1].Split('.');
-                object o = call.Length > 1 ? Filler.shared[Type.GetType(call[0] + ", Game")] : c;
+                object o = call[0] == "gameObject" ? c.gameObject : call.Length > 1 ? Filler.shared[Type.GetType(call[0] + ", Game")] : c;
                 MethodInfo m = o.GetType().GetMethod(call[call.Length - 1]);
                 object[] arg = p.Length > 2 ? new[] { Convert.ChangeType(p[2], m.GetParameters()[0].ParameterType) } : null;
                 switch (target)
@@ -353,7 +359,8 @@ public static class Scenes
                     // The top takes in the customers on the chairs beside it and shows a bottle when one is served.
                     BoxCollider top = item.TableBottlesAttached.gameObject.AddComponent<BoxCollider>();
                     top.isTrigger = true;
-                    top.size = new Vector3(2.4f, 2f, 2.4f);
+                    top.center = new Vector3(0f, 0.5f, 0f);  // the table's height
+                    top.size = new Vector3(2.4f, 1f, 2.4f);
                     Bottle bottle = Filler.Child(item.TableBottlesAttached, "Bottle").gameObject.AddComponent<Bottle>();
                     bottle.FaderAttached = bottle.gameObject.AddComponent<ItemFader>();
                     item.TableBottlesAttached.Bottles.Add(bottle);
@@ -523,6 +530,9 @@ public static class Scenes
     {
         var go = new GameObject(name, new[] { typeof(BoxCollider), typeof(NavMeshAgent) }.Concat(kind).Concat(new[] { typeof(Animator), typeof(CharacterAnimator), typeof(AudioSource) }).ToArray());
         go.tag = "NPC";
+        // The collider covers the body, from the feet to the head, so one seated is clicked over the chair and table top.
+        go.GetComponent<BoxCollider>().center = new Vector3(0f, 0.9f, 0f);
+        go.GetComponent<BoxCollider>().size = new Vector3(1f, 2f, 1f);
         var npc = go.AddComponent<NonPlayerCharacter>();
         npc.CharacterMove = go.GetComponent<CharacterMovement>();
         go.GetComponent<CharacterAnimator>().CharacterMovement = npc.CharacterMove;

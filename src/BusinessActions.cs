@@ -38,6 +38,7 @@ public static class BusinessActions
         if (DeadfallSaloon.PlayerSaloon.GetSaloonStorageAvailable(GameData.supplyUnitmount) == false)
         {
             _Button.GetComponent<TooltipTrigger>().SetText("BodyText", "Not Enough <color=#79b0cf>Storage</color>");
+            ScreenControllerGame.instance.ActivateTutorialSlide(37);
 
             canPurchase = false;
         }
@@ -1300,7 +1301,7 @@ public static class BusinessActions
     {
         UISounds.instance.PlayPurchase();
 
-        DeadfallSaloon.PlayerSaloon.DecreaseCashOther(ScreenControllerGame.instance.BusinessPanel.SelectedBusiness.GetItemSellModifier(0,GameData.smearCampaignCost));
+        DeadfallSaloon.PlayerSaloon.DecreaseCashOther(ScreenControllerGame.instance.BusinessPanel.SelectedBusiness.GetItemSellModifier(0,GameData.smearCost));
 
         //Check all nemesis opinions
         foreach (NonPlayerCharacter Thug in Lists.Citizens)
@@ -1314,7 +1315,7 @@ public static class BusinessActions
         DeadfallSaloon.GameTown.smearCountdown = GameData.buildingBonusRecharge;
         
         DeadfallSaloon.PlayerOwner.DecreaseActionPoints();
-        Journal.AddToJournalPurchase("Smear Campaign",ScreenControllerGame.instance.BusinessPanel.SelectedBusiness.GetItemSellModifier(0,GameData.smearCampaignCost));
+        Journal.AddToJournalPurchase("Smear Campaign",ScreenControllerGame.instance.BusinessPanel.SelectedBusiness.GetItemSellModifier(0,GameData.smearCost));
         ScreenControllerGame.instance.BusinessPanel.PopulateBusinessActions();
     }
 

@@ -138,7 +138,7 @@ public partial class BusinessPanel : MonoBehaviour
         }
         else
         {
-            ActionBoxes[TempSlot].InventoryLabel.Label.text = GameText.purchase;
+            ActionBoxes[TempSlot].InventoryLabel.Label.text = GameText.purchased;
         }
         ActionBoxes[TempSlot].CountdownLabel.gameObject.SetActive(false);
         ActionBoxes[TempSlot].ActionButton.GetComponentInChildren<TextMeshProUGUI>().text = GameText.purchase;

@@ -83,7 +83,7 @@ public class CopingMechanism
         if ((Random.Range(0, GameData.chanceOfAddiction) + PlayerOwner.GetAttributeAmount(7, false)) >= 100)
         {
             Journal.AddToJournal(JournalType.Addiction, GetName());
-            ScreenControllerGame.instance.ActivateTutorialSlide(26, GetName());
+            ScreenControllerGame.instance.ActivateTutorialSlide(27, GetName());
             SteamAchievements.instance.ActivateAchievement("NEW_ACHIEVEMENT_1_5");
             isAddiction = true;
         }

@@ -2217,6 +2217,12 @@ public class CreateItem : MonoBehaviour
 	**************************************************************************/
     void SetSaloonItemFloor()
     {
+        // A click with no point under it (a miss, or an inside item over the street) places nothing.
+        if (GetWorldPointFloor() == Vector3.zero)
+        {
+            return;
+        }
+
         // Only warns. The placement below still checks overlaps again before placing.
         if (SelectedItem.overlaps > 0 || SelectedItem.occupiedTile == true)
         {
@@ -3051,6 +3057,7 @@ public class CreateItem : MonoBehaviour
         {
             BuildSounds.instance.PlayNoPlace();
             SelectedItem.GetComponent<CostLabelActivator>().ActivateCostLabel("Brothel Bed Occupied By Customer", SelectedItem.GetComponent<SaloonItem>().transform.position);
+            SelectedItem = null;
             return;
         }
 
@@ -3080,6 +3087,7 @@ public class CreateItem : MonoBehaviour
             // deletingItem stays true if the item refuses, so the delete outline scan pauses.
             if (SelectedItem.CheckIfItemCanBeDestroyed() == false)
             {
+                SelectedItem = null;
                 return;
             }
 

@@ -124,9 +124,8 @@ public static class EventConsequences
         int counter = 0;
         if (DeadfallSaloon.PlayerSaloon.alcoholStock != 0)
         {
-            // The full GameData.stockDeductionEvent is subtracted even when the stock is smaller.
-            // The only check is for a stock of exactly zero, so a stock can go negative.
-            int amount = GameData.stockDeductionEvent;
+            // A type loses GameData.stockDeductionEvent, or what it has when that is less.
+            int amount = Mathf.Min(GameData.stockDeductionEvent, DeadfallSaloon.PlayerSaloon.alcoholStock);
 
             DeadfallSaloon.PlayerSaloon.alcoholStock -= amount;
             ScreenControllerGame.instance.EventWindow.DescriptionLabel.text += "\n<color=#D0C294>" + GameText.crude + " </color>(<color=#79b0cf>-" + amount.ToString() + "</color>)";
@@ -134,7 +133,7 @@ public static class EventConsequences
         }
         if (DeadfallSaloon.PlayerSaloon.whiskeyStock != 0 && counter <= 3)
         {
-            int amount = GameData.stockDeductionEvent;
+            int amount = Mathf.Min(GameData.stockDeductionEvent, DeadfallSaloon.PlayerSaloon.whiskeyStock);
 
             DeadfallSaloon.PlayerSaloon.whiskeyStock -= amount;
             ScreenControllerGame.instance.EventWindow.DescriptionLabel.text += "\n<color=#D0C294>" + GameText.whiskey + " </color>(<color=#79b0cf>-" + amount.ToString() + "</color>)";
@@ -142,42 +141,42 @@ public static class EventConsequences
         }
         if (DeadfallSaloon.PlayerSaloon.beerStock != 0 && counter <= 3)
         {
-            int amount = GameData.stockDeductionEvent;
+            int amount = Mathf.Min(GameData.stockDeductionEvent, DeadfallSaloon.PlayerSaloon.beerStock);
             DeadfallSaloon.PlayerSaloon.beerStock -= amount;
             ScreenControllerGame.instance.EventWindow.DescriptionLabel.text += "\n<color=#D0C294>" + GameText.beer + " </color>(<color=#79b0cf>-" + amount.ToString() + "</color>)";
             counter++;
         }
         if (DeadfallSaloon.PlayerSaloon.ginStock != 0 && counter <= 3)
         {
-            int amount = GameData.stockDeductionEvent;
+            int amount = Mathf.Min(GameData.stockDeductionEvent, DeadfallSaloon.PlayerSaloon.ginStock);
             DeadfallSaloon.PlayerSaloon.ginStock -= amount;
             ScreenControllerGame.instance.EventWindow.DescriptionLabel.text += "\n<color=#D0C294>" + GameText.gin + " </color>(<color=#79b0cf>-" + amount.ToString() + "</color>)";
             counter++;
         }
         if (DeadfallSaloon.PlayerSaloon.bourbonStock != 0 && counter <= 3)
         {
-            int amount = GameData.stockDeductionEvent;
+            int amount = Mathf.Min(GameData.stockDeductionEvent, DeadfallSaloon.PlayerSaloon.bourbonStock);
             DeadfallSaloon.PlayerSaloon.bourbonStock -= amount;
             ScreenControllerGame.instance.EventWindow.DescriptionLabel.text += "\n<color=#D0C294>" + GameText.bourbon + " </color>(<color=#79b0cf>-" + amount.ToString() + "</color>)";
             counter++;
         }
         if (DeadfallSaloon.PlayerSaloon.wineStock != 0 && counter <= 3)
         {
-            int amount = GameData.stockDeductionEvent;
+            int amount = Mathf.Min(GameData.stockDeductionEvent, DeadfallSaloon.PlayerSaloon.wineStock);
             DeadfallSaloon.PlayerSaloon.wineStock -= amount;
             ScreenControllerGame.instance.EventWindow.DescriptionLabel.text += "\n<color=#D0C294>" + GameText.wine + " </color>(<color=#79b0cf>-" + amount.ToString() + "</color>)";
             counter++;
         }
         if (DeadfallSaloon.PlayerSaloon.rumStock != 0 && counter <= 3)
         {
-            int amount = GameData.stockDeductionEvent;
+            int amount = Mathf.Min(GameData.stockDeductionEvent, DeadfallSaloon.PlayerSaloon.rumStock);
             DeadfallSaloon.PlayerSaloon.rumStock -= amount;
             ScreenControllerGame.instance.EventWindow.DescriptionLabel.text += "\n<color=#D0C294>" + GameText.rum + " </color>(<color=#79b0cf>-" + amount.ToString() + "</color>)";
             counter++;
         }
         if (DeadfallSaloon.PlayerSaloon.tequilaStock != 0 && counter <= 3)
         {
-            int amount = GameData.stockDeductionEvent;
+            int amount = Mathf.Min(GameData.stockDeductionEvent, DeadfallSaloon.PlayerSaloon.tequilaStock);
             DeadfallSaloon.PlayerSaloon.tequilaStock -= amount;
             ScreenControllerGame.instance.EventWindow.DescriptionLabel.text += "\n<color=#D0C294>" + GameText.tequila + " </color>(<color=#79b0cf>-" + amount.ToString() + "</color>)";
             counter++;

@@ -195,11 +195,20 @@ public class GameTime : MonoBehaviour
     {
         if (businessesAnnounced < Lists.BusinessesBuilt.Count && !ScreenControllerGame.instance.screenOpen)
         {
-            Business business = Lists.BusinessesBuilt[businessesAnnounced];
+            // Each business's lot is the count built before it, so the lots give the order built
+            // whatever order the list is sorted into.
+            Business business = Lists.BusinessesBuilt.Find(built => built.GetComponent<Building>().slotNumber == businessesAnnounced);
             businessesAnnounced++;
             if (business.businessNumber != 1000)
             {
                 business.CreateBusinessAnnouncement();
+                // A tip shows once a game, so this one comes with the first business.
+                ScreenControllerGame.instance.ActivateTutorialSlide(25);
+                // The general store, blacksmith and gunsmith sell guns.
+                if (business.businessNumber == 2 || business.businessNumber == 5 || business.businessNumber == 16)
+                {
+                    ScreenControllerGame.instance.ActivateTutorialSlide(34);
+                }
                 return;
             }
         }

@@ -80,7 +80,7 @@ public class MenuScreen : MonoBehaviour
 
     public void LoadLatest()
     {
-        SaveLoad.instance.QuickLoad(SaveLoad.instance.newestSaveSlot, false);
+        SaveLoad.instance.Continue();
         CloseMenu();
     }
 

@@ -435,6 +435,7 @@ public class NonPlayerCharacter : Citizen
     {
         if (_success == true)
         {
+            IncreaseOpinion(GameData.increaseRomance);
             DeadfallSaloon.PlayerOwner.DecreaseStress(GameData.stressDecreaseRomance);
             // A successful romance is what unlocks proposing, and Propose clears the flag again.
             canPropose = true;

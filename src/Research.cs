@@ -52,6 +52,7 @@ public class Research : MonoBehaviour
         isReseaching = false;
         isReseached = true;
         ResearchTree.instance.researchInProgress = false;
+        ScreenControllerGame.instance.ActivateTutorialSlide(26);
 
         if (IsFood())
         {

@@ -74,6 +74,8 @@ public class RoomGrid : MonoBehaviour
         {
             tile.isSecondStoryTile = true;
             tile.transform.gameObject.layer = LayerMask.NameToLayer("TileSecondFloor");
+            // The upper storey starts hidden, so its tiles take no clicks until SaloonMap.ToggleGrid shows it.
+            tile.GetComponent<Collider>().enabled = false;
         }
 
         // Creat Exterior Blocks

@@ -78,6 +78,7 @@ public class SaloonMap : MonoBehaviour
         HideWalls();
         CheckRaycasts();
         TutorialGuided.instance.AdvanceNext(9);
+        ScreenControllerGame.instance.ActivateTutorialSlide(18);
     }
 
     /// <summary>
@@ -90,6 +91,7 @@ public class SaloonMap : MonoBehaviour
         HideWalls();
         CheckRaycasts();
         ToggleGrid();
+        ScreenControllerGame.instance.ActivateTutorialSlide(19);
     }
 
     /// <summary>

@@ -69,6 +69,11 @@ public class BuildJobTests : PlayerTest
         Assert.Contains("Only One Bar Counter Can Be Built", Do("clickworld 8 0 13", "show"));
 
         Do("key Escape", "frames 10", "click SaloonUI/BuildButton", "click RoomBuildWindow/LightingButton", "click LightingGrid/UI-Saloon-BuildBox(Clone)[0]/BuildButton");
+        // A click on the street gives no point in the saloon: nothing is placed or paid for.
+        cash = Cash;
+        Do("clickworld 8 0 -3");
+        Assert.Null(Built(400));
+        Assert.Equal(cash, Cash);
         DeadfallSaloon.PlayerSaloon.saloonTotalCash = 2f;
         Assert.Contains("Cannot Afford", Do("clickworld 7 0 8", "show"));
         Assert.Null(Built(400));
@@ -159,6 +164,18 @@ public class BuildJobTests : PlayerTest
         Tile[] closed = SaloonMap.instance.RoomTiles.TileGrid.Cast<Tile>().Where(t => t && !t.customerAccessible).ToArray();
         Assert.Equal(9, closed.Length);
         Assert.All(closed, t => Assert.False(t.FloorAttached.customerAccessible));
+
+        // A bar with its barkeep at his post is refused, and once he is gone no other mode's exit erases it.
+        Do("key Escape", "frames 10", "click SaloonUI/BuildButton", "click RoomBuildWindow/UtilityButton", "click UtilityGrid/UI-Saloon-BuildBox(Clone)[0]/BuildButton",
+            "clickworld 8 0 11", "key Escape", "frames 10");
+        SaloonItem bar = Built(600);
+        bar.StaffNodes[0].isOccupied = true;
+        Assert.Contains("Cannot Erase (In Use)", Do("click SaloonUI/EraseButton", "clickworld 8 0.5 11", "show"));
+        bar.StaffNodes[0].isOccupied = false;
+        cash = Cash;
+        Do("key Escape", "frames 10", "click SaloonUI/NoAccessButton", "key Escape", "frames 10");
+        Assert.True(bar);
+        Assert.Equal(cash, Cash);
         Assert.Empty(Player.Errors);
     }
 }

@@ -137,6 +137,20 @@ public class EventJobTests : PlayerTest
         Assert.Equal(whiskey + 10, saloon.whiskeyStock);
         Do("click EventScreen/CloseButton");
 
+        // A successful romance raises their opinion by what it shows.
+        opinion = person.opinonOfPlayer;
+        Screen.Open(1002, person, false);
+        Assert.Contains("Opinion (+" + GameData.increaseRomance + ")", Answer(0));
+        Assert.Equal(Mathf.Min(opinion + GameData.increaseRomance, 100), person.opinonOfPlayer);
+        Do("click EventScreen/CloseButton");
+
+        // A nemesis's looting takes no more stock than there is.
+        saloon.alcoholStock = 10;
+        Screen.Open(Opinion.Nemesis, 7080, person);
+        Assert.Contains(GameText.crude + " (-10)", Answer(0));
+        Assert.Equal(0, saloon.alcoholStock);
+        Do("click EventScreen/CloseButton");
+
         // The nemesis's duel compares firepower; bare hands on both sides, the tie goes to the owner.
         person.WeaponEquipped = null;
         Screen.Open(Opinion.Nemesis, 7087, person);
@@ -386,6 +400,50 @@ public class EventJobTests : PlayerTest
         Assert.Contains(suspect.GetFullName() + " Banished From Town", Answer(0));
         Assert.DoesNotContain(suspect, Lists.Citizens);
         Do("click EventScreen/CloseButton");
+    }
+
+    /// <summary>Runs the lines and returns the tips they showed.</summary>
+    static int[] TipsShownBy(params string[] _lines)
+    {
+        int shown = Lists.Tutorial.Count;
+        Do(_lines);
+        return Lists.Tutorial.Skip(shown).ToArray();
+    }
+
+    [Fact]
+    public void EachTipShowsWhenItsMomentComesAndClosesByItsButton()
+    {
+        StartGame("toggle ChainToggle off");
+        Do("call TutorialGuidedBox.Close", "frames 10");
+        DeadfallSaloon.hideTutorials = false;
+        DeadfallSaloon.GameTown.randomEventCountdown = DeadfallSaloon.GameTown.nextRoadCountdown = 9999;
+        GameObject tips = ScreenControllerGame.instance.TutorialWindow.gameObject;
+
+        // The first business, then one that sells guns, as each is announced.
+        Assert.Contains(25, TipsShownBy("hours 1"));
+        Do("click TutorialWindow/CloseButton", "call BusinessAnnounceScreen.Close");
+        Assert.False(tips.activeSelf);
+        Assert.Contains(34, TipsShownBy("call Town.BuildHouse", "call Town.BuildBusiness 16", "hours 1", "call BusinessAnnounceScreen.Close"));
+
+        // The view and floor toggles, the first time each is used.
+        Assert.Equal(new[] { 18 }, TipsShownBy("click SaloonUI/ViewToggleButton", "click TutorialWindow/CloseButton", "click SaloonUI/ViewToggleButton"));
+        Assert.Equal(new[] { 19 }, TipsShownBy("click SaloonUI/LevelButton", "click TutorialWindow/CloseButton", "click SaloonUI/LevelButton"));
+
+        // A recipe researched, storage full at the trapper's, and an addiction, which the tip names.
+        Do("click ResearchButton", "click FoodRaw/ResearchCard0/ResearchButton", "click ResearchWindow/CloseButton");
+        ResearchTree.instance.FoodResearchGame[0].GetComponent<Research>().researchTime = 1;
+        Assert.Contains(26, TipsShownBy("hours 1"));
+        DeadfallSaloon.PlayerSaloon.alcoholStock = DeadfallSaloon.PlayerSaloon.GetSaloonStorage();
+        Do("click BusinessesButton");
+        BusinessBox trapper = Object.FindObjectsOfType<BusinessBox>().Single(box => box.NameLabel.text == "Trapper");
+        Assert.Contains(37, TipsShownBy("click " + Player.PathOf(trapper.OpenBusinessButton.transform), "frames 15"));
+        Do("call ScreenControllerGame.CloseBusinessPanelUnpause", "click TutorialWindow/CloseButton");
+        DeadfallSaloon.PlayerOwner.medicine = 200;
+        DeadfallSaloon.PlayerOwner.stress = 30;
+        Lists.Citizens[0].isSpouse = true;
+        Assert.Contains(27, TipsShownBy("click CharacterButton", "click CopingMechanisms3/ButtonOne"));
+        Assert.Contains(Lists.CopingMechanisms[3].GetName(), ScreenControllerGame.instance.TutorialWindow.Label.text);
+        Assert.Empty(Player.Errors);
     }
 
     [Fact]

@@ -106,7 +106,9 @@ public class PlayerTests : PlayerTest
         int hour = DeadfallSaloon.GameTimer.hour, items = Lists.SaloonItemsBuilt.Count;
         Do("click SaloonUI/MenuButton", "click MenuWindow/TitleButton", "frames 90");
         Assert.Equal("Title", SceneManager.GetActiveScene().name);
-        Do("call StartScreen.LoadGame", "click LoadingScreen/Grid/UI-Save-Box(Clone)", "frames 400");
+        Assert.Contains("LoadingScreen", Do("click StartScreen/LoadButton", "show"));
+        Assert.DoesNotContain("LoadingScreen", Do("click LoadingScreen/CloseButton", "show"));
+        Do("click StartScreen/LoadButton", "click LoadingScreen/Grid/UI-Save-Box(Clone)", "frames 400");
         Assert.Equal("Game", SceneManager.GetActiveScene().name);
         Assert.Equal("Silas", DeadfallSaloon.PlayerOwner.citizenGivenName);
         Assert.Equal(hour, DeadfallSaloon.GameTimer.hour);
@@ -114,9 +116,13 @@ public class PlayerTests : PlayerTest
         DeadfallSaloon.GameTimer.hour = 20;
         Do("click SaloonUI/MenuButton", "click MenuWindow/LoadButton", "click LoadingScreen/Grid/UI-Save-Box(Clone)", "frames 400");
         Assert.Equal(hour, DeadfallSaloon.GameTimer.hour);
-        DeadfallSaloon.GameTimer.hour = 20;
+        // Load Latest takes the save made since the save page listed the quick save.
+        Do("key F5", "frames 90");
+        DeadfallSaloon.PlayerSaloon.saloonName = "Newest";
+        Do("click SaloonUI/MenuButton", "click MenuWindow/SaveButton", "click UI-Save-Box-New(Clone)/SaveButton", "frames 90");
+        DeadfallSaloon.PlayerSaloon.saloonName = "Unsaved";
         Do("click SaloonUI/MenuButton", "click MenuWindow/LoadLatestButton", "frames 400");
-        Assert.Equal(hour, DeadfallSaloon.GameTimer.hour);
+        Assert.Equal("Newest", DeadfallSaloon.PlayerSaloon.saloonName);
         Assert.Empty(Player.Errors);
     }
 
@@ -145,8 +151,10 @@ public class PlayerTests : PlayerTest
     public void MenuOpensOptionsAndCreditsClosesAndQuits()
     {
         NewGame();
-        Do("click SaloonUI/MenuButton", "click MenuWindow/OptionsButton", "slider SoundSlider 0.5", "toggle EdgeScrollToggle off", "call OptionsBoxController.CloseOptions");
+        Do("click SaloonUI/MenuButton", "click MenuWindow/OptionsButton", "slider SoundSlider 0.5", "toggle EdgeScrollToggle off", "click OptionsBox/CloseButton");
         Assert.Equal(0.5f, PlayerPrefs.GetFloat("gameSoundVolume"));
+        // The music's volume is its own: it plays on a source of its own, not the day and night sounds'.
+        Assert.NotSame(GameMusic.instance.Audio, DayNightAudio.instance.Audio);
         Assert.False(DeadfallSaloon.instance.edgeScroll);
         Assert.Contains("open: MenuWindow", Do("show"));
         Assert.Contains("CreditsScreen", Do("click MenuWindow/CreditsButton", "show"));
@@ -170,6 +178,7 @@ public class PlayerTests : PlayerTest
         Assert.DoesNotContain("AnnounceWindow", Do("show"));
         Assert.Contains("AnnounceWindow", Do("click StartScreen/AnnouncementButton", "show"));
         Assert.Contains("OptionsBox", Do("click StartScreen/OptionsButton", "show"));
+        Assert.DoesNotContain("OptionsBox", Do("click OptionsBox/CloseButton", "show"));
         Do("click StartScreen/QuitButton");
         Assert.True(Application.quitRequested);
     }

@@ -277,6 +277,13 @@ public class SaloonJobTests : PlayerTest
         Assert.True(guest.isLeavingSaloon);
         Assert.True(guest.opinonOfPlayer < opinion);
         Assert.False(ScreenControllerGame.instance.screenOpen);
+
+        // At a table's chair, they are clicked over the chair and the table top.
+        Do("call GameTime.SetGameSpeed 0 false");
+        ScreenControllerGame.instance.CharacterWindow.NameLabel.text = "";
+        at = guest.transform.position = Lists.SaloonItemsBuilt.First(item => item.isChair).transform.position;
+        Do($"clickworld {at.x} {at.y + 1f} {at.z}");
+        Assert.Equal(guest.GetFullName(), ScreenControllerGame.instance.CharacterWindow.NameLabel.text);
         Assert.Empty(Player.Errors);
     }
 
@@ -306,6 +313,11 @@ public class SaloonJobTests : PlayerTest
         Assert.All(pets, pet => Assert.False(pet.activeSelf));
         Do("key F5", "frames 90", "key F9", "frames 400");
         Assert.False(SaloonMap.instance.SaloonDog.activeSelf);
+        // The hidden upper storey takes no clicks after a load: the avatar walks on the ground floor.
+        PlayerCharacterMovement avatar = SaloonMap.instance.SaloonStaff.GetComponentInChildren<PlayerCharacterMovement>();
+        Do("clickworld 5.5 0 8.5");
+        Assert.Equal(5.5f, avatar.Target.x, 1);
+        Assert.InRange(avatar.Target.y, -0.5f, 0.5f);
         Hours(1);
         // The trapper's panel stands in for the butcher's, whose dog this is.
         Do("click SaloonUI/BusinessesButton", "click UI-Business-Box(Clone)/OpenBusinessButton");

@@ -101,6 +101,16 @@ public class TownJobTests : PlayerTest
 
         Do("call ScreenControllerGame.CloseBusinessPanelUnpause", "hours 1");
         Assert.Equal(GameData.buildingBonusRecharge - 1, GameTown.barberCountdown);
+
+        // The newspaper's smear piece, with a nemesis in town, charges the price its row shows.
+        Business newspaper = AddBusiness(18);
+        Lists.Citizens.First(npc => !npc.isBusinessOwner).opinonOfPlayer = -100;
+        OpenBusiness("Newspaper");
+        cash = PlayerSaloon.saloonTotalCash;
+        cost = newspaper.GetItemSellModifier(0, GameData.smearCost);
+        Assert.Contains(cost.ToString("F2"), ScreenControllerGame.instance.BusinessPanel.ActionBoxes[2].CostLabel.Label.text);
+        Do("click " + Action("Smear Piece"));
+        Assert.Equal(cash - cost, PlayerSaloon.saloonTotalCash, 3);
         Assert.Empty(Player.Errors);
     }
 
@@ -108,7 +118,7 @@ public class TownJobTests : PlayerTest
     public void BuysItemsAndAPetOnce()
     {
         NewGame();
-        Business church = AddBusiness(14), tailor = AddBusiness(21);
+        Business church = AddBusiness(14), tailor = AddBusiness(21), butcher = AddBusiness(0);
         float cash = PlayerSaloon.saloonTotalCash;
         OpenBusiness("Church");
         Do("click " + Action("Church Cat"), "click " + Action("Bible"));
@@ -122,9 +132,15 @@ public class TownJobTests : PlayerTest
         int most = Owner.GetActionPointsMaximum();
         Do("click " + Action("Grandest Damned Hat"));
         Assert.Equal(most + GameData.actionPointsHat, Owner.GetActionPointsMaximum());
-        float costs = church.GetItemSellModifier(0, GameData.catCost) + church.GetItemSellModifier(0, GameData.bibleCost) + tailor.GetItemSellModifier(0, GameData.hatCost);
+
+        OpenBusiness("Butcher");
+        Do("click " + Action("Butcher's Dog"));
+        Assert.True(Owner.dogOwned);
+        Assert.Contains(ScreenControllerGame.instance.BusinessPanel.ActionBoxes, box => box.HeadingLabel.text.StartsWith("Butcher's Dog") && box.InventoryLabel.Label.text == GameText.purchased);
+        float costs = church.GetItemSellModifier(0, GameData.catCost) + church.GetItemSellModifier(0, GameData.bibleCost) + tailor.GetItemSellModifier(0, GameData.hatCost)
+            + butcher.GetItemSellModifier(0, GameData.dogCost);
         Assert.Equal(cash - costs, PlayerSaloon.saloonTotalCash, 0.01);
-        Assert.Equal(1, Owner.actionPoints);
+        Assert.Equal(0, Owner.actionPoints);
         Assert.Empty(Player.Errors);
     }
 
@@ -294,8 +310,13 @@ public class TownJobTests : PlayerTest
         int[] opinions = Rows<BusinessBox>().Select(box => Lists.BusinessesBuilt.Single(b => b.GetName() == box.NameLabel.text).GetBusinessOwner().opinonOfPlayer).ToArray();
         Assert.Equal(opinions.OrderByDescending(opinion => opinion), opinions);
 
+        // A business built and then sorted into the list is still the one announced.
+        Do("pick BusinessesWindow/SortDropdown 0", "call ScreenControllerGame.Close 103", "call Town.BuildHouse", "call Town.BuildBusiness 0",
+            "click BusinessesButton", "call ScreenControllerGame.Close 103", "hours 1");
+        Assert.Contains(">Butcher<", ScreenControllerGame.instance.BusinessAnnounceWindow.DescriptionLabel.text);
+        Do("call BusinessAnnounceScreen.Close");
+
         // Customers come into the saloon in the afternoon.
-        Do("call ScreenControllerGame.Close 103");
         for (int i = 0; i < 12 && PlayerSaloon.Lower.Count < 2; i++) Do("hours 1");
         Do("click CustomersButton");
         string[] surnames = Rows<CitizenLine>().Select(line => line.NameLabel.text.Split(' ').Last()).ToArray();
