@@ -38,9 +38,8 @@ public class CustomerJobTests : PlayerTest
         Do("click SaloonUI/ResearchButton", "click DrinkToggleButton", "click DrinksRotgut/ResearchCard0/ResearchButton", "call ScreenControllerGame.Close 26");
         Do("hours 10");
         Drink rotgut = Assert.Single(Lists.DrinksUnlocked);
-        Do("click SaloonUI/BusinessesButton");
-        BusinessBox trapper = Object.FindObjectsOfType<BusinessBox>().Single(line => line.NameLabel.text == "Trapper");
-        Do("click " + Player.PathOf(trapper.OpenBusinessButton.transform), "frames 15", "click ActionBoxes0/ActionButton", "call ScreenControllerGame.CloseBusinessPanelUnpause");
+        OpenBusiness("Trapper");
+        Do("click ActionBoxes0/ActionButton", "call ScreenControllerGame.CloseBusinessPanelUnpause");
         int bought = PlayerSaloon.alcoholStock;
         Assert.True(bought > 0);
 

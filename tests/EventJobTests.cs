@@ -434,9 +434,9 @@ public class EventJobTests : PlayerTest
         ResearchTree.instance.FoodResearchGame[0].GetComponent<Research>().researchTime = 1;
         Assert.Contains(26, TipsShownBy("hours 1"));
         DeadfallSaloon.PlayerSaloon.alcoholStock = DeadfallSaloon.PlayerSaloon.GetSaloonStorage();
-        Do("click BusinessesButton");
-        BusinessBox trapper = Object.FindObjectsOfType<BusinessBox>().Single(box => box.NameLabel.text == "Trapper");
-        Assert.Contains(37, TipsShownBy("click " + Player.PathOf(trapper.OpenBusinessButton.transform), "frames 15"));
+        int shown = Lists.Tutorial.Count;
+        OpenBusiness("Trapper");
+        Assert.Contains(37, Lists.Tutorial.Skip(shown));
         Do("call ScreenControllerGame.CloseBusinessPanelUnpause", "click TutorialWindow/CloseButton");
         DeadfallSaloon.PlayerOwner.medicine = 200;
         DeadfallSaloon.PlayerOwner.stress = 30;

@@ -54,4 +54,13 @@ public abstract class PlayerTest : EngineTest
         Assert.DoesNotContain("error:", output);
         return output;
     }
+
+    /// <summary>Opens the business from the businesses list; its buttons answer after 0.2 seconds.</summary>
+    protected static Business OpenBusiness(string _name)
+    {
+        Do("click BusinessesButton");
+        BusinessBox box = UnityEngine.Object.FindObjectsOfType<BusinessBox>().Single(line => line.NameLabel.text == _name);
+        Do("click " + Player.PathOf(box.OpenBusinessButton.transform), "frames 15");
+        return ScreenControllerGame.instance.BusinessPanel.SelectedBusiness;
+    }
 }

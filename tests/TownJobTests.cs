@@ -41,15 +41,6 @@ public class TownJobTests : PlayerTest
         return Lists.BusinessesBuilt.Single(business => business.businessNumber == _number);
     }
 
-    /// <summary>Opens the business from the businesses list; its buttons answer after 0.2 seconds.</summary>
-    static Business OpenBusiness(string _name)
-    {
-        Do("click BusinessesButton");
-        BusinessBox box = Object.FindObjectsOfType<BusinessBox>().Single(line => line.NameLabel.text == _name);
-        Do("click " + Player.PathOf(box.OpenBusinessButton.transform), "frames 15");
-        return ScreenControllerGame.instance.BusinessPanel.SelectedBusiness;
-    }
-
     /// <summary>The action button of the business panel's row with this heading.</summary>
     static string Action(string _heading)
     {
