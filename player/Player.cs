@@ -28,7 +28,7 @@ public static class Player
     public static int Main(string[] args)
     {
         int script = Array.IndexOf(args, "--script");
-        string[] rest = args.Where((a, i) => i != script && i != script + 1).ToArray();
+        string[] rest = args.Where((a, i) => script < 0 || (i != script && i != script + 1)).ToArray();
         Start(rest.Length > 0 ? rest[0] : "data");
         Console.WriteLine(Help);
         TextReader input = script >= 0 ? new StringReader(File.ReadAllText(args[script + 1])) : Console.In;

@@ -120,6 +120,8 @@ public static class Scenes
             age.minValue = 18f;
             age.value = 30f;
         });
+        // The music plays on a source of its own; the click sounds keep the Audio object's.
+        S<GameMusic>().Audio = S<GameMusic>().gameObject.AddComponent<AudioSource>();
         StartScreen start = S<StartScreen>();
         start.creditsText = "Saloon\n\nA frontier saloon management game.\n\nThanks for playing.";
         start.announcementText = "Welcome to Saloon " + DeadfallSaloon.version + ".\n\nSaves from earlier versions still load.";
@@ -176,8 +178,9 @@ public static class Scenes
         for (int i = 0; i < town.TravellersNode.Count; i++) town.TravellersNode[i].transform.position = new Vector3(-20f, 0f, -56f - 4f * i);
         for (int i = 0; i < town.HouseNodes.Length; i++) town.HouseNodes[i].transform.position = new Vector3(4f * i, 0f, -56f);
         for (int i = 0; i < town.BusinessNodes.Length; i++) town.BusinessNodes[i].transform.position = new Vector3(5f * i, 0f, -64f);
-        // The music and the day and night sounds each play on a source of their own.
+        // The music, its cues and the day and night sounds each play on a source of their own.
         S<GameMusic>().Audio = S<GameMusic>().gameObject.AddComponent<AudioSource>();
+        S<GameMusicCues>().Audio = S<GameMusicCues>().gameObject.AddComponent<AudioSource>();
         S<DayNightAudio>().Audio = S<DayNightAudio>().gameObject.AddComponent<AudioSource>();
         var sc = S<ScreenControllerGame>();
         BusinessPanel panel = sc.BusinessPanel;
@@ -561,6 +564,7 @@ public static class Scenes
         t.Renderer = tile.GetComponent<SpriteRenderer>();
         tile.GetComponent<BoxCollider>().isTrigger = true;
         Filler.Fill(t);
+        t.customerAccessible = true;  // as a tile with a new floor is (CreateItem.GenerateFloor), so loaded floors are standing room
         array.Tiles = new[] { tile };
         array.Houses = new[] { Building("House", typeof(House)) };
         array.Businesses = new[] { Building("Business", typeof(Business)) };

@@ -507,20 +507,19 @@ public static class BusinessActions
 
     /// <summary>
     /// Every purchase charges through SelectedBusiness.GetItemSellModifier(0, cost) and logs it
-    /// again with the same call. The logged amount matches the amount charged only while that call
-    /// returns the same value for the same input.
+    /// again with the same call, before a bonus or opinion that the purchase gives changes that price.
     /// </summary>
     public static void AttendPlay ()
     {
         UISounds.instance.PlayPurchase();
 
         DeadfallSaloon.PlayerSaloon.DecreaseCashOther(ScreenControllerGame.instance.BusinessPanel.SelectedBusiness.GetItemSellModifier(0,GameData.attendPlayCost));
+        Journal.AddToJournalPurchase("Play",ScreenControllerGame.instance.BusinessPanel.SelectedBusiness.GetItemSellModifier(0,GameData.attendPlayCost));
         // Both arguments are passed by ref, so the player's theater bonus and the town's theater
         // countdown are both set by this one call.
         DeadfallSaloon.PlayerOwner.AddBuildingAttributeBonusTemporary(ref DeadfallSaloon.PlayerOwner.theaterBonus, ref DeadfallSaloon.GameTown.theaterCountdown);
         DeadfallSaloon.PlayerOwner.DecreaseActionPoints();
 
-        Journal.AddToJournalPurchase("Play",ScreenControllerGame.instance.BusinessPanel.SelectedBusiness.GetItemSellModifier(0,GameData.attendPlayCost));
         // Repopulates the actions last, so every button is re-checked against the new cash, action
         // points and cooldowns.
         ScreenControllerGame.instance.BusinessPanel.PopulateBusinessActions();
@@ -536,6 +535,7 @@ public static class BusinessActions
         UISounds.instance.PlayPurchase();
 
         DeadfallSaloon.PlayerSaloon.DecreaseCashOther(ScreenControllerGame.instance.BusinessPanel.SelectedBusiness.GetItemSellModifier(0,GameData.sponsorPlayCost));
+        Journal.AddToJournalPurchase("Play Sponsorship",ScreenControllerGame.instance.BusinessPanel.SelectedBusiness.GetItemSellModifier(0,GameData.sponsorPlayCost));
 
         //increase all citizens opinion
         foreach (NonPlayerCharacter Newbie in Lists.Citizens)
@@ -548,7 +548,6 @@ public static class BusinessActions
         DeadfallSaloon.GameTown.sponsorPlayCountdown = GameData.buildingBonusRecharge;
         
         DeadfallSaloon.PlayerOwner.DecreaseActionPoints();
-        Journal.AddToJournalPurchase("Play Sponsorship",ScreenControllerGame.instance.BusinessPanel.SelectedBusiness.GetItemSellModifier(0,GameData.sponsorPlayCost));
         ScreenControllerGame.instance.BusinessPanel.PopulateBusinessActions();
     }
 
@@ -575,9 +574,9 @@ public static class BusinessActions
         UISounds.instance.PlayPurchase();
 
         DeadfallSaloon.PlayerSaloon.DecreaseCashOther(ScreenControllerGame.instance.BusinessPanel.SelectedBusiness.GetItemSellModifier(0,GameData.haircutCost));
+        Journal.AddToJournalPurchase("Haircut",ScreenControllerGame.instance.BusinessPanel.SelectedBusiness.GetItemSellModifier(0,GameData.haircutCost));
         DeadfallSaloon.PlayerOwner.AddBuildingAttributeBonusTemporary(ref DeadfallSaloon.PlayerOwner.barberBonus, ref DeadfallSaloon.GameTown.barberCountdown);
         DeadfallSaloon.PlayerOwner.DecreaseActionPoints();
-        Journal.AddToJournalPurchase("Haircut",ScreenControllerGame.instance.BusinessPanel.SelectedBusiness.GetItemSellModifier(0,GameData.haircutCost));
         ScreenControllerGame.instance.BusinessPanel.PopulateBusinessActions();
 
         SteamAchievements.instance.ActivateAchievement("NEW_ACHIEVEMENT_2_28");
@@ -655,9 +654,9 @@ public static class BusinessActions
         UISounds.instance.PlayPurchase();
 
         DeadfallSaloon.PlayerSaloon.DecreaseCashOther(ScreenControllerGame.instance.BusinessPanel.SelectedBusiness.GetItemSellModifier(0, GameData.churchServiceCost));
+        Journal.AddToJournalPurchase("Church Service",ScreenControllerGame.instance.BusinessPanel.SelectedBusiness.GetItemSellModifier(0,GameData.churchServiceCost));
         DeadfallSaloon.PlayerOwner.AddBuildingAttributeBonusTemporary(ref DeadfallSaloon.PlayerOwner.churchBonus, ref DeadfallSaloon.GameTown.churchCountdown);
         DeadfallSaloon.PlayerOwner.DecreaseActionPoints();
-        Journal.AddToJournalPurchase("Church Service",ScreenControllerGame.instance.BusinessPanel.SelectedBusiness.GetItemSellModifier(0,GameData.churchServiceCost));
         ScreenControllerGame.instance.BusinessPanel.PopulateBusinessActions();
     }
 
@@ -694,10 +693,10 @@ public static class BusinessActions
         UISounds.instance.PlayPurchase();
 
         DeadfallSaloon.PlayerSaloon.DecreaseCashOther(ScreenControllerGame.instance.BusinessPanel.SelectedBusiness.GetItemSellModifier(0,GameData.newSuitCost));
+        Journal.AddToJournalPurchase("Outfit",ScreenControllerGame.instance.BusinessPanel.SelectedBusiness.GetItemSellModifier(0,GameData.newSuitCost));
         DeadfallSaloon.PlayerOwner.AddBuildingAttributeBonusTemporary(ref DeadfallSaloon.PlayerOwner.tailorBonus, ref DeadfallSaloon.GameTown.tailorCountdown);
         DeadfallSaloon.PlayerOwner.DecreaseActionPoints();
 
-        Journal.AddToJournalPurchase("Outfit",ScreenControllerGame.instance.BusinessPanel.SelectedBusiness.GetItemSellModifier(0,GameData.newSuitCost));
         ScreenControllerGame.instance.BusinessPanel.PopulateBusinessActions();
     
         SteamAchievements.instance.ActivateAchievement("NEW_ACHIEVEMENT_2_27");
@@ -891,6 +890,7 @@ public static class BusinessActions
         UISounds.instance.PlayPurchase();
 
         DeadfallSaloon.PlayerSaloon.DecreaseCashOther(ScreenControllerGame.instance.BusinessPanel.SelectedBusiness.GetItemSellModifier(0,GameData.increaseStatCost));
+        Journal.AddToJournalPurchase("Self Improvement",ScreenControllerGame.instance.BusinessPanel.SelectedBusiness.GetItemSellModifier(0,GameData.increaseStatCost));
 
         // Raises the attribute before the flag is set. The flag is what CheckCanUseBuildingStat
         // reads as _bonusTaken.
@@ -944,7 +944,6 @@ public static class BusinessActions
         }
 
         DeadfallSaloon.PlayerOwner.DecreaseActionPoints();
-        Journal.AddToJournalPurchase("Self Improvement",ScreenControllerGame.instance.BusinessPanel.SelectedBusiness.GetItemSellModifier(0,GameData.increaseStatCost));
         ScreenControllerGame.instance.BusinessPanel.PopulateBusinessActions();
     }
 
@@ -1041,12 +1040,12 @@ public static class BusinessActions
         UISounds.instance.PlayPurchase();
 
         DeadfallSaloon.PlayerSaloon.DecreaseCashOther(ScreenControllerGame.instance.BusinessPanel.SelectedBusiness.GetItemSellModifier(0,GameData.schoolSuppliesCost));
+        Journal.AddToJournalPurchase("School Supply Donation",ScreenControllerGame.instance.BusinessPanel.SelectedBusiness.GetItemSellModifier(0,GameData.schoolSuppliesCost));
         EventConsequences.IncreaseTownOpinion(GameData.increaseSchoolSupplies);
 
         DeadfallSaloon.GameTown.schoolCountdown = GameData.buildingBonusRecharge;
         
         DeadfallSaloon.PlayerOwner.DecreaseActionPoints();
-        Journal.AddToJournalPurchase("School Supply Donation",ScreenControllerGame.instance.BusinessPanel.SelectedBusiness.GetItemSellModifier(0,GameData.schoolSuppliesCost));
         ScreenControllerGame.instance.BusinessPanel.PopulateBusinessActions();
     }
 
@@ -1120,6 +1119,7 @@ public static class BusinessActions
         UISounds.instance.PlayPurchase();
 
         DeadfallSaloon.PlayerSaloon.DecreaseCashOther(ScreenControllerGame.instance.BusinessPanel.SelectedBusiness.GetItemSellModifier(0,GameData.sendCardsCost));
+        Journal.AddToJournalPurchase("Postage Cards",ScreenControllerGame.instance.BusinessPanel.SelectedBusiness.GetItemSellModifier(0,GameData.sendCardsCost));
 
         //increase all citizens opinion
         foreach (NonPlayerCharacter Newbie in Lists.Citizens)
@@ -1130,7 +1130,6 @@ public static class BusinessActions
         DeadfallSaloon.GameTown.cardsCountdown = GameData.buildingBonusRecharge;
         
         DeadfallSaloon.PlayerOwner.DecreaseActionPoints();
-        Journal.AddToJournalPurchase("Postage Cards",ScreenControllerGame.instance.BusinessPanel.SelectedBusiness.GetItemSellModifier(0,GameData.sendCardsCost));
         ScreenControllerGame.instance.BusinessPanel.PopulateBusinessActions();
     }
 
@@ -1233,6 +1232,7 @@ public static class BusinessActions
         UISounds.instance.PlayPurchase();
 
         DeadfallSaloon.PlayerSaloon.DecreaseCashOther(ScreenControllerGame.instance.BusinessPanel.SelectedBusiness.GetItemSellModifier(0,GameData.townFairCost));
+        Journal.AddToJournalPurchase("Town Fair Sponsorship",ScreenControllerGame.instance.BusinessPanel.SelectedBusiness.GetItemSellModifier(0,GameData.townFairCost));
 
         //increase all citizens opinion
         EventConsequences.IncreaseTownOpinion(GameData.increaseTownFair);
@@ -1240,7 +1240,6 @@ public static class BusinessActions
         DeadfallSaloon.GameTown.townFairCountdown = GameData.buildingBonusRecharge;
         
         DeadfallSaloon.PlayerOwner.DecreaseActionPoints();
-        Journal.AddToJournalPurchase("Town Fair Sponsorship",ScreenControllerGame.instance.BusinessPanel.SelectedBusiness.GetItemSellModifier(0,GameData.townFairCost));
         ScreenControllerGame.instance.BusinessPanel.PopulateBusinessActions();
     }
 
@@ -1352,6 +1351,7 @@ public static class BusinessActions
         UISounds.instance.PlayPurchase();
 
         DeadfallSaloon.PlayerSaloon.DecreaseCashOther(ScreenControllerGame.instance.BusinessPanel.SelectedBusiness.GetItemSellModifier(0,GameData.selfPromoteCost));
+        Journal.AddToJournalPurchase("Newspaper Promotion Campaign",ScreenControllerGame.instance.BusinessPanel.SelectedBusiness.GetItemSellModifier(0,GameData.selfPromoteCost));
 
         // The self-promotion campaign shares achievement NEW_ACHIEVEMENT_2_30 with newspaper
         // advertising.
@@ -1359,7 +1359,6 @@ public static class BusinessActions
         DeadfallSaloon.GameTown.selfPromoteCountdown = GameData.buildingBonusRecharge;
 
         DeadfallSaloon.PlayerOwner.DecreaseActionPoints();
-        Journal.AddToJournalPurchase("Newspaper Promotion Campaign",ScreenControllerGame.instance.BusinessPanel.SelectedBusiness.GetItemSellModifier(0,GameData.selfPromoteCost));
         ScreenControllerGame.instance.BusinessPanel.PopulateBusinessActions();
     
         SteamAchievements.instance.ActivateAchievement("NEW_ACHIEVEMENT_2_30");

@@ -2073,9 +2073,9 @@ public class CreateItem : MonoBehaviour
     public void CreateSaloonItem(SaloonItem _Item)
     {
         ScreenControllerGame.instance.RoomBuildWindow.CloseFromBuild();
-        GenerateAssets.instance.CreateSaloonItem( _Item );
-
         ResetToggles();
+
+        GenerateAssets.instance.CreateSaloonItem( _Item );
 
         ScreenControllerGame.instance.BuildStatusMessage.gameObject.SetActive(true);
         ScreenControllerGame.instance.BuildStatusMessage.Populate("Furniture Mode", 0);
@@ -2356,6 +2356,8 @@ public class CreateItem : MonoBehaviour
             }
             else
             {
+                // The item is placed, so edit mode starts afresh with nothing carried.
+                SelectedItem = null;
                 ToggleEdit();
             }
         }
@@ -2595,6 +2597,8 @@ public class CreateItem : MonoBehaviour
             }
             else
             {
+                // The item is placed, so edit mode starts afresh with nothing carried.
+                SelectedItem = null;
                 ToggleEdit();
             }
         }
@@ -3084,9 +3088,9 @@ public class CreateItem : MonoBehaviour
             ItemPlacementSounds.instance.PlayStructureSet();
             deletingItem = true;
 
-            // deletingItem stays true if the item refuses, so the delete outline scan pauses.
             if (SelectedItem.CheckIfItemCanBeDestroyed() == false)
             {
+                deletingItem = false;
                 SelectedItem = null;
                 return;
             }
@@ -3537,6 +3541,12 @@ public class CreateItem : MonoBehaviour
         if (accessibleMode == true)
         {
             HideAccessibility();
+        }
+
+        // Another tool taking over from edit mode puts the carried item back, as Escape does.
+        if (editMode == true)
+        {
+            ReturnItemToOriginalSpot();
         }
 
         wallMode = false;

@@ -118,6 +118,7 @@ public class PrebuiltLoad : MonoBehaviour
         SaloonMap.instance.HideWalls();
 
         CreateItem.instance.CheckPostsNeededOnLoad();
+        SaloonMap.instance.ScanAndAddCounters();
 
         // Progress runs from 0.5 at the start of LoadGame to 1 here, and then the loading flag is
         // cleared.

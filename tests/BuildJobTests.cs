@@ -149,6 +149,13 @@ public class BuildJobTests : PlayerTest
         Assert.Equal(345f, table.transform.eulerAngles.y, 2);
         Assert.Equal(cash, Cash);
 
+        // Another tool taking over from Edit mode puts the carried table back where it was.
+        Do("click SaloonUI/EditButton", "clickworld 8 0.5 6", "moveworld 5 0 9", "click SaloonUI/EraseButton", "key Escape", "frames 10");
+        Near(new Vector3(8f, 0f, 6f), table.transform.position);
+        Do("click SaloonUI/EditButton", "clickworld 8 0.5 6", "moveworld 5 0 9", "click SaloonUI/NoAccessButton", "key Escape", "frames 10");
+        Near(new Vector3(8f, 0f, 6f), table.transform.position);
+        Assert.Equal(cash, Cash);
+
         Assert.Contains("Erase Mode", Do("click SaloonUI/EraseButton", "show"));
         Assert.Contains("+$" + table.paidPrice.ToString("F2"), Do("clickworld 8 0.5 6", "frames 10", "show"));
         Assert.Null(Built(512));
@@ -171,6 +178,7 @@ public class BuildJobTests : PlayerTest
         SaloonItem bar = Built(600);
         bar.StaffNodes[0].isOccupied = true;
         Assert.Contains("Cannot Erase (In Use)", Do("click SaloonUI/EraseButton", "clickworld 8 0.5 11", "show"));
+        Assert.False(CreateItem.instance.deletingItem);  // the erase outline goes on scanning
         bar.StaffNodes[0].isOccupied = false;
         cash = Cash;
         Do("key Escape", "frames 10", "click SaloonUI/NoAccessButton", "key Escape", "frames 10");

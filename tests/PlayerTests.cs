@@ -12,14 +12,21 @@ public class PlayerTests : PlayerTest
 {
     string Saves => Path.Combine(dataDir, "SavedGames");
 
-    /// <summary>Opens the setup screen, runs the choices, spends the points left and starts; the game runs once the blurb and tutorial are closed.</summary>
-    static void NewGame(params string[] choices)
+    /// <summary>Opens the setup screen, runs the choices, spends the points left and starts; the welcome box and the tutorial's stay open.</summary>
+    static void StartGame(params string[] choices)
     {
         Do("click StartScreen/NewGameButton");
         Do(choices);
         for (int i = 0; DeadfallSaloon.PlayerOwner.attributePoints > 0; i = (i + 1) % 14) Player.Run("click CharacterAttributes" + i + "/ButtonTwo");
         Assert.StartsWith("refused", Player.Run("click CharacterAttributes0/ButtonTwo"));
-        Do("click StartGameButton", "frames 200", "call AnnouncementManager.CloseGameStartBlurb", "call TutorialGuidedBox.Close", "frames 10");
+        Do("click StartGameButton", "frames 200");
+    }
+
+    /// <summary>Starts the game as StartGame does; it runs once the blurb and tutorial are closed.</summary>
+    static void NewGame(params string[] choices)
+    {
+        StartGame(choices);
+        Do("call AnnouncementManager.CloseGameStartBlurb", "call TutorialGuidedBox.Close", "frames 10");
         Assert.Equal("Game", SceneManager.GetActiveScene().name);
         Assert.True(DeadfallSaloon.instance.gameStarted);
     }
@@ -49,8 +56,10 @@ public class PlayerTests : PlayerTest
     [Fact]
     public void PrebuiltSaloonIsPlacedAtStart()
     {
-        NewGame("pick prebuiltSaloonDropdown 1");
+        StartGame("pick prebuiltSaloonDropdown 1");
         Assert.Contains(Lists.SaloonItemsBuilt, item => item.itemNumber == 682);
+        // Its bar counter serves from the start, before any build tool is left.
+        Assert.NotNull(SaloonMap.instance.CounterBuilt);
         Assert.Equal(4, Lists.SaloonItemsBuilt.Count(item => item.itemNumber == 530));
         Assert.Empty(Player.Errors);
     }
@@ -81,6 +90,10 @@ public class PlayerTests : PlayerTest
         Do("hours 1", "key F9", "frames 400");
         Assert.Equal(hour, DeadfallSaloon.GameTimer.hour);
         Assert.Equal(cash, DeadfallSaloon.PlayerSaloon.saloonTotalCash);
+        // The loaded floors are standing room again.
+        Floor[] floors = Object.FindObjectsOfType<Floor>();
+        Assert.NotEmpty(floors);
+        Assert.All(floors, floor => Assert.True(floor.customerAccessible));
         Assert.True(DeadfallSaloon.instance.gameStarted);
     }
 
@@ -155,6 +168,7 @@ public class PlayerTests : PlayerTest
         Assert.Equal(0.5f, PlayerPrefs.GetFloat("gameSoundVolume"));
         // The music's volume is its own: it plays on a source of its own, not the day and night sounds'.
         Assert.NotSame(GameMusic.instance.Audio, DayNightAudio.instance.Audio);
+        Assert.NotSame(GameMusicCues.instance.Audio, UISounds.instance.Audio);
         Assert.False(DeadfallSaloon.instance.edgeScroll);
         Assert.Contains("open: MenuWindow", Do("show"));
         Assert.Contains("CreditsScreen", Do("click MenuWindow/CreditsButton", "show"));
@@ -169,6 +183,7 @@ public class PlayerTests : PlayerTest
     {
         DeadfallSaloon.announcementServed = false;
         Player.Start(dataDir);
+        Assert.NotSame(GameMusic.instance.Audio, UISounds.instance.Audio);
         Assert.Contains("AnnounceWindow", Do("show"));
         Do("click CloseButton");
         Assert.DoesNotContain("AnnounceWindow", Do("show"));
@@ -181,14 +196,18 @@ public class PlayerTests : PlayerTest
         Assert.DoesNotContain("OptionsBox", Do("click OptionsBox/CloseButton", "show"));
         Do("click StartScreen/QuitButton");
         Assert.True(Application.quitRequested);
+
+        // Started from the console with a data folder and no script, the player keeps the folder.
+        string mine = Path.Combine(dataDir, "mine");
+        System.Console.SetIn(new StringReader("quit"));
+        Player.Main(new[] { mine });
+        Assert.Equal(mine, Application.persistentDataPath);
     }
 
     [Fact]
     public void TheTutorialBoxShowsItsFirstStepOnceTheWelcomeBoxIsClosed()
     {
-        Do("click StartScreen/NewGameButton");
-        for (int i = 0; DeadfallSaloon.PlayerOwner.attributePoints > 0; i = (i + 1) % 14) Player.Run("click CharacterAttributes" + i + "/ButtonTwo");
-        Do("click StartGameButton", "frames 200");
+        StartGame();
         Assert.Contains("BlurbBox", Do("show"));
         Assert.False(TutorialGuided.instance.GuidedBox.gameObject.activeSelf);
         Assert.Contains("GuidedBox/Label: Welcome to the Deadwater Saloon tutorial.", Do("click BlurbBox/CloseButton", "show"));

@@ -75,6 +75,7 @@ public class TownJobTests : PlayerTest
 
         Do("click " + Action("Haircut"));
         Assert.Equal(cash - cost, PlayerSaloon.saloonTotalCash, 3);
+        Assert.EndsWith("Purchased Haircut ($<color=#79b0cf>" + cost.ToString("F2") + "</color>)", Lists.JournalEntries[0]);
         Assert.Equal(points - 1, Owner.actionPoints);
         Assert.Equal(savoirFaire + GameData.attributeBonusFromBuildings, Owner.GetAttributeAmount(10));
         Assert.Equal(GameData.buildingBonusRecharge, GameTown.barberCountdown);
