@@ -3741,14 +3741,10 @@ public class CreateItem : MonoBehaviour
         UISounds.instance.PlayCloseButton();
 
         // Outside edit mode a selection still pending is passed to the delete checks. In edit mode
-        // it is put back where it was.
+        // ResetToggles puts it back where it was.
         if (editMode == false)
         {
             CheckToDestroyItem();
-        }
-        else
-        {
-            ReturnItemToOriginalSpot();
         }
 
         ResetToggles();
