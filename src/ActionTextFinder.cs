@@ -17,11 +17,11 @@ public static class ActionTextFinder
                 if (_citizen.CharacterMove.CheckOnSecondStory() == false && SaloonMap.instance.secondStory)
                     return;
 
-                // Ends the whole search once any checked customer is 100 units or more from the
+                // Skips any checked customer that is 100 units or more from the
                 // town camera.
                 if (Vector3.Distance(citizenData.transform.position,
                         CameraToggles.instance.TownCamera.transform.position) >= 100)
-                    return;
+                    continue;
                 // Adjust this for audible range of town dialogue
                 if (citizenData == _citizen) citizenData.StartCoroutine(citizenData.GetComponent<ActionTextActivator>().ReportMessage(_message));
             }
