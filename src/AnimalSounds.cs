@@ -67,7 +67,7 @@ public class AnimalSounds : MonoBehaviour
                 randomTrack = Random.Range(minInclusive: 0, maxExclusive: Sounds.Count);
                 if (i >= 10)
                 {
-                    randomTrack = 0;
+                    randomTrack = (lastTrack + 1) % Sounds.Count;
                 }
             }
         }
