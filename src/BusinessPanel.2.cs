@@ -195,7 +195,7 @@ public partial class BusinessPanel : MonoBehaviour
             BusinessActions.IncreaseStat(1);
         });
         // Check if we can afford to purchase this item
-        if (!BusinessActions.CheckCanUseBuildingStat(ActionBoxes[TempSlot].ActionButton, SelectedBusiness.GetItemSellModifier(0, GameData.nonCompeteCost), PlayerOwner.cooking, GameTown.cookingBonus))
+        if (!BusinessActions.CheckCanUseBuildingStat(ActionBoxes[TempSlot].ActionButton, SelectedBusiness.GetItemSellModifier(0, GameData.increaseStatCost), PlayerOwner.cooking, GameTown.cookingBonus))
         {
             ActionBoxes[TempSlot].ActionButton.interactable = false;
         }
