@@ -403,7 +403,7 @@ public partial class BusinessPanel : MonoBehaviour
 		// 13 is the stat index passed to IncreaseStat for this card.
 		ActionBoxes[boxInt].ActionButton.onClick.AddListener(() => BusinessActions.IncreaseStat(13));
 
-		if (!BusinessActions.CheckCanUseBuildingStat(ActionBoxes[boxInt].ActionButton, SelectedBusiness.GetItemSellModifier(0, GameData.nonCompeteCost), DeadfallSaloon.PlayerOwner.theology, DeadfallSaloon.GameTown.theologyBonus))
+		if (!BusinessActions.CheckCanUseBuildingStat(ActionBoxes[boxInt].ActionButton, SelectedBusiness.GetItemSellModifier(0, GameData.increaseStatCost), DeadfallSaloon.PlayerOwner.theology, DeadfallSaloon.GameTown.theologyBonus))
 		{
 			ActionBoxes[boxInt].ActionButton.interactable = false;
 		}
