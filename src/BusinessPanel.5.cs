@@ -216,10 +216,9 @@ public partial class BusinessPanel : MonoBehaviour
         // Seduction stat checked below.
         ActionBoxes[selectedIndex].ActionButton.onClick.AddListener(delegate { BusinessActions.IncreaseStat(11); });
 
-        // The enable check prices this at nonCompeteCost while the cost label above shows
-        // increaseStatCost, so the shown price and the checked price come from different GameData
-        // fields.
-        if (BusinessActions.CheckCanUseBuildingStat(ActionBoxes[selectedIndex].ActionButton, SelectedBusiness.GetItemSellModifier(0, GameData.nonCompeteCost), DeadfallSaloon.PlayerOwner.seduction, DeadfallSaloon.GameTown.seductionBonus) == false)
+        // The enable check prices this at increaseStatCost, the same GameData field the cost
+        // label above shows.
+        if (BusinessActions.CheckCanUseBuildingStat(ActionBoxes[selectedIndex].ActionButton, SelectedBusiness.GetItemSellModifier(0, GameData.increaseStatCost), DeadfallSaloon.PlayerOwner.seduction, DeadfallSaloon.GameTown.seductionBonus) == false)
 
             ActionBoxes[selectedIndex].ActionButton.interactable = false;
 
@@ -383,9 +382,9 @@ public partial class BusinessPanel : MonoBehaviour
         // Must match the Mixology stat that CheckCanUseBuildingStat is given below.
         ActionBoxes[selectedIndex].ActionButton.onClick.AddListener(delegate { BusinessActions.IncreaseStat(8); });
 
-        // Like Study Dentistry, this check uses nonCompeteCost while the cost label shows
-        // increaseStatCost.
-        if (BusinessActions.CheckCanUseBuildingStat(ActionBoxes[selectedIndex].ActionButton, SelectedBusiness.GetItemSellModifier(0, GameData.nonCompeteCost), DeadfallSaloon.PlayerOwner.mixology, DeadfallSaloon.GameTown.mixologyBonus) == false)
+        // Like Study Dentistry, this check uses increaseStatCost, the same field the cost label
+        // shows.
+        if (BusinessActions.CheckCanUseBuildingStat(ActionBoxes[selectedIndex].ActionButton, SelectedBusiness.GetItemSellModifier(0, GameData.increaseStatCost), DeadfallSaloon.PlayerOwner.mixology, DeadfallSaloon.GameTown.mixologyBonus) == false)
 
             ActionBoxes[selectedIndex].ActionButton.interactable = false;
 
