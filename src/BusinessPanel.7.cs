@@ -394,7 +394,7 @@ public partial class BusinessPanel : MonoBehaviour
 
         // Interactable is set from the helper's result. Besides a price, the helper receives the
         // owner's current abstraction value and the town's purchased flag.
-        if (BusinessActions.CheckCanUseBuildingStat(ActionBoxes[actionIndex].ActionButton, SelectedBusiness.GetItemSellModifier(0, GameData.nonCompeteCost), DeadfallSaloon.PlayerOwner.abstraction, DeadfallSaloon.GameTown.abstractionBonus) == false)
+        if (BusinessActions.CheckCanUseBuildingStat(ActionBoxes[actionIndex].ActionButton, SelectedBusiness.GetItemSellModifier(0, GameData.increaseStatCost), DeadfallSaloon.PlayerOwner.abstraction, DeadfallSaloon.GameTown.abstractionBonus) == false)
         {
             ActionBoxes[actionIndex].ActionButton.interactable = false;
         }
@@ -460,7 +460,7 @@ public partial class BusinessPanel : MonoBehaviour
         ActionBoxes[actionIndex].HeadingLabel.text = "Grandest Damned Hat In All The West";
         ActionBoxes[actionIndex].DescriptionLabel.text = "(<color=#79b0cf>+" + GameData.actionPointsHat.ToString() + "</color>) " + "Action Point Bonus (Permanent)";
 
-        ActionBoxes[actionIndex].CostLabel.Label.text = "(<color=#79b0cf>$" + SelectedBusiness.GetItemSellModifier(0, GameData.horseSaddleCost).ToString("F2") + "</color>)";
+        ActionBoxes[actionIndex].CostLabel.Label.text = "(<color=#79b0cf>$" + SelectedBusiness.GetItemSellModifier(0, GameData.hatCost).ToString("F2") + "</color>)";
 
         ActionBoxes[actionIndex].InventoryLabel.gameObject.SetActive(true);
         // hatBonus equal to zero means the hat has not been bought. The same field is passed to
