@@ -135,7 +135,7 @@ public partial class BusinessPanel : MonoBehaviour
 		// study slot. Keep it matched to the heading and description.
 		ActionBoxes[i].ActionButton.onClick.AddListener(delegate { BusinessActions.IncreaseStat(9); });
 
-		if (BusinessActions.CheckCanUseBuildingStat(ActionBoxes[i].ActionButton, (SelectedBusiness.GetItemSellModifier(0, GameData.nonCompeteCost)), PlayerOwner.muscle, GameTown.muscleBonus))
+		if (BusinessActions.CheckCanUseBuildingStat(ActionBoxes[i].ActionButton, (SelectedBusiness.GetItemSellModifier(0, GameData.increaseStatCost)), PlayerOwner.muscle, GameTown.muscleBonus))
 		{
 			ActionBoxes[i].ActionButton.interactable = true;
 		}
@@ -337,7 +337,7 @@ public partial class BusinessPanel : MonoBehaviour
 		ActionBoxes[i].ActionButton.onClick.RemoveAllListeners();
 		ActionBoxes[i].ActionButton.onClick.AddListener(delegate { BusinessActions.IncreaseStat(2); });
 
-		if (BusinessActions.CheckCanUseBuildingStat(ActionBoxes[i].ActionButton, (SelectedBusiness.GetItemSellModifier(0, GameData.nonCompeteCost)), PlayerOwner.drama, GameTown.dramaBonus))
+		if (BusinessActions.CheckCanUseBuildingStat(ActionBoxes[i].ActionButton, (SelectedBusiness.GetItemSellModifier(0, GameData.increaseStatCost)), PlayerOwner.drama, GameTown.dramaBonus))
 		{
 			ActionBoxes[i].ActionButton.interactable = true;
 		}
@@ -433,7 +433,7 @@ public partial class BusinessPanel : MonoBehaviour
 		// The number passed here selects Savoir Faire for IncreaseStat.
 		ActionBoxes[i].ActionButton.onClick.AddListener(delegate { BusinessActions.IncreaseStat(10); });
 
-		if (BusinessActions.CheckCanUseBuildingStat(ActionBoxes[i].ActionButton, (SelectedBusiness.GetItemSellModifier(0, GameData.nonCompeteCost)), PlayerOwner.savoirFaire, GameTown.savoirFaireBonus))
+		if (BusinessActions.CheckCanUseBuildingStat(ActionBoxes[i].ActionButton, (SelectedBusiness.GetItemSellModifier(0, GameData.increaseStatCost)), PlayerOwner.savoirFaire, GameTown.savoirFaireBonus))
 		{
 			ActionBoxes[i].ActionButton.interactable = true;
 		}
