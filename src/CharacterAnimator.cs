@@ -222,7 +222,7 @@ public class CharacterAnimator : MonoBehaviour {
 
         // normalizedTime of 1 or more means the current clip has finished at least one pass, so
         // the next random pick starts only after a full play.
-        if (GetComponent<Animator>().GetCurrentAnimatorStateInfo(0).normalizedTime >= 1)
+        if (CharacterAnimatorController.GetCurrentAnimatorStateInfo(0).normalizedTime >= 1)
         {
             BouncerAnimations();
         }
@@ -251,7 +251,7 @@ public class CharacterAnimator : MonoBehaviour {
             CharacterAnimatorController.Play(BartenderAnimations());
         }
 
-        if (GetComponent<Animator>().GetCurrentAnimatorStateInfo(0).normalizedTime >= 1)
+        if (CharacterAnimatorController.GetCurrentAnimatorStateInfo(0).normalizedTime >= 1)
         {
             CharacterAnimatorController.Play(BartenderAnimations());
         }
@@ -287,7 +287,7 @@ public class CharacterAnimator : MonoBehaviour {
             CharacterAnimatorController.Play(ProstituteAnimations());
         }
         
-        if (GetComponent<Animator>().GetCurrentAnimatorStateInfo(0).normalizedTime >= 1)
+        if (CharacterAnimatorController.GetCurrentAnimatorStateInfo(0).normalizedTime >= 1)
         {
             CharacterAnimatorController.Play(ProstituteAnimations());
         }
@@ -310,7 +310,7 @@ public class CharacterAnimator : MonoBehaviour {
 
     private void AnimateGamblingSitting()
     {
-        if (GetComponent<Animator>().GetCurrentAnimatorStateInfo(0).normalizedTime >= 1)
+        if (CharacterAnimatorController.GetCurrentAnimatorStateInfo(0).normalizedTime >= 1)
         {
             GamblingSittingAnimations();
         }
@@ -327,7 +327,7 @@ public class CharacterAnimator : MonoBehaviour {
 
     private void AnimateGamblingStanding()
     {
-        if (GetComponent<Animator>().GetCurrentAnimatorStateInfo(0).normalizedTime >= 1)
+        if (CharacterAnimatorController.GetCurrentAnimatorStateInfo(0).normalizedTime >= 1)
         {
             GamblingStandingAnimations();
         }
@@ -343,7 +343,7 @@ public class CharacterAnimator : MonoBehaviour {
 
     private void AnimateSittingDrinking()
     {
-        if (GetComponent<Animator>().GetCurrentAnimatorStateInfo(0).normalizedTime >= 1)
+        if (CharacterAnimatorController.GetCurrentAnimatorStateInfo(0).normalizedTime >= 1)
         {
             CharacterAnimatorController.Play(SittingDrinkingAnimations());
         }
