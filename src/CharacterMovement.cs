@@ -1976,8 +1976,8 @@ public class CharacterMovement : MonoBehaviour
             }
             else
             {
-                // A random bottom node per stair; see the arrival note about retries.
-                _checkNode = stairs.GetComponent<Stairs>().BottomNode[Random.Range(0, stairs.GetComponent<Stairs>().BottomNode.Count)];
+                // The closest bottom node per stair.
+                _checkNode = GetClosestBottomNode(stairs.GetComponent<Stairs>());
             }
 
             if (CalcDistance(_checkNode.transform.position, transform.position) <= distanceToTarget)
@@ -2007,7 +2007,7 @@ public class CharacterMovement : MonoBehaviour
             }
             else
             {
-                _checkNode = stairs.GetComponent<Stairs>().BottomNode[Random.Range(0, stairs.GetComponent<Stairs>().BottomNode.Count)];
+                _checkNode = GetClosestBottomNode(stairs.GetComponent<Stairs>());
             }
 
             if (CalcDistance(_checkNode.transform.position, transform.position) <= distanceToTarget)
@@ -2024,6 +2024,21 @@ public class CharacterMovement : MonoBehaviour
         }
 
         return stairsPosition;
+    }
+
+    private StairsNode GetClosestBottomNode(Stairs _stairs)
+    {
+        StairsNode _closest = null;
+
+        foreach (StairsNode node in _stairs.BottomNode)
+        {
+            if (_closest == null || CalcDistance(node.transform.position, transform.position) < CalcDistance(_closest.transform.position, transform.position))
+            {
+                _closest = node;
+            }
+        }
+
+        return _closest;
     }
 
     /// <summary>
