@@ -460,7 +460,7 @@ public class CharacterScreen : MonoBehaviour
         // equipped name, that index becomes the dropdown value.
         foreach (TMP_Dropdown.OptionData showGun in WeaponDropdown.options)
         {
-            if(WeaponEquipted == showGun.text)
+            if(WeaponEquipted == showGun.text || (WeaponEquipted == GameText.doubleShotgun && showGun.text == GameText.doubleShotgunShort))
             {
                 WeaponDropdown.value = WeaponValue;
             }
