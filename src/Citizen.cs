@@ -265,6 +265,7 @@ public class Citizen : MonoBehaviour {
 		citizenSurname = parse [1];
 		portraitNumber = int.Parse (parse [2]);
 		age = int.Parse (parse [3]);
+		isDead = (parse [4] == "True");
 		birthDay = int.Parse (parse [5]);
 		birthMonth = int.Parse (parse [6]);
 		suspicion = int.Parse (parse [7]);
