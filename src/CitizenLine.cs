@@ -124,10 +124,12 @@ public class CitizenLine : MonoBehaviour
                 InteractionLabel.Label.text = "(<color=#79b0cf>--</color>)";
                 InteractionLabel.ToolTipAttached.SetText("BodyText", "<color=#79b0cf>Interaction</color> Cooldown (<color=#79b0cf>Townspeople</color> Only)");
 
-                // This branch uses SuspicionLabel without the null check applied elsewhere, so a
-                // row without a suspicion label must never be filled for a traveller customer.
-                SuspicionLabel.Label.text = "(<color=#79b0cf>--</color>)";
-                SuspicionLabel.ToolTipAttached.SetText("BodyText", "Town <color=#79b0cf>Suspicion</color> Toward This Character (<color=#79b0cf>Townspeople</color> Only)");
+                // SuspicionLabel is optional, so it is only filled when the row has one.
+                if (SuspicionLabel != null)
+                {
+                    SuspicionLabel.Label.text = "(<color=#79b0cf>--</color>)";
+                    SuspicionLabel.ToolTipAttached.SetText("BodyText", "Town <color=#79b0cf>Suspicion</color> Toward This Character (<color=#79b0cf>Townspeople</color> Only)");
+                }
             }
             //IS NOT A TRAVELLER
             else
@@ -429,7 +431,10 @@ public class CitizenLine : MonoBehaviour
         CompatibilityLabel.Icon.sprite = GameSprites.instance.Misc[1];
         CompatibilityLabel.ToolTipAttached.SetText("BodyText", "Daily Wage • <color=#79b0cf>Theology</color> Attribute Reducing Cost (<color=#79b0cf>-" + DeadfallSaloon.PlayerOwner.GetAttributeAmount(13, true) + "%</color>)");
 
-        SuspicionLabel.gameObject.SetActive(false);
+        if (SuspicionLabel != null)
+        {
+            SuspicionLabel.gameObject.SetActive(false);
+        }
 
         // Item number 560 is the desk. When it is built, the wage tooltip is replaced with one
         // that adds the desk reduction line after the theology reduction.
