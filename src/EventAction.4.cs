@@ -36,7 +36,7 @@ public partial class EventAction
 				case "(E:2)(C:0)(True)":
 					EventScreen.instance.DescriptionLabel.text = "As promised, he steps forward to the middle of your saloon and pulls out a pistol.";
 					DeadfallSaloon.FirebrandChain.eventNumber = 3;
-					DeadfallSaloon.OutlawChain.timeCountdown = 0;
+					DeadfallSaloon.FirebrandChain.timeCountdown = 0;
 					break;
 				// Rejecting him at step 2 skips the sermon and goes straight to the step-5 branch.
 				case "(E:2)(C:1)(True)":
@@ -492,7 +492,7 @@ public partial class EventAction
 					// send-off.
 					EventScreen.instance.DescriptionLabel.text = "As soon as you say it, he seems to turn dark.";
 					DeadfallSaloon.FirebrandChain.eventNumber = 8;
-					DeadfallSaloon.OutlawChain.timeCountdown = 0;
+					DeadfallSaloon.FirebrandChain.timeCountdown = 0;
 					break;
 				// Taking him on as staff calls PreacherAdded. Every ending reached from here
 				// through step 18 or step 21 calls PreacherRemoved.
@@ -505,7 +505,7 @@ public partial class EventAction
 				case "(E:16)(C:1)(True)":
 					EventScreen.instance.DescriptionLabel.text = "He remains still, making you wonder if he even heard you. Then he shakes his head, harder and harder, turning angry.";
 					DeadfallSaloon.FirebrandChain.eventNumber = 8;
-					DeadfallSaloon.OutlawChain.timeCountdown = 0;
+					DeadfallSaloon.FirebrandChain.timeCountdown = 0;
 					break;
 				// From step 17, the resident branch continues at step 19. Option 1 leads to the
 				// eviction scene at step 18.
@@ -517,7 +517,7 @@ public partial class EventAction
 				case "(E:17)(C:1)(True)":
 					EventScreen.instance.DescriptionLabel.text = "You tell him you can’t have this kinda thing around no more.";
 					DeadfallSaloon.FirebrandChain.eventNumber = 18;
-					DeadfallSaloon.OutlawChain.timeCountdown = 0;
+					DeadfallSaloon.FirebrandChain.timeCountdown = 0;
 					break;
 				// Step 18 is the eviction scene, and every outcome here ends the storyline. On a
 				// success he leaves, and on a failure he dies and stress rises by the large step.
@@ -597,7 +597,7 @@ public partial class EventAction
 				case "(E:19)(C:1)(True)":
 					EventScreen.instance.DescriptionLabel.text = "You find the Whiskey Evangelist and say you can’t allow this to continue. You ask him to kindly leave.";
 					DeadfallSaloon.FirebrandChain.eventNumber = 18;
-					DeadfallSaloon.OutlawChain.timeCountdown = 0;
+					DeadfallSaloon.FirebrandChain.timeCountdown = 0;
 					break;
 				case "(E:20)(C:0)(True)":
 					EventScreen.instance.DescriptionLabel.text = "You lead him to the back, managing to pry the bottle from his hand, having his robes removed and arranging some food and water for him to recover.";
@@ -628,7 +628,7 @@ public partial class EventAction
 				case "(E:20)(C:2)(True)":
 					EventScreen.instance.DescriptionLabel.text = "You make it clear to him that this is the last time you’ll put up with his antics.";
 					DeadfallSaloon.FirebrandChain.eventNumber = 18;
-					DeadfallSaloon.OutlawChain.timeCountdown = 0;
+					DeadfallSaloon.FirebrandChain.timeCountdown = 0;
 					break;
 				// Step 21 is the overdose scene. A failed tonic check kills him and ends the chain
 				// here instead of going through step 18.
@@ -689,7 +689,7 @@ public partial class EventAction
 				case "(E:22)(C:3)(True)":
 					EventScreen.instance.DescriptionLabel.text = "You put your hands up and say, " + q + "Look. How about time to move on, yeah?" + q;
 					DeadfallSaloon.FirebrandChain.eventNumber = 18;
-					DeadfallSaloon.OutlawChain.timeCountdown = 0;
+					DeadfallSaloon.FirebrandChain.timeCountdown = 0;
 					break;
 				case "(E:23)(C:0)(True)":
 					EventScreen.instance.DescriptionLabel.text = "You tell him, " + q + "Now faith is the substance of things hoped for, the evidence of things not seen." + q + " The fear seems usurped from his eyes, and it is as if he is sober. He smiles.";
@@ -730,7 +730,7 @@ public partial class EventAction
 				case "(E:23)(C:3)(True)":
 					EventScreen.instance.DescriptionLabel.text = "Holding your hands to your hips, you say, " + q + "Now that’s quite enough." + q;
 					DeadfallSaloon.FirebrandChain.eventNumber = 18;
-					DeadfallSaloon.OutlawChain.timeCountdown = 0;
+					DeadfallSaloon.FirebrandChain.timeCountdown = 0;
 					break;
 				case "(E:24)(C:0)(True)":
 					EventScreen.instance.DescriptionLabel.text = "You shrug your shoulders and say, " + q + "He’s having a bad day. Let’s clean it up, leave him be." + q;
@@ -741,7 +741,7 @@ public partial class EventAction
 				case "(E:24)(C:1)(True)":
 					EventScreen.instance.DescriptionLabel.text = "You step toward him with rage. " + q + "Get out! Right now!" + q;
 					DeadfallSaloon.FirebrandChain.eventNumber = 18;
-					DeadfallSaloon.OutlawChain.timeCountdown = 0;
+					DeadfallSaloon.FirebrandChain.timeCountdown = 0;
 					break;
 				case "(E:25)(C:0)(True)":
 					EventScreen.instance.DescriptionLabel.text = "He works hard on your upkeep, making upgrades and keeping it spotless.";
@@ -759,7 +759,7 @@ public partial class EventAction
 				case "(E:26)(C:1)(True)":
 					EventScreen.instance.DescriptionLabel.text = "He’s flabbergasted, having let himself be so vulnerable to you and to be met by such vitriol.";
 					DeadfallSaloon.FirebrandChain.eventNumber = 18;
-					DeadfallSaloon.OutlawChain.timeCountdown = 0;
+					DeadfallSaloon.FirebrandChain.timeCountdown = 0;
 					break;
 				// Steps 27, 28 and 29 each lower stress by the large step when they succeed, so
 				// the full path grants that relief three times.
@@ -782,7 +782,7 @@ public partial class EventAction
 				case "(E:28)(C:1)(True)":
 					EventScreen.instance.DescriptionLabel.text = "He’s flabbergasted, having let himself be so vulnerable to you and to be met by such vitriol.";
 					DeadfallSaloon.FirebrandChain.eventNumber = 18;
-					DeadfallSaloon.OutlawChain.timeCountdown = 0;
+					DeadfallSaloon.FirebrandChain.timeCountdown = 0;
 					break;
 				case "(E:29)(C:0)(True)":
 					EventScreen.instance.DescriptionLabel.text = "He thanks you kindly.";
@@ -895,24 +895,24 @@ public partial class EventAction
 				case "(E:35)(C:1)(True)":
 					EventScreen.instance.DescriptionLabel.text = "You step forward and point to the door. " + q + "That’s the last of it. You get on outta here now. Scoot!" + q;
 					DeadfallSaloon.FirebrandChain.eventNumber = 8;
-					DeadfallSaloon.OutlawChain.timeCountdown = 0;
+					DeadfallSaloon.FirebrandChain.timeCountdown = 0;
 					break;
 				// Step 36 splits into three branches: the gold claim at 37, the new church at 38
 				// and the eulogy at 39.
 				case "(E:36)(C:0)(True)":
 					EventScreen.instance.DescriptionLabel.text = "You step to the dirt and kneel down to see the sparkling once again. As you pick up a clump of dirt, the Whiskey Evangelist steps up beside you, and sees the shininess in your hand.";
 					DeadfallSaloon.FirebrandChain.eventNumber = 37;
-					DeadfallSaloon.OutlawChain.timeCountdown = 0;
+					DeadfallSaloon.FirebrandChain.timeCountdown = 0;
 					break;
 				case "(E:36)(C:1)(True)":
 					EventScreen.instance.DescriptionLabel.text = "As the sermon comes to a close, you tell the Whiskey Evangelist that he is a Prophet of the Lord, and that you can help him begin a new church.";
 					DeadfallSaloon.FirebrandChain.eventNumber = 38;
-					DeadfallSaloon.OutlawChain.timeCountdown = 0;
+					DeadfallSaloon.FirebrandChain.timeCountdown = 0;
 					break;
 				case "(E:36)(C:2)(True)":
 					EventScreen.instance.DescriptionLabel.text = "You step forward and smile. " + q + "Thank you for a great eulogy." + q;
 					DeadfallSaloon.FirebrandChain.eventNumber = 39;
-					DeadfallSaloon.OutlawChain.timeCountdown = 0;
+					DeadfallSaloon.FirebrandChain.timeCountdown = 0;
 					break;
 				// Agreeing to keep the gold, or failing to talk him out of it, leads to step 40
 				// after the short delay.
@@ -946,13 +946,13 @@ public partial class EventAction
 					EventScreen.instance.DescriptionLabel.text = "… seeing that the paydirt is well endowed with golden speckles.";
 					EventConsequences.GainCash(100f);
 					DeadfallSaloon.FirebrandChain.eventNumber = 41;
-					DeadfallSaloon.OutlawChain.timeCountdown = 0;
+					DeadfallSaloon.FirebrandChain.timeCountdown = 0;
 					break;
 				case "(E:40)(C:0)(False)":
 					EventScreen.instance.DescriptionLabel.text = "… seeing that the paydirt is very mild.";
 					EventConsequences.GainCash(20f);
 					DeadfallSaloon.FirebrandChain.eventNumber = 41;
-					DeadfallSaloon.OutlawChain.timeCountdown = 0;
+					DeadfallSaloon.FirebrandChain.timeCountdown = 0;
 					break;
 				// A failed claim check at step 41 sends the chain to the rumour steps at 76. A
 				// success starts the panning steps at 42.
@@ -1296,7 +1296,7 @@ public partial class EventAction
 				case "(E:52)(C:0)(False)":
 					EventScreen.instance.DescriptionLabel.text = "You explain that the Lord came to you in a bright halo of light. His eyes dance, but you are unable to determine what it means.";
 					DeadfallSaloon.FirebrandChain.eventNumber = 53;
-					DeadfallSaloon.OutlawChain.timeCountdown = 0;
+					DeadfallSaloon.FirebrandChain.timeCountdown = 0;
 					break;
 				case "(E:52)(C:1)(True)":
 					EventScreen.instance.DescriptionLabel.text = "You explain how by leading the Lord’s people, you may receive abundance to help many. His eyes dance, but you are unable to determine what it means. He tells you, " + q + "I must pray on this." + q + " He leaves as harriedly as he came.";
@@ -1306,7 +1306,7 @@ public partial class EventAction
 				case "(E:52)(C:1)(False)":
 					EventScreen.instance.DescriptionLabel.text = "You explain how by leading the Lord’s people, you may receive abundance to help many. His eyes dance, but you are unable to determine what it means.";
 					DeadfallSaloon.FirebrandChain.eventNumber = 53;
-					DeadfallSaloon.OutlawChain.timeCountdown = 0;
+					DeadfallSaloon.FirebrandChain.timeCountdown = 0;
 					break;
 				case "(E:52)(C:2)(True)":
 					EventScreen.instance.DescriptionLabel.text = "Reciting passages, you explain how he has a responsibility to lead as many sheep to the Lord as possible. His eyes dance, but you are unable to determine what it means. He tells you, " + q + "I must pray on this." + q + " He leaves as harriedly as he came.";
@@ -1316,7 +1316,7 @@ public partial class EventAction
 				case "(E:52)(C:2)(False)":
 					EventScreen.instance.DescriptionLabel.text = "Reciting passages, you explain how he has a responsibility to lead as many sheep to the Lord as possible. His eyes dance, but you are unable to determine what it means.";
 					DeadfallSaloon.FirebrandChain.eventNumber = 53;
-					DeadfallSaloon.OutlawChain.timeCountdown = 0;
+					DeadfallSaloon.FirebrandChain.timeCountdown = 0;
 					break;
 				case "(E:53)(C:0)(True)":
 					EventScreen.instance.DescriptionLabel.text = "But he turns on you, storming off into the distance. You’re not sure what is to become of him.";
@@ -1333,7 +1333,7 @@ public partial class EventAction
 				case "(E:54)(C:0)(False)":
 					EventScreen.instance.DescriptionLabel.text = "You pretend to be stricken by a force unseen, dropping to your knees. But at your pathetic attempt to convince him, the Whiskey Evangelist stands with his mouth gaping.";
 					DeadfallSaloon.FirebrandChain.eventNumber = 53;
-					DeadfallSaloon.OutlawChain.timeCountdown = 0;
+					DeadfallSaloon.FirebrandChain.timeCountdown = 0;
 					break;
 				case "(E:54)(C:1)(True)":
 					EventScreen.instance.DescriptionLabel.text = "You manage to slip the toxin in a drink, watching as the Whiskey Evangelist sips it down. He leaves seemingly normal, but hours later he returns. His eyes are stricken, pupils massive. " + q + "The Lord has revealed it to me. Let us lead!" + q + " He heartily proclaims to lead the people of the county.";
@@ -1343,7 +1343,7 @@ public partial class EventAction
 				case "(E:54)(C:1)(False)":
 					EventScreen.instance.DescriptionLabel.text = "You manage to slip the toxin in a drink, watching as the Whiskey Evangelist sips it down. He leaves seemingly normal, but hours later he returns. His eyes are stricken, pupils massive.";
 					DeadfallSaloon.FirebrandChain.eventNumber = 53;
-					DeadfallSaloon.OutlawChain.timeCountdown = 0;
+					DeadfallSaloon.FirebrandChain.timeCountdown = 0;
 					break;
 				case "(E:54)(C:2)(True)":
 					EventScreen.instance.DescriptionLabel.text = "Pointing out happenings from the time he arrived, you coincide with your knowledge of scripture to prove that this is no mistake. At the temerity of your claims,  the Whiskey Evangelist lifts his hands toward the sky shouting, " + q + "My Lord! I am yours!" + q + " He heartily proclaims to lead the people of the county.";
@@ -1353,7 +1353,7 @@ public partial class EventAction
 				case "(E:54)(C:2)(False)":
 					EventScreen.instance.DescriptionLabel.text = "Pointing out happenings from the time he arrived, you try to coincide with snippets of scripture to prove that this is no mistake. At the stupidity of your claims, the Whiskey Evangelist stands with his mouth gaping.";
 					DeadfallSaloon.FirebrandChain.eventNumber = 53;
-					DeadfallSaloon.OutlawChain.timeCountdown = 0;
+					DeadfallSaloon.FirebrandChain.timeCountdown = 0;
 					break;
 				// Winning over the hecklers at step 55 skips the doubt scene at 56. Losing sends
 				// the chain there first.
@@ -1367,7 +1367,7 @@ public partial class EventAction
 				case "(E:55)(C:0)(False)":
 					EventScreen.instance.DescriptionLabel.text = "You share how much the Whiskey Evangelist has led you in your own journey. The hecklers listen to your account, but go back to shouting amongst those gathered. " + q + "Why are you all here listenin’ to this quack?" + q;
 					DeadfallSaloon.FirebrandChain.eventNumber = 56;
-					DeadfallSaloon.OutlawChain.timeCountdown = 0;
+					DeadfallSaloon.FirebrandChain.timeCountdown = 0;
 					break;
 				case "(E:55)(C:1)(True)":
 					EventScreen.instance.DescriptionLabel.text = "You share how much the Whiskey Evangelist has led you in your own journey. The hecklers listen to your account, and instead stop to listen to everything the Evangelist has to say.";
@@ -1379,7 +1379,7 @@ public partial class EventAction
 				case "(E:55)(C:1)(False)":
 					EventScreen.instance.DescriptionLabel.text = "You share how much the Whiskey Evangelist has led you in your own journey. The hecklers listen to your account, but go back to shouting amongst those gathered. " + q + "Why are you all here listenin’ to this quack?" + q;
 					DeadfallSaloon.FirebrandChain.eventNumber = 56;
-					DeadfallSaloon.OutlawChain.timeCountdown = 0;
+					DeadfallSaloon.FirebrandChain.timeCountdown = 0;
 					break;
 				case "(E:55)(C:2)(True)":
 					EventScreen.instance.DescriptionLabel.text = "You don’t waste any time, grabbing the hecklers by the scruff of the neck and strong-arming them away from the assembly. Without their influence, anyone else around has the opportunity to listen.";
@@ -1391,7 +1391,7 @@ public partial class EventAction
 				case "(E:55)(C:2)(False)":
 					EventScreen.instance.DescriptionLabel.text = "You don’t waste any time, attempting to grab the hecklers by the scruff of the neck to strong arm them away from the assembly. But they overpower you, knocking you to the ground before shouting to the rest of the crowd, " + q + "Why are you all here listenin’ to this quack?" + q;
 					DeadfallSaloon.FirebrandChain.eventNumber = 56;
-					DeadfallSaloon.OutlawChain.timeCountdown = 0;
+					DeadfallSaloon.FirebrandChain.timeCountdown = 0;
 					break;
 				case "(E:56)(C:0)(True)":
 					EventScreen.instance.DescriptionLabel.text = "You revisit how many great spiritual leaders, even the Lord, faced persecution and self doubt. He nods in agreement, and agrees to carry on.";
@@ -1401,7 +1401,7 @@ public partial class EventAction
 				case "(E:56)(C:0)(False)":
 					EventScreen.instance.DescriptionLabel.text = "You revisit how many great spiritual leaders, even the Lord, faced persecution and self doubt.";
 					DeadfallSaloon.FirebrandChain.eventNumber = 53;
-					DeadfallSaloon.OutlawChain.timeCountdown = 0;
+					DeadfallSaloon.FirebrandChain.timeCountdown = 0;
 					break;
 				case "(E:56)(C:1)(True)":
 					EventScreen.instance.DescriptionLabel.text = "You explain to him how he transfixes a crowd that he speaks in front of. He nods in agreement, and agrees to carry on.";
@@ -1411,7 +1411,7 @@ public partial class EventAction
 				case "(E:56)(C:1)(False)":
 					EventScreen.instance.DescriptionLabel.text = "You explain to him how he transfixes a crowd that he speaks in front of.";
 					DeadfallSaloon.FirebrandChain.eventNumber = 53;
-					DeadfallSaloon.OutlawChain.timeCountdown = 0;
+					DeadfallSaloon.FirebrandChain.timeCountdown = 0;
 					break;
 				case "(E:56)(C:2)(True)":
 					EventScreen.instance.DescriptionLabel.text = "You go on and on about how great he is, not sparing anything, true or not. After a while, he nods, and agrees to carry on.";
@@ -1421,7 +1421,7 @@ public partial class EventAction
 				case "(E:56)(C:2)(False)":
 					EventScreen.instance.DescriptionLabel.text = "You go on and on about how great he is, not sparing anything, true or not.";
 					DeadfallSaloon.FirebrandChain.eventNumber = 53;
-					DeadfallSaloon.OutlawChain.timeCountdown = 0;
+					DeadfallSaloon.FirebrandChain.timeCountdown = 0;
 					break;
 				case "(E:57)(C:0)(True)":
 					EventScreen.instance.DescriptionLabel.text = "You step forward with a hand raised, reciting, " + q + "Believe his prophets, so shall ye prosper!" + q + " The crowd seems to grow more engaged, many staying until the very end of his sermon. Several go as far as to declare themselves disciples of the Whiskey Evangelist. Many give much for tithes.";
@@ -1444,11 +1444,9 @@ public partial class EventAction
 					DeadfallSaloon.FirebrandChain.eventNumber = 58;
 					DeadfallSaloon.FirebrandChain.timeCountdown = GameData.hoursPassingLong;
 					break;
-				// Unlike its siblings, this False case sends the chain to step 12 instead of step
-				// 58.
 				case "(E:57)(C:1)(False)":
 					EventScreen.instance.DescriptionLabel.text = "You step forward and begin shaking as if stricken by another force, reciting, " + q + "Believe his prophets, so shall ye prosper!" + q + " But the crowd seems disturbed by your interruption, many walking out before the sermon is finished.";
-					DeadfallSaloon.FirebrandChain.eventNumber = 12;
+					DeadfallSaloon.FirebrandChain.eventNumber = 58;
 					DeadfallSaloon.FirebrandChain.timeCountdown = GameData.hoursPassingLong;
 					break;
 				case "(E:57)(C:2)(True)":
@@ -1461,7 +1459,7 @@ public partial class EventAction
 					break;
 				case "(E:57)(C:2)(False)":
 					EventScreen.instance.DescriptionLabel.text = "You step forward with a hand raised, reciting, " + q + "Believe his prophets, so shall ye prosper!" + q + " But the crowd seems disturbed by your interruption, many walking out before the sermon is finished.";
-					DeadfallSaloon.FirebrandChain.eventNumber = 12;
+					DeadfallSaloon.FirebrandChain.eventNumber = 58;
 					DeadfallSaloon.FirebrandChain.timeCountdown = GameData.hoursPassingLong;
 					break;
 				case "(E:58)(C:0)(True)":
@@ -1525,7 +1523,7 @@ public partial class EventAction
 				case "(E:59)(C:0)(False)":
 					EventScreen.instance.DescriptionLabel.text = "You eye the man, but you don’t call him out in time. He manages to creep up behind the Whiskey Evangelist and knifes him in the back! The crowd scrambles, restraining the man and rushing to the aid of their fallen prophet.";
 					DeadfallSaloon.FirebrandChain.eventNumber = 60;
-					DeadfallSaloon.OutlawChain.timeCountdown = 0;
+					DeadfallSaloon.FirebrandChain.timeCountdown = 0;
 					break;
 				case "(E:59)(C:1)(True)":
 					EventScreen.instance.DescriptionLabel.text = "You come up behind the man quickly, asking what he’s doing here, when he turns, revealing the knife. You scramble forward, knocking the knife from his hand and pummeling him to the floor. Incredibly, no one is hurt. Everyone gives more money out of praise.";
@@ -1538,7 +1536,7 @@ public partial class EventAction
 				case "(E:59)(C:1)(False)":
 					EventScreen.instance.DescriptionLabel.text = "You come up behind the man quickly, asking what he’s doing here, when he turns, revealing the knife. You scramble forward, trying to knock the knife from his hand, but he shoves you off, and manages to lunge toward the Whiskey Evangelist, and knifes him in the back! The crowd scrambles, restraining the man and rushing to the aid of their fallen prophet.";
 					DeadfallSaloon.FirebrandChain.eventNumber = 60;
-					DeadfallSaloon.OutlawChain.timeCountdown = 0;
+					DeadfallSaloon.FirebrandChain.timeCountdown = 0;
 					break;
 				case "(E:59)(C:2)(True)":
 					EventScreen.instance.DescriptionLabel.text = "You come up behind the man quickly, asking what he’s doing here, when he turns, revealing the knife. You scramble forward, knocking the knife from his hand and pummeling him to the floor. Incredibly, no one is hurt. Everyone gives more money out of praise.";
@@ -1551,7 +1549,7 @@ public partial class EventAction
 				case "(E:59)(C:2)(False)":
 					EventScreen.instance.DescriptionLabel.text = "You come up behind the man quickly, asking what he’s doing here, when he turns, revealing the knife. You scramble forward, trying to knock the knife from his hand, but he shoves you off, and manages to lunge toward the Whiskey Evangelist, and knifes him in the back! The crowd scrambles, restraining the man and rushing to the aid of their fallen prophet.";
 					DeadfallSaloon.FirebrandChain.eventNumber = 60;
-					DeadfallSaloon.OutlawChain.timeCountdown = 0;
+					DeadfallSaloon.FirebrandChain.timeCountdown = 0;
 					break;
 				case "(E:60)(C:0)(True)":
 					EventScreen.instance.DescriptionLabel.text = "With skilled hands, you are able to stop the bleeding and nurse the Whiskey Evangelist toward a brisk recovery. All of the followers are grateful, blessing you and their prophet with tithes and gifts.";
@@ -1671,39 +1669,39 @@ public partial class EventAction
 				case "(E:62)(C:4)(True)":
 					EventScreen.instance.DescriptionLabel.text = "Assembling other followers of the Whiskey Evangelist, you dress like filthy bandits, arm yourselves with rifles, and descend upon the wagon train.";
 					DeadfallSaloon.FirebrandChain.eventNumber = 63;
-					DeadfallSaloon.OutlawChain.timeCountdown = 0;
+					DeadfallSaloon.FirebrandChain.timeCountdown = 0;
 					break;
 				// In the ambush, each True check advances one step. Any False check falls to step
 				// 67, the lynching ending.
 				case "(E:63)(C:0)(True)":
 					EventScreen.instance.DescriptionLabel.text = "… remaining undetected as you close in around the band.";
 					DeadfallSaloon.FirebrandChain.eventNumber = 64;
-					DeadfallSaloon.OutlawChain.timeCountdown = 0;
+					DeadfallSaloon.FirebrandChain.timeCountdown = 0;
 					break;
 				case "(E:63)(C:0)(False)":
 					EventScreen.instance.DescriptionLabel.text = "… but are detected! You are overwhelmed by gunfire and shouting, seeing many of your fellow followers dropping dead around you. You manage to get away by the skin of your teeth.";
 					DeadfallSaloon.FirebrandChain.eventNumber = 67;
-					DeadfallSaloon.OutlawChain.timeCountdown = 0;
+					DeadfallSaloon.FirebrandChain.timeCountdown = 0;
 					break;
 				case "(E:64)(C:0)(True)":
 					EventScreen.instance.DescriptionLabel.text = "Dropping many to the ground before they have a chance to retaliate. As gunsmoke fills the air, you manage to slink away.";
 					DeadfallSaloon.FirebrandChain.eventNumber = 65;
-					DeadfallSaloon.OutlawChain.timeCountdown = 0;
+					DeadfallSaloon.FirebrandChain.timeCountdown = 0;
 					break;
 				case "(E:64)(C:0)(False)":
 					EventScreen.instance.DescriptionLabel.text = "Dropping some to the ground, but not fast enough for them to grab their own rifles in retaliation. You are overwhelmed by gunfire and shouting, seeing many of your fellow followers dropping dead around you. You manage to get away by the skin of your teeth.";
 					DeadfallSaloon.FirebrandChain.eventNumber = 67;
-					DeadfallSaloon.OutlawChain.timeCountdown = 0;
+					DeadfallSaloon.FirebrandChain.timeCountdown = 0;
 					break;
 				case "(E:65)(C:0)(True)":
 					EventScreen.instance.DescriptionLabel.text = "… when you hear several shout, " + q + "It's some bandits, but I can't make out who!" + q + " You rush back to town, knowing that you haven’t been found out.";
 					DeadfallSaloon.FirebrandChain.eventNumber = 66;
-					DeadfallSaloon.OutlawChain.timeCountdown = 0;
+					DeadfallSaloon.FirebrandChain.timeCountdown = 0;
 					break;
 				case "(E:65)(C:0)(False)":
 					EventScreen.instance.DescriptionLabel.text = " … when you hear several shout, " + q + "It’s some townsfolk dressed like bandits!" + q + " You rush back to town, knowing that you’ve been found out.";
 					DeadfallSaloon.FirebrandChain.eventNumber = 67;
-					DeadfallSaloon.OutlawChain.timeCountdown = 0;
+					DeadfallSaloon.FirebrandChain.timeCountdown = 0;
 					break;
 				case "(E:66)(C:0)(True)":
 					EventScreen.instance.DescriptionLabel.text = "You are flooded with relief.";
@@ -1796,7 +1794,7 @@ public partial class EventAction
 				case "(E:75)(C:1)(True)":
 					EventScreen.instance.DescriptionLabel.text = "Your words strike him like a hammer.";
 					DeadfallSaloon.FirebrandChain.eventNumber = 8;
-					DeadfallSaloon.OutlawChain.timeCountdown = 0;
+					DeadfallSaloon.FirebrandChain.timeCountdown = 0;
 					break;
 				// Step 76 collects the failed partnerships and the rumours. Every outcome there
 				// moves to step 77 with a 5-point change in opinion.
@@ -1973,7 +1971,7 @@ public partial class EventAction
 				case "(E:78)(C:4)(False)":
 					EventScreen.instance.DescriptionLabel.text = "You attempt to rain hellfire upon the zealots, but they pull their own pistols, and open fire back!";
 					DeadfallSaloon.FirebrandChain.eventNumber = 79;
-					DeadfallSaloon.OutlawChain.timeCountdown = 0;
+					DeadfallSaloon.FirebrandChain.timeCountdown = 0;
 					break;
 				case "(E:79)(C:0)(True)":
 					EventScreen.instance.DescriptionLabel.text = "You lunge out of the way, dodging the bullets that sing all around you! The Whiskey Evangelist lets out a whistle, and they scatter, fleeing from the town. There is murderous rage in the Whiskey Evangelist’s eyes as he runs. " + q + "This be far from over!" + q;
