@@ -438,7 +438,11 @@ public static class NameGenerator
         names[419] = "Bambino";
         names[420] = "Pope";
 
-        // This returns whatever sits at the drawn slot, with no check or fallback applied.
+        // Unassigned slots are skipped by drawing again until the slot holds a name.
+        while (names[rndIndex] == null)
+        {
+            rndIndex = Random.Range(0, names.Length - 1);
+        }
         return names[rndIndex];
     }
 
