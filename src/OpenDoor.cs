@@ -7,6 +7,7 @@ using UnityEngine;
 public class OpenDoor : MonoBehaviour
 {
     private bool _isInsideTrigger;
+    private int _npcCount;
     public Animator DoorAnimator;
     public SaloonDoorSound Sound;
     public bool isOpen;
@@ -41,6 +42,7 @@ public class OpenDoor : MonoBehaviour
                 Sound.Audio.Play();
             }
 
+            _npcCount++;
             _isInsideTrigger = true;
             isOpen = true;
         }
@@ -51,8 +53,9 @@ public class OpenDoor : MonoBehaviour
     {
         // Exit only counts after an enter set isOpen, so a second exit cannot replay the closing
         // sound.
-        if (other.CompareTag("NPC") && isOpen)
+        if (other.CompareTag("NPC") && isOpen && --_npcCount <= 0)
         {
+            _npcCount = 0;
             if (Sound != null && !Sound.Audio.isPlaying)
             {
                 Sound.Audio.clip = Sound.Sounds[1];
