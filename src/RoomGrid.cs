@@ -196,7 +196,7 @@ public class RoomGrid : MonoBehaviour
 
         foreach (Tile Tile in TileGrid)
         {
-            if (Tile.exteriorTile)
+            if (Tile != null && Tile.exteriorTile)
             {
                 exteriorTiles.Add(Tile);
             }
