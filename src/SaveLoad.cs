@@ -314,7 +314,7 @@ public class SaveLoad : MonoBehaviour
             if (Lists.SaloonItemsBuilt[i].WallSurfaces.Length != 0)
             {
                 surfaceOne = Lists.SaloonItemsBuilt[i].WallSurfaces[0].wallPaperAdded;
-                surfaceTwo = Lists.SaloonItemsBuilt[i].WallSurfaces[1].wallPaperAdded;
+                surfaceTwo = Lists.SaloonItemsBuilt[i].WallSurfaces.Length > 1 ? Lists.SaloonItemsBuilt[i].WallSurfaces[1].wallPaperAdded : 0;
             }
             savegame.Save("SurfaceOne-" + i, surfaceOne);
             savegame.Save("SurfaceTwo-" + i, surfaceTwo);
@@ -377,6 +377,7 @@ public class SaveLoad : MonoBehaviour
         // waiting LoadScene continues.
         if (!File.Exists(settings.FullFilePath))
         {
+            curProgress = 1;
             UnpauseGameLoad();
             yield break;
         }
