@@ -696,8 +696,13 @@ public class SetupScreen : MonoBehaviour
                 else
                 {
                     // With fewer than shiftClickAmount points left, every remaining point goes
-                    // into this stat. For example, 3 points left gives +3.
+                    // into this stat, up to the same cap. For example, 3 points left gives +3.
                     _amount = DeadfallSaloon.PlayerOwner.attributePoints;
+
+                    if (_amount + CheckIfEnoughToIncrease(_input) >= GameData.maximumSkillAmount - maxMinus)
+                    {
+                        _amount = GameData.maximumSkillAmount - maxMinus - CheckIfEnoughToIncrease(_input);
+                    }
                 }
             }
             // DECREASE
