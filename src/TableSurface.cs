@@ -64,7 +64,7 @@ public class TableSurface : MonoBehaviour
             _Drinker.CharacterMove.SpeechBlurb(BlurbType.CustomerServed, null);
         }
 
-        if (!FindClosestBottle(_Drinker).FaderAttached.visible)
+        if (FindClosestBottle(_Drinker) != null && !FindClosestBottle(_Drinker).FaderAttached.visible)
         {
             Bottle _newBottle = FindClosestBottle(_Drinker);
             _newBottle.FaderAttached.fadeIn = true;
@@ -74,7 +74,7 @@ public class TableSurface : MonoBehaviour
         if (_Drinker.orderedFood && FindClosestPlate(_Drinker) != null && FindClosestPlate(_Drinker).FaderChildAttached != null)
         {
             FindClosestPlate(_Drinker).FaderChildAttached.fadeIn = true;
-            FindClosestPlate(_Drinker).FaderChildAttached.StartFadeOut();
+            FindClosestPlate(_Drinker).FaderChildAttached.StartFade();
         }
     }
 
