@@ -139,7 +139,7 @@ public class TutorialGuidedBox : MonoBehaviour
         }
         Label.text = _text;
 
-        // Runs on every Populate, so a listener is added each time the panel is filled.
+        // Runs on every Populate, so the listener is replaced each time the panel is filled.
         PopulateToggle();
     }
 
@@ -151,11 +151,12 @@ public class TutorialGuidedBox : MonoBehaviour
     {
         ShowToggle.GetComponentInChildren<TextMeshProUGUI>().text = GameText.hide;
 
+        // The listener from an earlier call is removed first, so one toggle change calls Close
+        // once.
+        ShowToggle.onValueChanged.RemoveAllListeners();
         // isOn is set before AddListener, so this assignment cannot reach the listener added
-        // below, though it can still fire listeners from earlier calls.
+        // below.
         ShowToggle.isOn = DeadfallSaloon.hideTutorials;
-        // Listeners are never removed; after N calls to Populate, one toggle change runs N
-        // listeners and so calls Close N times.
         ShowToggle.onValueChanged.AddListener(delegate (bool value)
         {
             DeadfallSaloon.hideTutorials = value;
