@@ -5,16 +5,19 @@ public class WallCheckerStairs : MonoBehaviour
 
     #region OtherMethods
     /// <summary>
-    /// Set while a wall-tagged trigger overlaps; one exit clears it even if another wall still
+    /// Set while any wall-tagged trigger overlaps; it clears only once no wall still
     /// overlaps.
     /// </summary>
     public bool touchingWall;
+
+    private int wallCount;
     #endregion
 
     private void OnTriggerEnter(Collider _collision)
     {
         if (_collision.CompareTag("Wall"))
         {
+            wallCount++;
             touchingWall = true;
         }
     }
@@ -23,7 +26,8 @@ public class WallCheckerStairs : MonoBehaviour
     {
         if (_collision.CompareTag("Wall"))
         {
-            touchingWall = false;
+            wallCount--;
+            touchingWall = wallCount > 0;
         }
     }
 }
