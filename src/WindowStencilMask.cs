@@ -221,9 +221,8 @@ public class WindowStencilMask : MonoBehaviour
             yield return null;
         }
         
-        // Stays 0 when no wall matches, and the walls two steps before and after are then looked
-        // up from that index.
-        int finalIndex = 0;
+        // Stays -1 when no wall matches, and the neighbouring walls are then not looked up.
+        int finalIndex = -1;
         for (int i = 0; i < SaloonMap.instance.WallsGeneratedLower.transform.childCount; i++)
         {
             if (SaloonMap.instance.WallsGeneratedLower.transform.GetChild(i).transform.position == root.transform.position)
@@ -235,12 +234,18 @@ public class WindowStencilMask : MonoBehaviour
         }
         UpdateWall();
 
-        // Uses the generated walls two children before and after the entrance; an entrance within
-        // two children of either end would index outside the list.
-        wall = SaloonMap.instance.WallsGeneratedLower.transform.GetChild(finalIndex - 2).GetComponent<Wall>();
-        UpdateWall();
+        // Uses the generated walls two children before and after the entrance; a side outside the
+        // list is skipped.
+        if (finalIndex - 2 >= 0)
+        {
+            wall = SaloonMap.instance.WallsGeneratedLower.transform.GetChild(finalIndex - 2).GetComponent<Wall>();
+            UpdateWall();
+        }
 
-        wall = SaloonMap.instance.WallsGeneratedLower.transform.GetChild(finalIndex + 2).GetComponent<Wall>();
-        UpdateWall();
+        if (finalIndex >= 0 && finalIndex + 2 < SaloonMap.instance.WallsGeneratedLower.transform.childCount)
+        {
+            wall = SaloonMap.instance.WallsGeneratedLower.transform.GetChild(finalIndex + 2).GetComponent<Wall>();
+            UpdateWall();
+        }
     }
 }
