@@ -387,7 +387,7 @@ public partial class BusinessPanel : MonoBehaviour
 
         // The check receives the player's current stat and the town's bonus flag together with the
         // cost.
-        if (BusinessActions.CheckCanUseBuildingStat(ActionBoxes[ActionBox].ActionButton, SelectedBusiness.GetItemSellModifier(0, GameData.nonCompeteCost), PlayerOwner.gambling, GameTown.gamblingBonus) == false)
+        if (BusinessActions.CheckCanUseBuildingStat(ActionBoxes[ActionBox].ActionButton, SelectedBusiness.GetItemSellModifier(0, GameData.increaseStatCost), PlayerOwner.gambling, GameTown.gamblingBonus) == false)
         {
             ActionBoxes[ActionBox].ActionButton.interactable = false;
         }
@@ -424,7 +424,7 @@ public partial class BusinessPanel : MonoBehaviour
         ActionBoxes[ActionBox].ActionButton.onClick.AddListener(delegate { BusinessActions.IncreaseStat(4); });
 
         // Same as the gambling check, using the finances stat and flag.
-        if (BusinessActions.CheckCanUseBuildingStat(ActionBoxes[ActionBox].ActionButton, SelectedBusiness.GetItemSellModifier(0, GameData.nonCompeteCost), PlayerOwner.finances, GameTown.financesBonus) == false)
+        if (BusinessActions.CheckCanUseBuildingStat(ActionBoxes[ActionBox].ActionButton, SelectedBusiness.GetItemSellModifier(0, GameData.increaseStatCost), PlayerOwner.finances, GameTown.financesBonus) == false)
         {
             ActionBoxes[ActionBox].ActionButton.interactable = false;
         }
