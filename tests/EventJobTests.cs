@@ -233,6 +233,26 @@ public class EventJobTests : PlayerTest
         Assert.True(DeadfallSaloon.FinancesChain.timeCountdown > 0);
         Do("click EventScreen/CloseButton");
         Assert.False(Screen.gameObject.activeSelf);
+
+        // The firebrand chain's steps set its own wait, not the outlaws'; a failed sermon at step 57 goes on to 58.
+        QuestChain firebrand = DeadfallSaloon.FirebrandChain;
+        firebrand.questActive = true;
+        firebrand.eventNumber = 2;
+        firebrand.timeCountdown = 1;
+        outlaws.timeCountdown = 50;
+        Do("hours 1");
+        Assert.Equal(4001, Screen.referenceEvent);
+        int outlawWait = outlaws.timeCountdown;
+        Answer(0);
+        Assert.Equal(3, firebrand.eventNumber);
+        Assert.Equal(outlawWait, outlaws.timeCountdown);
+        SetAttributes(0);
+        firebrand.eventNumber = 57;
+        Do("click EventScreen/CloseButton");
+        Assert.Equal(4001, Screen.referenceEvent);
+        Assert.StartsWith("People begin arriving", Screen.DescriptionLabel.text);
+        Answer(1);
+        Assert.Equal(58, firebrand.eventNumber);
     }
 
     /// <summary>Runs the clock, answering whatever else opens, until the saloon's roll opens an event from _from to _to.</summary>

@@ -54,6 +54,18 @@ public class PlayerTests : PlayerTest
     }
 
     [Fact]
+    public void ShiftClickSpendsTheLastPointsUpToTheCap()
+    {
+        Do("click StartScreen/NewGameButton");
+        PlayerCharacter owner = DeadfallSaloon.PlayerOwner;
+        while (owner.abstraction < 48) Do("click CharacterAttributes0/ButtonTwo");
+        while (owner.attributePoints > 3) Do("click CharacterAttributes1/ButtonTwo");
+        Do("key LeftShift down", "frames 1", "click CharacterAttributes0/ButtonTwo", "key LeftShift up");
+        Assert.Equal(50, owner.abstraction);
+        Assert.Equal(1, owner.attributePoints);
+    }
+
+    [Fact]
     public void PrebuiltSaloonIsPlacedAtStart()
     {
         StartGame("pick prebuiltSaloonDropdown 1");

@@ -33,6 +33,16 @@ public class TownTests : EngineTest
     }
 
     [Fact]
+    public void EveryDrawnMaleNameIsAName()
+    {
+        Random.InitState(3);
+        for (int i = 0; i < 2000; i++)
+        {
+            Assert.NotNull(NameGenerator.MaleNames());
+        }
+    }
+
+    [Fact]
     public void AFullTownOffersEachLevelsBandOfBusinessesOnly()
     {
         CreateGame();
