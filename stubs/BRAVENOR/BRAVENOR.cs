@@ -1,2 +1,2 @@
-// Stand-in for the BRAVENOR namespace: src/EventScreen.2.cs names it in a using but uses nothing from it.
+// Stand-in for the BRAVENOR namespace: src/EventScreen.QuestChoices.cs names it in a using but uses nothing from it.
 namespace BRAVENOR { internal class NamespaceMarker { } }

@@ -1,2 +1,2 @@
-// Stand-in for the DunScripts namespace: src/EventAction.7.cs names it in a using but uses nothing from it.
+// Stand-in for the DunScripts namespace: src/EventAction.SeductionToTheologyChainsAndCharacterActions.cs names it in a using but uses nothing from it.
 namespace DunScripts { internal class NamespaceMarker { } }

@@ -129,6 +129,6 @@ namespace SavegamePro
 
 namespace SavegameProScripts
 {
-    // src/BusinessPanel.2.cs names this namespace in a using but uses nothing from it.
+    // src/BusinessPanel.ButcherOpium.cs names this namespace in a using but uses nothing from it.
     internal class NamespaceMarker { }
 }
