@@ -684,25 +684,20 @@ public class SetupScreen : MonoBehaviour
                 if (DeadfallSaloon.PlayerOwner.attributePoints >= shiftClickAmount)
                 {                    
                     _amount = shiftClickAmount;
-
-                    // This keeps the stat from passing the cap of maximumSkillAmount - maxMinus.
-                    // For example, with a cap of 50, a stat of 47 and a step of 5: 47 + 5 = 52 >=
-                    // 50, so the step shrinks to 50 - 47 = 3.
-                    if (shiftClickAmount + CheckIfEnoughToIncrease(_input) >= GameData.maximumSkillAmount - maxMinus)
-                    {
-                        _amount = GameData.maximumSkillAmount - maxMinus - CheckIfEnoughToIncrease(_input);
-                    }
                 }
                 else
                 {
                     // With fewer than shiftClickAmount points left, every remaining point goes
                     // into this stat, up to the same cap. For example, 3 points left gives +3.
                     _amount = DeadfallSaloon.PlayerOwner.attributePoints;
+                }
 
-                    if (_amount + CheckIfEnoughToIncrease(_input) >= GameData.maximumSkillAmount - maxMinus)
-                    {
-                        _amount = GameData.maximumSkillAmount - maxMinus - CheckIfEnoughToIncrease(_input);
-                    }
+                // This keeps the stat from passing the cap of maximumSkillAmount - maxMinus.
+                // For example, with a cap of 50, a stat of 47 and a step of 5: 47 + 5 = 52 >=
+                // 50, so the step shrinks to 50 - 47 = 3.
+                if (_amount + CheckIfEnoughToIncrease(_input) >= GameData.maximumSkillAmount - maxMinus)
+                {
+                    _amount = GameData.maximumSkillAmount - maxMinus - CheckIfEnoughToIncrease(_input);
                 }
             }
             // DECREASE

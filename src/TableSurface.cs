@@ -64,9 +64,9 @@ public class TableSurface : MonoBehaviour
             _Drinker.CharacterMove.SpeechBlurb(BlurbType.CustomerServed, null);
         }
 
-        if (FindClosestBottle(_Drinker) != null && !FindClosestBottle(_Drinker).FaderAttached.visible)
+        Bottle _newBottle = FindClosestBottle(_Drinker);
+        if (_newBottle != null && !_newBottle.FaderAttached.visible)
         {
-            Bottle _newBottle = FindClosestBottle(_Drinker);
             _newBottle.FaderAttached.fadeIn = true;
             _newBottle.FaderAttached.StartFade();
         }
