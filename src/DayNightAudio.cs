@@ -42,8 +42,6 @@ public class DayNightAudio : MonoBehaviour
         // hour 7.
         if (DeadfallSaloon.GameTimer.hour >= 7 && DeadfallSaloon.GameTimer.hour <= 18 && !playingDay) 
         {
-            // The flags only change when the new clip starts after the fade delay, so this branch
-            // fires again every frame until then, starting more coroutines.
             TransitionOutSound(2f, false);
         }
         if (DeadfallSaloon.GameTimer.hour >=19 && !playingNight) 
@@ -71,6 +69,9 @@ public class DayNightAudio : MonoBehaviour
 
     public void TransitionOutSound(float _fadeTime, bool _goToNight)
     {
+        // The flags change as the transition starts, so Update starts it once.
+        playingDay = !_goToNight;
+        playingNight = _goToNight;
         FadeOutSound(_fadeTime);
 
         StartCoroutine(TransitionInSound(_fadeTime, _goToNight));
@@ -97,8 +98,7 @@ public class DayNightAudio : MonoBehaviour
 
     public void FadeInSound(float _speed)
     {
-        // Fades up to one tenth of the stored setting, while Update writes the unscaled setting to
-        // the volume every frame.
-        StartCoroutine(AudioFade.StartFade(Audio, _speed, PlayerPrefs.GetFloat("gameSoundVolume") / 10));
+        // Fades up to the stored setting, which Update also writes to the volume every frame.
+        StartCoroutine(AudioFade.StartFade(Audio, _speed, PlayerPrefs.GetFloat("gameSoundVolume")));
     }
 }

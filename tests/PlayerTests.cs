@@ -176,6 +176,15 @@ public class PlayerTests : PlayerTest
     public void MenuOpensOptionsAndCreditsClosesAndQuits()
     {
         NewGame();
+        // The day's sounds fade in once, up to the set volume, with no jump.
+        AudioSource ambient = DayNightAudio.instance.Audio;
+        for (int f = 0; f < 180; f++)
+        {
+            float last = ambient.volume;
+            Do("frames 1");
+            Assert.True(ambient.volume - last < 0.1f, last + " to " + ambient.volume);
+        }
+        Assert.Equal(PlayerPrefs.GetFloat("gameSoundVolume"), ambient.volume);
         Do("click SaloonUI/MenuButton", "click MenuWindow/OptionsButton", "slider SoundSlider 0.5", "toggle EdgeScrollToggle off", "click OptionsBox/CloseButton");
         Assert.Equal(0.5f, PlayerPrefs.GetFloat("gameSoundVolume"));
         // The music's volume is its own: it plays on a source of its own, not the day and night sounds'.
