@@ -60,6 +60,7 @@ public class CharacterScreen : MonoBehaviour
 
         Portrait.sprite = CitizenSprites.instance.GetPortraitLarge(DeadfallSaloon.PlayerOwner);
         NameLabel.text = DeadfallSaloon.PlayerOwner.GetFullName();
+        AgeLabel.Label.text = GameText.age + " (<color=#79b0cf>" + DeadfallSaloon.PlayerOwner.age.ToString() + "</color>)";
         // The status word is followed by the numeric value in the accent colour, for example
         // "Healthy (80)".
         HealthLabel.Label.text = DeadfallSaloon.PlayerOwner.GetHealthStatus() + " (<color=#79b0cf>" + DeadfallSaloon.PlayerOwner.GetHealth().ToString() + "</color>)";

@@ -153,6 +153,7 @@ public class SaloonJobTests : PlayerTest
         Do("click CharacterButton");
         CharacterScreen screen = ScreenControllerGame.instance.PlayerWindow;
         Assert.Equal(owner.GetFullName(), screen.NameLabel.text);
+        Assert.Contains(owner.age.ToString(), screen.AgeLabel.Label.text);
         Assert.Contains(spouse.GetFullName(), screen.SpouseLabel.Label.text);
 
         // The spouse opens the sexual coping mechanism; with no drink in store the drunkard's is shut.
