@@ -1507,11 +1507,13 @@ public class CreateItem : MonoBehaviour
             Vector3 position = Vector3.zero;
             int itemsBuilt = 0;
 
-            // Counts every flooded tile, floored or not, so the affordability check and the cost
-            // label can overstate the actual spend.
+            // Counts the flooded tiles without a floor, as the preview's cost does.
             foreach (Tile tile in tiles)
             {
-                itemsBuilt++;
+                if (tile.FloorAttached == null)
+                {
+                    itemsBuilt++;
+                }
             }
 
             if (itemsBuilt * BuildItemArray.instance.Floors[floorSelected].GetCost() > DeadfallSaloon.PlayerSaloon.saloonTotalCash)
@@ -1901,8 +1903,8 @@ public class CreateItem : MonoBehaviour
 
         if (shiftMod)
         {
-            // If only a door or window was hit, wallStructureHit is null here.
-            RayCastAdjacentWallSurfaces(wallStructureHit.GetComponent<WallSurface>()); // Collect the adjacent wall surfaces
+            // If only a door or window was hit, the walk starts from its side facing the player.
+            RayCastAdjacentWallSurfaces(wallStructureHit != null ? wallStructureHit : wallSurfaces[0]); // Collect the adjacent wall surfaces
 
             Vector3 position = Vector3.zero;
             int count = 0;

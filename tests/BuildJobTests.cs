@@ -113,6 +113,9 @@ public class BuildJobTests : PlayerTest
         WallSurface[] papered = Object.FindObjectsOfType<WallSurface>().Where(s => s.wallPaperAdded == 1200).ToArray();
         Assert.True(papered.Length > 2);
         Assert.Equal(cash - papered.Length * paper, Cash, 2);
+        // Shift on the window papers on from its side facing the player.
+        Do("key LeftShift down", "clickworld 1.07 2.9 9.3", "key LeftShift up", "frames 5");
+        Assert.Equal(1200, Built(1100).WallSurfaces[1].wallPaperAdded);
 
         float floor = BuildItemArray.instance.Floors[2].GetCost();
         int floors = SaloonMap.instance.Floor.transform.childCount;
@@ -121,6 +124,9 @@ public class BuildJobTests : PlayerTest
             "moveworld 5.5 3.5 6.5", "mouse down", "moveworld 5.5 3.5 7.5", "moveworld 5.5 3.5 8.5", "mouse up");
         Assert.Equal(floors + 3, SaloonMap.instance.Floor.transform.childCount);
         Assert.Equal(cash - 3 * floor, Cash, 2);
+        // Just enough for the 127 tiles left bare: the 3 floored ones are not counted.
+        DeadfallSaloon.PlayerSaloon.saloonTotalCash = 127 * floor;
+        cash = 130 * floor;
         string preview = Do("key LeftShift down", "moveworld 7.5 3.5 7.5", "show", "clickworld 7.5 3.5 7.5", "key LeftShift up");
         Assert.Contains("Cost ($" + (127 * floor).ToString("F2") + ")", preview);
         Assert.Equal(floors + 130, SaloonMap.instance.Floor.transform.childCount);
