@@ -44,20 +44,13 @@ public static class EventConsequences
 
     public static void IncreaseTownInventory(string _name, ref int _townStock, int _amount)
     {
-        // Clamps the transfer to what the town holds. A town stock of 3 with a request of 5 moves
-        // 3.
-        if (_townStock <= _amount)
-        {
-            _amount = _townStock;
-        }
         for (int i = 0; i < _amount; i++)
         {
 
             // _townStock is passed by ref into the saloon's IncreaseEventInventory once per unit.
-            // The summary line below reads "Reduced" for this method.
             DeadfallSaloon.PlayerSaloon.IncreaseEventInventory(ref _townStock);
         }
-        ScreenControllerGame.instance.EventWindow.DescriptionLabel.text += "\nTown <color=#D0C294>" + _name + "</color> Supply Reduced </color>(<color=#79b0cf>-" + _amount.ToString() + "</color>)";
+        ScreenControllerGame.instance.EventWindow.DescriptionLabel.text += "\nTown <color=#D0C294>" + _name + "</color> Supply Increased </color>(<color=#79b0cf>+" + _amount.ToString() + "</color>)";
     }
     public static void DecreaseTownInventory(string _name, ref int _townStock, int _amount)
     {
