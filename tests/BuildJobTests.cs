@@ -126,11 +126,10 @@ public class BuildJobTests : PlayerTest
         Assert.Equal(cash - 3 * floor, Cash, 2);
         // Just enough for the 127 tiles left bare: the 3 floored ones are not counted.
         DeadfallSaloon.PlayerSaloon.saloonTotalCash = 127 * floor;
-        cash = 130 * floor;
         string preview = Do("key LeftShift down", "moveworld 7.5 3.5 7.5", "show", "clickworld 7.5 3.5 7.5", "key LeftShift up");
         Assert.Contains("Cost ($" + (127 * floor).ToString("F2") + ")", preview);
         Assert.Equal(floors + 130, SaloonMap.instance.Floor.transform.childCount);
-        Assert.Equal(cash - 130 * floor, Cash, 2);
+        Assert.Equal(0f, Cash, 2);
 
         DeadfallSaloon.PlayerSaloon.saloonTotalCash = 20f;
         Do("key Escape", "frames 10", "click SaloonUI/LevelButton", "click SaloonUI/BuildButton", "click StructureGrid/UI-Saloon-BuildBox(Clone)[0]/BuildButton",
