@@ -211,16 +211,13 @@ public static class EventConsequences
     {
         int count = 0;
         // Only when fewer than three citizens are both unhired and without dirt does count start
-        // at that number instead of zero. The loop below then has fewer citizens left to mark
-        // before it reaches GameData.gossipAmount. With 2 such citizens and a gossipAmount of 3,
-        // count starts at 2 and one more citizen must be marked.
+        // above zero, so the loop below marks only as many as there are. With 2 such citizens and
+        // a gossipAmount of 3, count starts at 1 and two citizens are marked; with none, none.
         if (Lists.Citizens.Count(element => !element.hasDirt && !element.isHired) < 3)
         {
-            count = Lists.Citizens.Count(element => !element.hasDirt && !element.isHired);
+            count = 3 - Lists.Citizens.Count(element => !element.hasDirt && !element.isHired);
         }
         // The loop picks citizens at random, hired or not, and only advances on one without dirt.
-        // It has no iteration cap, so it keeps spinning while gossipAmount - count is larger than
-        // the number of citizens still without dirt, including when Lists.Citizens is empty.
         while (count < GameData.gossipAmount)
         {
             NonPlayerCharacter npc = Lists.Citizens[Random.Range(0, Lists.Citizens.Count)];
